@@ -1,0 +1,240 @@
+using System;
+using System.Text;
+using System.Net.Sockets;
+using System.Net;
+using System.IO;
+using System.Diagnostics;
+using ElmeLix.Apps;
+using ElmeLix.GUI;
+using ElmeLix.Common;
+
+namespace ElmeLix.Net
+{
+    class NetFile : IDisposable
+    {
+        FrmGroup m_frmGroup = null;
+        Socket m_sockServer = null;
+        Socket m_sockClient = null;
+
+        private struct CallParam
+        {
+            public RecvFileHandler d;
+            public string filePath;
+
+            public CallParam(RecvFileHandler _d, string _filePath)
+            {
+                d = _d;
+                filePath = _filePath;
+            }
+        }
+
+        private const int TIMELIMIT = 10000;
+        private const int BUFFERSIZE = 4096;
+        public NetFile(FrmGroup frmGroup)
+        {
+            m_frmGroup = frmGroup;
+        }
+
+        public void RecvFile(string strClientIP, int nFilePort, string sFilePath, int nOldDataSize)
+        {
+            RecvFileHandler handler = new RecvFileHandler(RecvFileData);
+            CallParam cp = new CallParam(handler, sFilePath);
+            IAsyncResult itfAR = handler.BeginInvoke(strClientIP, nFilePort, sFilePath, nOldDataSize,
+                new AsyncCallback(RecvFileCall), cp);
+        }
+		
+		private void RecvFileData(string strClientIP, int nFilePort, string sFilePath, int nOldDataSize)
+        {
+            FileStream stem = null;
+            BinaryWriter binWriter = null;
+            try
+            {
+                // 서버소켓 객체생성
+                m_sockServer = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                // 바인드
+                IPEndPoint edp = new IPEndPoint(IPAddress.Parse(strClientIP), 2011);
+                m_sockServer.Bind(edp);
+                m_sockServer.Listen(128);
+
+                m_sockClient = m_sockServer.Accept();
+
+                if (m_sockClient.Connected)
+                {
+                    DateTime dtStart = DateTime.Now;
+                    m_sockClient.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, TIMELIMIT);
+
+                    // 파일데이터 수신
+                    byte[] intArr = new byte[4];
+                    m_sockClient.Receive(intArr, 0, 4, SocketFlags.None);
+
+                    if ((DateTime.Now - dtStart).TotalMilliseconds > TIMELIMIT)
+                        throw new SocketException(10060);
+
+                    int nFileSize = BitConverter.ToInt32(intArr, 0);
+                    int ReceivedSize = 0;
+                    int RetSize = 0;
+                    int LeftSize = nFileSize;
+                    byte[] byteArr = new byte[BUFFERSIZE];
+
+                    // 진행 게이지를 위해
+                    int incValue = nFileSize / BUFFERSIZE;
+                    if (incValue == 0) incValue = 1;
+                    int prgValue = m_frmGroup.prgWork.Maximum / incValue;
+                    int prgTotalValue = 0;
+                    m_frmGroup.SetPrgWork(prgTotalValue);
+
+                    stem = new FileStream(sFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    // 기존 파일이 있을 때 이어서 쓰기
+                    if (nOldDataSize > 0)
+                        stem.Seek(nOldDataSize, SeekOrigin.Begin);
+
+                    binWriter = new BinaryWriter(stem);
+                    while (ReceivedSize < nFileSize)
+                    {
+                        // 수신 사이즈
+                        RetSize = m_sockClient.Receive(byteArr, 0, LeftSize < BUFFERSIZE ? LeftSize : BUFFERSIZE, SocketFlags.None);
+                        // 파일스트림에 기록
+                        binWriter.Write(byteArr, 0, RetSize);
+                        ReceivedSize += RetSize;
+                        // 젼체 남은 사이즈
+                        LeftSize -= RetSize;
+
+                        // 진행도
+                        prgTotalValue += prgValue;
+                        m_frmGroup.SetPrgWork(prgTotalValue);
+                    }
+                    // 버퍼에 남아있던 데이터 기록
+                    binWriter.Flush();
+                }
+            }
+            catch (Exception err)
+            {
+                m_frmGroup.ResSysMsg(">>" + err.Message);
+                Dispose();
+            }
+            finally
+            {
+                if (binWriter != null)
+                    binWriter.Close();
+                if (stem != null)
+                    stem.Close();
+            }
+        }
+
+        private void RecvFileCall(IAsyncResult ar)
+        {
+            CallParam _cp = (CallParam)ar.AsyncState;
+            _cp.d.EndInvoke(ar);
+            Dispose();
+
+            m_frmGroup.SetPrgWork(m_frmGroup.prgWork.Maximum);
+            m_frmGroup.ResSysMsg(">>" + _cp.filePath);
+
+            // Temp 갱신폴더를 탐색기로 오픈함
+            Process.Start(Constant.AppPath + "\\Temp");
+        }
+
+        public void SendFile(string sServerIP, int nFilePort, string sFilePath, int nOldDataSize)
+        {
+            SendFileHandler handler = new SendFileHandler(SendFileData);
+            IAsyncResult itfAR = handler.BeginInvoke(sServerIP, nFilePort, sFilePath, nOldDataSize, new AsyncCallback(SendFileCall), handler);
+        }
+        
+        private void SendFileData(string sServerIP, int nFilePort, string sFilePath, int nOldDataSize)
+        {
+            FileStream stem = null;
+            BinaryReader binReader = null;
+            try
+            {
+                // 서버와 연결할 클라이언트 소켓객체 생성
+                m_sockClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                // 연결
+                IPEndPoint edp = new IPEndPoint(IPAddress.Parse(sServerIP), nFilePort);
+                m_sockClient.Connect(edp);
+
+                // 파일정보
+                FileInfo fileInfo = new FileInfo(sFilePath);
+
+                if (m_sockClient.Connected)
+                {
+                    int intTotalSize = (int)fileInfo.Length - nOldDataSize; // 전송해야할 전체 데이터양
+                    int RetSize = 0, TotalSendSize = 0, LeftSize = intTotalSize;
+                    int incValue = intTotalSize / BUFFERSIZE;
+
+                    // 파일스트림
+                    stem = new FileStream(fileInfo.FullName, FileMode.Open);
+                    if (nOldDataSize > 0)
+                        stem.Seek(nOldDataSize, SeekOrigin.Begin);
+                    binReader = new BinaryReader(stem);
+
+                    // 파일데이터 전송
+                    byte[] buffer = new byte[BUFFERSIZE];
+                    byte[] intArray = BitConverter.GetBytes(intTotalSize);
+
+                    // 진행 게이지를 위해
+                    int nFileSize = intTotalSize / BUFFERSIZE;
+                    if (nFileSize == 0) nFileSize = 1;
+                    int prgValue = m_frmGroup.prgWork.Maximum / nFileSize;
+                    int prgTotalValue = 0;
+                    m_frmGroup.SetPrgWork(prgTotalValue);
+
+                    // 10초 이내에 전송되지 않을 시 타임아웃 예외
+                    DateTime dtStart = DateTime.Now;
+                    m_sockClient.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, TIMELIMIT);
+                    m_sockClient.Send(intArray, 0, 4, SocketFlags.None);
+                    if ((DateTime.Now - dtStart).TotalMilliseconds > TIMELIMIT)
+                        throw new SocketException(10060);
+
+                    while (TotalSendSize < intTotalSize)
+                    {
+                        binReader.Read(buffer, 0, LeftSize < BUFFERSIZE ? LeftSize : BUFFERSIZE);
+                        RetSize = m_sockClient.Send(buffer, 0, LeftSize < BUFFERSIZE ? LeftSize : BUFFERSIZE, SocketFlags.None);
+                        // 전체에서 현재까지 전송한 양
+                        TotalSendSize += RetSize;
+                        // 전체 남은 양
+                        LeftSize -= RetSize;
+
+                        // 진행도
+                        prgTotalValue += prgValue;
+                        m_frmGroup.SetPrgWork(prgTotalValue);
+                    }
+                }
+            }
+            catch (Exception err)
+            {
+                m_frmGroup.ResSysMsg(">>" + err.Message);
+            }
+            finally
+            {
+                if (binReader != null)
+                    binReader.Close();
+                if (stem != null)
+                    stem.Close();
+            }
+        }
+
+        private void SendFileCall(IAsyncResult ar)
+        {
+            SendFileHandler handler = (SendFileHandler)ar.AsyncState;
+            handler.EndInvoke(ar);
+            Dispose();
+
+            m_frmGroup.SetPrgWork(m_frmGroup.prgWork.Maximum);
+            m_frmGroup.ResSysMsg(">>파일 송신 완료");
+        }
+
+        public void Dispose()
+        {
+            if (m_sockClient != null)
+            {
+                m_sockClient.Close();
+                m_sockClient = null;
+            }
+            if (m_sockServer != null)
+            {
+                m_sockServer.Close();
+                m_sockServer = null;
+            }
+        }
+    }
+}

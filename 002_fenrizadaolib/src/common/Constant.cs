@@ -37,8 +37,8 @@ namespace fenriza.daolib.common
 		/// </summary>
 		public const char Delimiter = '#';
 
-		public static readonly string CompanyName = fenriza.daolib.core.AssemblyMgr.AssemblyCompany;
-		public static readonly string AppName = fenriza.daolib.core.AssemblyMgr.AssemblyProduct;
+		public static readonly string CompanyName = new ElmeLix.Common.AssemblyMgr().AssemblyCompany;
+		public static readonly string AppName = new ElmeLix.Common.AssemblyMgr().AssemblyProduct;
 		public static readonly string AppFile = AppName + "exe";
 		public static string AppVersion = "2015-04-10";
 		private static string sDataSource;

@@ -1,0 +1,25 @@
+#!/bin/bash
+# Builds the program and its tests and runs the tests under Mono, with the services they need:
+# MariaDB with the schemas, an X display (Xvfb when none is set) and stubs/LoginServer.
+set -e
+cd "$(dirname "$0")"
+ROOT="$PWD"
+export MONO_IOMAP=all LANG=ko_KR.UTF-8 LC_ALL=ko_KR.UTF-8
+
+dotnet build tests/Ralvaria.Tests -nologo -v q
+OUT="$ROOT/tests/Ralvaria.Tests/bin/Debug/net48"
+
+if [ -x 001_ElmeLix/DB/setup-mariadb.sh ]; then 001_ElmeLix/DB/setup-mariadb.sh; fi
+
+PIDS=""
+trap 'for p in $PIDS; do kill $p 2>/dev/null || true; done' EXIT
+if [ -z "$DISPLAY" ]; then
+    Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    PIDS="$PIDS $!"
+    export DISPLAY=:97
+    sleep 1
+fi
+
+export LD_LIBRARY_PATH="$OUT${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+cd "$OUT"
+mono xunit.console.exe Ralvaria.Tests.dll "$@"

@@ -90,6 +90,7 @@ namespace fenriza.daolib.core
             try
             {
                 dbconn = new MySqlConnection(dbconnstring);
+                cmd.Connection = dbconn;
                 dbconn.Open();
                 cmd.ExecuteNonQuery();                
             }
@@ -156,6 +157,7 @@ namespace fenriza.daolib.core
             try
             {
                 dbconn = new MySqlConnection(dbconnstring);
+                cmd.Connection = dbconn;
                 dbconn.Open();
 
                 return cmd.ExecuteScalar();                

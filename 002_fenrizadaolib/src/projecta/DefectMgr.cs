@@ -16,14 +16,14 @@ namespace fenriza.daolib.projecta
         {
             DefectBean item = null;
 
-
+            MySqlUser.Instance.SetDBConnString(common.Constant.DBServerIP, common.Constant.DBServerPort, sDatabase, sUserID, sUserPwd);
             MySqlDataReader mdr = MySqlUser.Instance.GetDataReader("이상정보", "보고서번호,이상번호,주행방향,거리,등급,이상항목,사분면,비고,이상그림위치", sCondition);
 
             while (mdr.Read())
             {
                 item = new DefectBean();
                 item.보고서번호 = mdr["보고서번호"].ToString();
-                item.이상번호 = mdr["UID"].ToString();
+                item.이상번호 = mdr["이상번호"].ToString();
                 item.주행방향 = mdr["주행방향"].ToString();
                 item.거리 = (float)mdr["거리"];
                 item.등급 = mdr["등급"].ToString();

@@ -15,6 +15,7 @@ namespace fenriza.daolib.projecta
         {
             ProjectBean item = null;
 
+            MySqlUser.Instance.SetDBConnString(common.Constant.DBServerIP, common.Constant.DBServerPort, sDatabase, sUserID, sUserPwd);
             MySql.Data.MySqlClient.MySqlDataReader mdr = MySqlUser.Instance.GetDataReader("사업정보", "*", sCondition);
 
             while (mdr.Read())

@@ -13,6 +13,7 @@ namespace fenriza.daolib.projecta
 		public static ReportBean GetItem(string sDatabase, string sUserID, string sUserPwd, string sCondition)
 		{
 			ReportBean objReport = null;
+            core.MySqlUser.Instance.SetDBConnString(common.Constant.DBServerIP, common.Constant.DBServerPort, sDatabase, sUserID, sUserPwd);
             MySqlDataReader objReader = core.MySqlUser.Instance.GetDataReader("보고서정보", "*", sCondition);
 			while (objReader.Read())
 			{

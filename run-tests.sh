@@ -7,6 +7,7 @@ ROOT="$PWD"
 export MONO_IOMAP=all LANG=ko_KR.UTF-8 LC_ALL=ko_KR.UTF-8
 
 dotnet build tests/Ralvaria.Tests -nologo -v q
+dotnet build stubs/LoginServer -nologo -v q
 OUT="$ROOT/tests/Ralvaria.Tests/bin/Debug/net48"
 
 if [ -x 001_ElmeLix/DB/setup-mariadb.sh ]; then 001_ElmeLix/DB/setup-mariadb.sh; fi
@@ -19,6 +20,14 @@ if [ -z "$DISPLAY" ]; then
     export DISPLAY=:97
     sleep 1
 fi
+
+# stubs/LoginServer: the sign-in and coin server on 127.0.0.1:2010
+mono "$ROOT/stubs/LoginServer/bin/Debug/net48/LoginServer.exe" >"$OUT/LoginServer.log" 2>&1 &
+PIDS="$PIDS $!"
+for i in $(seq 1 50); do
+    (exec 3<>/dev/tcp/127.0.0.1/2010) 2>/dev/null && break
+    sleep 0.1
+done
 
 export LD_LIBRARY_PATH="$OUT${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 cd "$OUT"

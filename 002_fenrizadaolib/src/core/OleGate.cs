@@ -371,7 +371,7 @@ namespace fenriza.daolib.core
                 m_cmd.CommandText = "SELECT SUM(" + sColumn + ") FROM " + sTable + " " + sCondition;
 
                 m_dbconn.Open();
-                return (float)m_cmd.ExecuteScalar();
+                return Convert.ToSingle(m_cmd.ExecuteScalar());
             }
             catch (Exception ex)
             {

@@ -60,7 +60,7 @@ namespace fenriza.daolib.projecta
             {
                 item = new DefectBean();
                 item.보고서번호 = mdr["보고서번호"].ToString();
-                item.이상번호 = mdr["UID"].ToString();
+                item.이상번호 = mdr["이상번호"].ToString();
                 item.주행방향 = mdr["주행방향"].ToString();
                 item.거리 = (float)mdr["거리"];
                 item.등급 = mdr["등급"].ToString();

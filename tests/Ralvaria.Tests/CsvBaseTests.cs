@@ -14,9 +14,7 @@ namespace Ralvaria.Tests
         [Fact]
         public void GetDataTableFromCsv_ReadsTheFileWithOrWithoutAHeader()
         {
-            string sFolder = Path.Combine(Path.GetTempPath(), "ralvaria-tests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sFolder);
-            string sPath = Path.Combine(sFolder, "관로.csv");
+            string sPath = Path.Combine(TestDb.Folder, "관로.csv");
             File.WriteAllText(sPath, "관로번호,연장,비고\r\nA-1,12.5,\"흄관, 파손\"\r\nA-2,30,\r\n");
 
             DataTable dt = CsvBase.GetDataTableFromCsv(sPath, true);

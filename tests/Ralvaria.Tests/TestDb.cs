@@ -21,13 +21,22 @@ namespace Ralvaria.Tests
         private static bool s_bLoaded;
 
         /// <summary>
+        /// The tests' scratch folder, emptied of the files an earlier run left there.
+        /// </summary>
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "ralvaria-tests");
+
+        static TestDb()
+        {
+            if (Directory.Exists(Folder)) { Directory.Delete(Folder, true); }
+            Directory.CreateDirectory(Folder);
+        }
+
+        /// <summary>
         /// A fresh copy of the project template; returns its path.
         /// </summary>
         public static string NewProject()
         {
-            string sFolder = Path.Combine(Path.GetTempPath(), "ralvaria-tests");
-            Directory.CreateDirectory(sFolder);
-            string sPath = Path.Combine(sFolder, Guid.NewGuid().ToString("N") + ".accdb");
+            string sPath = Path.Combine(Folder, Guid.NewGuid().ToString("N") + ".accdb");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DB", "pipedata.accdb.org"), sPath);
             return sPath;
         }

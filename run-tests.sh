@@ -29,6 +29,7 @@ for i in $(seq 1 50); do
     sleep 0.1
 done
 
+export PATH="$ROOT/stubs/browser:$PATH"
 export LD_LIBRARY_PATH="$OUT${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 cd "$OUT"
 mono xunit.console.exe Ralvaria.Tests.dll "$@"

@@ -50,7 +50,7 @@ namespace ElmeLix.Core
 		#endregion
 
 		#region 构造函数.析构函数
-		public DShow(Form m_pParent, bool bACMode, int nEventCode, Control pOwner)
+		public DShow(Form m_pParent, bool bACMode, int nEventCode, System.Windows.Forms.Control pOwner)
 		{
             this.m_pParent = m_pParent;
 			m_bACMode	= bACMode;
@@ -93,7 +93,7 @@ namespace ElmeLix.Core
 		bool		m_bACActive = false;
 		bool		m_bPCActive = false;
 
-		Control		m_pOwner;
+		System.Windows.Forms.Control	m_pOwner;
 
 		public const int WS_CHILD			= 0x40000000;
 		public const int WS_CLIPCHILDREN	= 0x02000000;

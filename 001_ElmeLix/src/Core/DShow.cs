@@ -850,11 +850,11 @@ namespace ElmeLix.Core
 				Bitmap pCurBmp = new Bitmap(m_nAviWidth,m_nAviHeight,PixelFormat.Format32bppRgb);
 				BitmapData pCurData = pCurBmp.LockBits( new Rectangle(0, 0, m_nAviWidth, m_nAviHeight), ImageLockMode.ReadWrite, PixelFormat.Format32bppRgb );	
 			
-				int pSrcPos = pBuffer.ToInt32();
+				long pSrcPos = pBuffer.ToInt64();
 				// The grabber delivers bottom-up DIB rows. Copying each row into the destination
 				// from its last row upward flips the image upright. The stride comes from
 				// ImageSize / Height, so it assumes no padding beyond 4*Width.
-				int pDestPos = pCurData.Scan0.ToInt32() + m_nStride * (m_nAviHeight - 1);
+				long pDestPos = pCurData.Scan0.ToInt64() + m_nStride * (m_nAviHeight - 1);
 				int i=0;
 				for(;i<m_nAviHeight;i++)
 				{
@@ -887,10 +887,9 @@ namespace ElmeLix.Core
 			Bitmap pCurBmp = new Bitmap(m_nAviWidth,m_nAviHeight,PixelFormat.Format32bppRgb);
 			BitmapData pCurData = pCurBmp.LockBits( new Rectangle(0, 0, m_nAviWidth, m_nAviHeight), ImageLockMode.ReadWrite, PixelFormat.Format32bppRgb );	
 								
-			// Same bottom-up row flip as in GetBmpFromBuffer. The pointer is taken as Int32, so
-			// this assumes a 32-bit process.
-			int pSrcPos = pBuffer.ToInt32();
-			int pDestPos = pCurData.Scan0.ToInt32() + m_nStride * (m_nAviHeight - 1);
+			// Same bottom-up row flip as in GetBmpFromBuffer.
+			long pSrcPos = pBuffer.ToInt64();
+			long pDestPos = pCurData.Scan0.ToInt64() + m_nStride * (m_nAviHeight - 1);
 			int i=0;
 			for(;i<m_nAviHeight;i++)
 			{
@@ -955,7 +954,7 @@ namespace ElmeLix.Core
 					fsCode.Append(String.Format("{0, 2:00}",nSecond));
 
 					String strPath;
-					strPath = m_strSavePath + "\\" + m_strFilePureName + "_" + fsCode.ToString()+".jpg";
+					strPath = Path.Combine(m_strSavePath, m_strFilePureName + "_" + fsCode.ToString()+".jpg");
 					// A second snapshot within the same second would map to the same name, so it
 					// is skipped rather than overwriting the first.
 					if (!File.Exists(strPath))

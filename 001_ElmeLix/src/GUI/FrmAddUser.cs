@@ -8,7 +8,6 @@ using XDShow;
 using ElmeLix.Common;
 using ElmeLix.Apps;
 using ElmeLix.Data;
-using ElmeLix.ETC;
 
 
 

@@ -212,7 +212,7 @@ namespace ElmeLix.GUI
 
 			string sUsers = GetAllUsers();
 			// Wire format: "<code>#<id^id^...>&<text>".
-			string sMsg = ((byte)enSendBase.sendMsg) + "#"
+			string sMsg = ((byte)NetConst.MsgType.ReqMsgAll) + "#"
 					+ m_strUsersAll + "&" 
 					+ this.txtSend.Text.Trim();
 
@@ -244,7 +244,7 @@ namespace ElmeLix.GUI
 				// only the file name, not the path.
 				NetClient.Instance.SendProjName = Constant.DataSource;
 
-				string sMsg = ((byte)enSendBase.sendProj) 
+				string sMsg = ((byte)NetConst.MsgType.ReqSendProj) 
 					+ "#" + tvUsers.SelectedNode.Text 
 					+ "&"
 					+ Utility.GetFileNameFromPath(Constant.DataSource) 
@@ -286,7 +286,7 @@ namespace ElmeLix.GUI
 					// message.
 					NetClient.Instance.SendFileName = dlgFile.FileName;
 
-					string sMsg = ((byte)enSendBase.sendFile) 
+					string sMsg = ((byte)NetConst.MsgType.ReqSendFile) 
 						+ "#" + tvUsers.SelectedNode.Text 
 						+ "&"
 						+ Utility.GetFileNameFromPath(dlgFile.FileName) 
@@ -451,7 +451,7 @@ namespace ElmeLix.GUI
 
 			// Asks the server for the connection state of every saved member. Replies come back
 			// through ResUsers.
-			string sMsg = ((byte)enSendBase.sendConnStat) + "#"
+			string sMsg = ((byte)NetConst.MsgType.ReqUsers) + "#"
 				+ GetAllUsers() + "#";
 			NetClient.Instance.Write( sMsg);
 		}

@@ -39,18 +39,17 @@ namespace ElmeLix.Apps
             m_sOutput = sOutput;
         }
 
-        /// <summary>
-        /// The owner's public field of that name, or null.
-        /// </summary>
         private object GetOwnerField(string sName)
         {
-            FieldInfo fi = m_owner == null ? null : m_owner.GetType().GetField(sName);
-            return fi == null ? null : fi.GetValue(m_owner);
+            return m_owner.GetType().GetField(sName).GetValue(m_owner);
         }
 
+        /// <summary>
+        /// FrmPrintCom keeps the report and page being printed in public fields for this.
+        /// </summary>
         private bool IsReportOwner
         {
-            get { return GetOwnerField("m_dtRpt") is DataTable; }
+            get { return m_owner != null && m_owner.GetType().GetField("m_nCurRptPC") != null; }
         }
 
         public override void OnStartPrint(PrintDocument document, PrintEventArgs e)

@@ -79,8 +79,7 @@ namespace XTextBox
         public float Single
         {
             get { return (float)Value; }
-            // Through the float's own shortest text, so 0.1f shows 0.1 and not 0.100000001
-            set { Text = FormatValue(double.Parse(value.ToString("R", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture)); }
+            set { Text = FormatValue(value); }
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace ElmeLix.Apps

@@ -36,6 +36,12 @@ namespace ElmeLix.Apps
         [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern void memcpy(int dest, int src, int count);
 
+        /// <summary>
+        /// The same copy with 64-bit addresses and count, for a 64-bit process (Core/DShow.cs).
+        /// </summary>
+        [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void memcpy(long dest, long src, long count);
+
         [DllImport("kernel32.dll")]
         private static extern IntPtr GetCurrentProcess();
 

@@ -15,9 +15,11 @@ if [ -x 001_ElmeLix/DB/setup-mariadb.sh ]; then 001_ElmeLix/DB/setup-mariadb.sh;
 PIDS=""
 trap 'for p in $PIDS; do kill $p 2>/dev/null || true; done' EXIT
 if [ -z "$DISPLAY" ]; then
-    Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    N=97
+    while [ -e /tmp/.X11-unix/X$N ] || [ -e /tmp/.X$N-lock ]; do N=$((N + 1)); done
+    Xvfb :$N -screen 0 1280x1024x24 >/dev/null 2>&1 &
     PIDS="$PIDS $!"
-    export DISPLAY=:97
+    export DISPLAY=:$N
     sleep 1
 fi
 

@@ -1,0 +1,12 @@
+using System;
+using System.Windows.Forms;
+
+namespace ElmeLix.GUI
+{
+    public class FrmConfig : Form
+    {
+        public FrmConfig()
+        {
+        }
+    }
+}

@@ -36,13 +36,12 @@ namespace ElmeLix.GUI
                 }
             }
 
-            MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, "3306", "Sicasmaster", "root", "DB_PASSWORD");
-
             try
             {
                 XmlData.Instance.LoadXml();
 
                 LoadCfgCommon();
+                MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, "3306", "Sicasmaster", "root", "DB_PASSWORD");
                 LoadDatasourceString();
 
                 // The resolved path is written back, so when the stored path was empty or missing,
@@ -143,6 +142,12 @@ namespace ElmeLix.GUI
             // with them.
             NetClient.Instance.UserID = XmlData.Instance.GetConfigString("Network", "UserID");
             NetClient.Instance.UserPwd = XmlData.Instance.GetConfigString("Network", "UserPwd");
+
+            // Server addresses in the config, when present, take the place of the fixed ones.
+            if (XmlData.Instance.DicData["Network"].Columns.Contains("ServerIP") && XmlData.Instance.GetConfigString("Network", "ServerIP").Length > 0)
+                Constant.ServerIP = XmlData.Instance.GetConfigString("Network", "ServerIP");
+            if (XmlData.Instance.DicData["Network"].Columns.Contains("DBServerIP") && XmlData.Instance.GetConfigString("Network", "DBServerIP").Length > 0)
+                Constant.DBServerIP = XmlData.Instance.GetConfigString("Network", "DBServerIP");
 
             // These flags are fixed values, not read from the config file.
             Constant.ShowGroup = false;
@@ -434,7 +439,7 @@ namespace ElmeLix.GUI
 
         private void ShowFrmPrintSumExcel()
         {
-            if (Utility.HasMdiChild(this, "FrmPrintSumExcel")) return;
+            if (Utility.HasMdiChild(this, "FrmExcelSum")) return;
 
 
             try
@@ -534,9 +539,9 @@ namespace ElmeLix.GUI
                         files[i].Delete();
                     }
 
-                    // The Temp folder is opened in the shell afterwards, so the user can see the
-                    // result.
-                    System.Diagnostics.Process.Start(Constant.AppPath + "\\Temp");
+                    // The Temp folder is opened in the file browser afterwards, so the user can see
+                    // the result.
+                    System.Diagnostics.Process.Start("explorer.exe", System.IO.Path.Combine(Constant.AppPath, "Temp"));
                 }
                 catch (Exception ex)
                 {

@@ -282,6 +282,8 @@ namespace ElmeLix.Net
                     throw new SocketException();
 
                 ProcData(m_byRecv);
+                // 로그인 실패로 이 소켓을 닫았으면(그 사이 다시 접속했을 수 있음) 더 읽지 않는다
+                if (client != m_sockClient) return;
                 Array.Clear(m_byRecv, 0, m_byRecv.Length);
                 client.BeginReceive(m_byRecv, 0, m_byRecv.Length, SocketFlags.None,
                         new AsyncCallback(ReadCall), client);

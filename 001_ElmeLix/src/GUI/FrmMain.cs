@@ -336,6 +336,10 @@ namespace ElmeLix.GUI
                 return;
             }
 
+            // On Mono an Invoke queued before Application.Exit still runs once the window is
+            // disposed; the program is ending then, so no message and no login are shown.
+            if (this.IsDisposed) return;
+
             tslblWork.Text = "서버와의 연결이 끊겼습니다.";
             tslblNetwork.Text = "오프라인 상태";
             tslblNetwork.ForeColor = System.Drawing.Color.Black;

@@ -11,6 +11,7 @@ dotnet build stubs/LoginServer -nologo -v q
 OUT="$ROOT/tests/Ralvaria.Tests/bin/Debug/net48"
 
 if [ -x 001_ElmeLix/DB/setup-mariadb.sh ]; then 001_ElmeLix/DB/setup-mariadb.sh; fi
+if [ -x 001_ElmeLix/setup-printer.sh ]; then 001_ElmeLix/setup-printer.sh; fi
 
 PIDS=""
 trap 'for p in $PIDS; do kill $p 2>/dev/null || true; done' EXIT

@@ -70,8 +70,12 @@ namespace ElmeLix.Apps
         {
             base.OnStartPage(document, e);
 
-            int nWidth = (int)(e.PageBounds.Width * m_fScale);
-            int nHeight = (int)(e.PageBounds.Height * m_fScale);
+            // Mono hands a landscape page its portrait bounds; the page is turned here as on Windows.
+            Size szPage = e.PageBounds.Size;
+            if (e.PageSettings != null && e.PageSettings.Landscape && szPage.Height > szPage.Width)
+                szPage = new Size(szPage.Height, szPage.Width);
+            int nWidth = (int)(szPage.Width * m_fScale);
+            int nHeight = (int)(szPage.Height * m_fScale);
 
             m_bmpPage = new Bitmap(nWidth, nHeight);
             m_bmpPage.SetResolution(100f, 100f);

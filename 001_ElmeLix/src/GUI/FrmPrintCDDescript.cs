@@ -338,7 +338,7 @@ namespace ElmeLix.GUI
                     }
 
                     string strImgType = cboImgType.SelectedItem.ToString();
-                    string strFname = Constant.OutputFolder + "\\label";
+                    string strFname = Constant.OutputFolder + "\\descript";
                     float fScale = Convert.ToSingle(nmImgScale.Value) / 100f;
                     long lJpegQ = Convert.ToInt64(nmJpegQuality.Value);
 
@@ -350,7 +350,7 @@ namespace ElmeLix.GUI
                     }
 
                     // A scale of 100% gives 1.0 and the minimum of 25% gives 0.25. Output files
-                    // are named from the base path OutputFolder\label.
+                    // are named from the base path OutputFolder\descript.
                     PrintController pc = new PrintControllerFile(this, fm, fScale, lJpegQ, strFname);
                     m_printDoc.PrintController = new PrintControllerWithStatusDialog(pc, "Exporting");
                 }
@@ -369,6 +369,7 @@ namespace ElmeLix.GUI
                 // Pages are rendered only when the dialog is shown. The handlers attached just
                 // below are therefore in place before the first PrintPage.
                 printPrvDlg.Document = m_printDoc;
+                PreviewPrint.Enable(printPrvDlg);
 
                 m_printDoc.BeginPrint += new PrintEventHandler(printDoc_BeginPrint);
                 m_printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
@@ -562,8 +563,6 @@ namespace ElmeLix.GUI
                     }
                 }
 
-                DrawPageFooter(e);
-
                 string strSubTotalLength = string.Format("{0:N2}", m_nLengthSum) + "m";
                 string strSubTotalLengthS = string.Format("{0:N2}", m_nSLengthSum) + "m";
                 string strSubTotalLengthUS = string.Format("{0:N2}", m_nUSLengthSum) + "m";
@@ -650,7 +649,7 @@ namespace ElmeLix.GUI
             // After an image export the output folder is opened so the files can be found.
             if (rbTypeImg.Checked)
             {
-                System.Diagnostics.Process.Start(Constant.OutputFolder);
+                System.Diagnostics.Process.Start("explorer.exe", Constant.OutputFolder);
             }
         }
         private void DrawPageFooter(PrintPageEventArgs e)

@@ -352,6 +352,7 @@ namespace ElmeLix.GUI
 
                 dlg.PrintPreviewControl.Zoom = 1.0;
                 dlg.Document = m_printDoc;
+                PreviewPrint.Enable(dlg);
                 m_printDoc.BeginPrint += new PrintEventHandler(printDoc_BeginPrint);
                 m_printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
                 m_printDoc.EndPrint += new PrintEventHandler(printDoc_EndPrint);
@@ -559,7 +560,7 @@ namespace ElmeLix.GUI
                     e.Graphics.DrawString("시 공 자", m_ftFores, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 3, 22), m_sfCenter);
                     nLeft += nUnit * 3;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 6, nCellHeight);
-                    e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["관로번호"].ToString(), m_ftFores, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 6, 22), m_sfLeft);
+                    e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["시공자"].ToString(), m_ftFores, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 6, 22), m_sfLeft);
                     nTop += nCellHeight;
                     nLeft = e.MarginBounds.Left + (nUnit * nCellHeight) + nGap3;
 
@@ -679,9 +680,8 @@ namespace ElmeLix.GUI
         {
             if (rbTypeImg.Checked)                  // 이미지 파일을 폴더(outputFolder)에 보냈다.
             {
-                // Process.Start on a folder path opens it in the shell so the exported files are
-                // visible.
-                Process.Start(Constant.OutputFolder);
+                // The file browser opens the folder so the exported files are visible.
+                Process.Start("explorer.exe", Constant.OutputFolder);
             }
         }
 

@@ -361,22 +361,22 @@ namespace ElmeLix.GUI
 			m_sfNumeric.Trimming		 = StringTrimming.None;
 			m_sfNumeric.FormatFlags		 = StringFormatFlags.NoWrap;
 
-			m_imgPipeCoverT		= Image.FromFile(Constant.AppPath + "\\Image\\pipe_covert.gif");
-			m_imgPipeCoverT2	= Image.FromFile(Constant.AppPath + "\\Image\\pipe_covert2.gif");
-			m_imgPipeCoverB		= Image.FromFile(Constant.AppPath + "\\Image\\pipe_coverb.gif");
-			m_imgPipe			= Image.FromFile(Constant.AppPath + "\\Image\\pipe_bg.gif");
-			m_imgOrderRun		= Image.FromFile(Constant.AppPath + "\\Image\\downstream.gif");
-			m_imgBackRun		= Image.FromFile(Constant.AppPath + "\\Image\\upstream.gif");
+			m_imgPipeCoverT		= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipe_covert.gif"));
+			m_imgPipeCoverT2	= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipe_covert2.gif"));
+			m_imgPipeCoverB		= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipe_coverb.gif"));
+			m_imgPipe			= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipe_bg.gif"));
+			m_imgOrderRun		= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "downstream.gif"));
+			m_imgBackRun		= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "upstream.gif"));
 
-			m_imgPipeOCoverT	= Image.FromFile(Constant.AppPath + "\\Image\\pipeo_covert.gif");
-			m_imgPipeOCoverT2	= Image.FromFile(Constant.AppPath + "\\Image\\pipeo_covert2.gif");
-			m_imgPipeOCoverB	= Image.FromFile(Constant.AppPath + "\\Image\\pipeo_coverb.gif");
-			m_imgPipeO			= Image.FromFile(Constant.AppPath + "\\Image\\pipeo_bg.gif");
+			m_imgPipeOCoverT	= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipeo_covert.gif"));
+			m_imgPipeOCoverT2	= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipeo_covert2.gif"));
+			m_imgPipeOCoverB	= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipeo_coverb.gif"));
+			m_imgPipeO			= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipeo_bg.gif"));
 
-			m_imgPipeUCoverT	= Image.FromFile(Constant.AppPath + "\\Image\\pipeu_covert.gif");
-			m_imgPipeUCoverT2	= Image.FromFile(Constant.AppPath + "\\Image\\pipeu_covert2.gif");
-			m_imgPipeUCoverB	= Image.FromFile(Constant.AppPath + "\\Image\\pipeu_coverb.gif");
-			m_imgPipeU			= Image.FromFile(Constant.AppPath + "\\Image\\pipeu_bg.gif");
+			m_imgPipeUCoverT	= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipeu_covert.gif"));
+			m_imgPipeUCoverT2	= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipeu_covert2.gif"));
+			m_imgPipeUCoverB	= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipeu_coverb.gif"));
+			m_imgPipeU			= Image.FromFile(Path.Combine(Constant.AppPath, "Image", "pipeu_bg.gif"));
 
 			// Quadrant figures, looked up by 사분면 when each defect is drawn.
 			m_dtXML = XmlData.Instance.ExecuteQueryTable("사분면");
@@ -517,6 +517,8 @@ namespace ElmeLix.GUI
 			m_nCurPage = 0;
 			m_nCurPageForRpt = 0;
 			m_nCurRptPC = this.cboStart.SelectedIndex;
+			m_nBackRunStart = -1;
+			m_bPrintCover = this.chkPrintCover.Checked;
 		}
 
 		/// <summary>
@@ -696,6 +698,7 @@ namespace ElmeLix.GUI
 				dlg.Height = 700;
 				dlg.PrintPreviewControl.Zoom = 1;
 				dlg.Document = m_printDoc;
+				PreviewPrint.Enable(dlg);
 				if(dlg.ShowDialog() == DialogResult.OK)
 				{
 				}
@@ -1559,9 +1562,11 @@ namespace ElmeLix.GUI
 							e.Graphics.DrawImage(img, new RectangleF(nPicX,nPicY,nPicWidth,nPicHeight2));
 							if(chkSaveImage.Checked)
 							{
-								// The file name is report number, position on this page (000, 001,
-								// and so on) and distance. The position restarts on every page.
-								img.Save(m_sOutput + "\\images\\" + m_dtDefect.Rows[m_nCurDefect]["보고서번호"].ToString() + "_" + CheckPictureGrid.ToString("000") + "_" + m_dtDefect.Rows[m_nCurDefect]["거리"].ToString() + "m.jpg",System.Drawing.Imaging.ImageFormat.Jpeg);
+								// The file name is report number, place of the defect in the report
+								// (000, 001, and so on) and distance. Saved through a FileStream:
+								// Image.Save(path) on Mono takes a "\" path literally.
+								using (FileStream fs = new FileStream(m_sOutput + "\\images\\" + m_dtDefect.Rows[m_nCurDefect]["보고서번호"].ToString() + "_" + m_nCurDefect.ToString("000") + "_" + m_dtDefect.Rows[m_nCurDefect]["거리"].ToString() + "m.jpg", FileMode.Create))
+									img.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg);
 							}
 						}
 						else
@@ -1663,11 +1668,11 @@ namespace ElmeLix.GUI
 			// were saved.
 			if(rbTypeImg.Checked)
 			{
-				System.Diagnostics.Process.Start(m_sOutput);
+				System.Diagnostics.Process.Start("explorer.exe", m_sOutput);
 			}
 			if(chkSaveImage.Checked)
 			{
-				System.Diagnostics.Process.Start(m_sOutput + "\\images");
+				System.Diagnostics.Process.Start("explorer.exe", m_sOutput + "\\images");
 			}
 		}
 		#endregion

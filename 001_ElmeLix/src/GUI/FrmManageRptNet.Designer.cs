@@ -55,7 +55,7 @@ namespace ElmeLix.GUI
             this.grpUpload.Size = new System.Drawing.Size(300, 270);
             this.grpUpload.TabIndex = 1;
             this.grpUpload.TabStop = false;
-            this.grpUpload.Text = "내보내기 (현재 프로젝트 → 서버)";
+            this.grpUpload.Text = "내보내기 (현재 프로젝트를 서버로)";
             // 
             // lblUpload
             // 
@@ -98,7 +98,7 @@ namespace ElmeLix.GUI
             this.grpDownload.Size = new System.Drawing.Size(300, 270);
             this.grpDownload.TabIndex = 2;
             this.grpDownload.TabStop = false;
-            this.grpDownload.Text = "합치기 (서버 → 현재 프로젝트)";
+            this.grpDownload.Text = "합치기 (서버에서 현재 프로젝트로)";
             // 
             // lblDownload
             // 

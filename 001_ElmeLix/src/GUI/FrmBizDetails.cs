@@ -103,17 +103,25 @@ namespace ElmeLix.GUI
                 this.txtPKColNameBiz.Text = drResult[0][0].ToString();
                 this.txt사업명.Text = drResult[0][1].ToString();
                 this.txt발주처.Text = drResult[0][2].ToString();
-                this.dtp사업시작일.Text = drResult[0][3].ToString();
-                this.dtp사업완료일.Text = drResult[0][4].ToString();         
+                this.dtp사업시작일.Value = (DateTime)drResult[0][3];
+                this.dtp사업완료일.Value = (DateTime)drResult[0][4];         
             }
         }
 
         private Boolean CheckValid()
         {
-            // Only the code is required; a code of only spaces counts as empty.
+            // Only the code is required; a code of only spaces counts as empty. A new or changed
+            // code must not be in the table yet.
             if (this.txtPKColNameBiz.Text.Trim().Equals(String.Empty))
             {
                 MessageBox.Show("비어 있는 항목이 있습니다.", "확인");
+                this.txtPKColNameBiz.Focus();
+
+                return false;
+            }
+            else if (this.txtPKColNameBiz.Text.Trim() != m_PKCode && this.m_dtData.Select("사업코드='" + EscapeQuote(this.txtPKColNameBiz.Text.Trim()) + "'").Length > 0)
+            {
+                MessageBox.Show("동일한 사업코드가 존재합니다.", "확인");
                 this.txtPKColNameBiz.Focus();
 
                 return false;
@@ -183,8 +191,8 @@ namespace ElmeLix.GUI
         {
             if (m_formMode == FormMode.Add)
             {
-                // Only Add mode checks for a duplicate code, and it checks the database table, not
-                // m_dtData. It only warns and returns focus; OK can still add the duplicate.
+                // Only Add mode checks here, against the database table; OK checks again against
+                // m_dtData (CheckValid), in Edit mode too when the code was changed.
                 if (OleGate.Instance(Constant.Provider, Constant.DataSource).GetDataCount("사업정보", "WHERE 사업코드='" + EscapeQuote(this.txtPKColNameBiz.Text.Trim()) + "'") > 0)
                 {
                     MessageBox.Show("동일한 사업코드가 존재합니다.", "확인");

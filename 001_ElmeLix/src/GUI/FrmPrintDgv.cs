@@ -131,7 +131,7 @@ namespace ElmeLix.GUI
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void btnSetPrint_Click(object sender, EventArgs e)
@@ -322,7 +322,7 @@ namespace ElmeLix.GUI
                         // byte array, and a null leaves only the empty box.
                         if (col.GetType().Name == "DataGridViewImageColumn")
                         {
-                            byte[] photoBytes = ((DataGridViewImageCell)m_dgvData[col.DisplayIndex, m_nCurRow]).Value as byte[];      // 사진
+                            byte[] photoBytes = ((DataGridViewImageCell)m_dgvData[col.Index, m_nCurRow]).Value as byte[];      // 사진
                             if (photoBytes != null)
                             {
                                 Image image = Image.FromStream(new MemoryStream(photoBytes));
@@ -335,20 +335,20 @@ namespace ElmeLix.GUI
                             string strText;
                             // DBNull prints as empty text. Any other value in this column is cast
                             // to DateTime and shown as a short date in the current culture.
-                            if (m_dgvData[col.DisplayIndex, m_nCurRow].Value is System.DBNull)
+                            if (m_dgvData[col.Index, m_nCurRow].Value is System.DBNull)
                                 strText = "";
                             else
-                                strText = ((DateTime)m_dgvData[col.DisplayIndex, m_nCurRow].Value).ToShortDateString();
+                                strText = ((DateTime)m_dgvData[col.Index, m_nCurRow].Value).ToShortDateString();
                             e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)m_arCellLeft[nColCnt], nTop, (int) m_arCellWidth[nColCnt], m_nCellHeight));
                             e.Graphics.DrawString(strText, m_fontPrint, new SolidBrush(m_clrPrint), new Rectangle((int)m_arCellLeft[nColCnt], nTop, (int)m_arCellWidth[nColCnt], m_nCellHeight), m_sfPrint);
                         }
                         else
                         {
                             string strText;
-                            if (m_dgvData[col.DisplayIndex, m_nCurRow].Value is System.DBNull)
+                            if (m_dgvData[col.Index, m_nCurRow].Value is System.DBNull)
                                 strText = "";
                             else
-                                strText = m_dgvData[col.DisplayIndex, m_nCurRow].Value.ToString().Trim();
+                                strText = m_dgvData[col.Index, m_nCurRow].Value.ToString().Trim();
                             e.Graphics.DrawRectangle(Pens.Black, new Rectangle((int)m_arCellLeft[nColCnt], nTop, (int) m_arCellWidth[nColCnt], m_nCellHeight));
                             e.Graphics.DrawString(strText, m_fontPrint, new SolidBrush(m_clrPrint), new Rectangle((int)m_arCellLeft[nColCnt], nTop, (int)m_arCellWidth[nColCnt], m_nCellHeight), m_sfPrint);
                         }

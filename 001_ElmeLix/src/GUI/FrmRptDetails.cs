@@ -247,8 +247,8 @@ namespace ElmeLix.GUI
 			//정보 체크
 			if (!CheckValidRpt())
 				e.Cancel = true;
-
-			UpdateRpt();
+			else
+				UpdateRpt();
 			txt관로번호.Focus();
 		}
 
@@ -371,7 +371,7 @@ namespace ElmeLix.GUI
 			// column.
 			txt도엽번호.Text = rows[0]["매설년수"].ToString();
 			cbo조사목적.Text = rows[0]["조사목적"].ToString();
-			dtp조사일자.Text = rows[0]["조사일자"].ToString();
+			dtp조사일자.Value = (DateTime)rows[0]["조사일자"];
 			// The displayed surveyor comes from GetSurveryorName, but UpdateRpt stores
 			// NetClient.Instance.UserName, not this text.
 			txt조사자.Text = NetClient.Instance.GetSurveryorName();
@@ -924,6 +924,9 @@ namespace ElmeLix.GUI
 		{
 			XDataGrid dgvRpt = m_parent.DgvRpt;
 			string sPKCode = cboPKColNameRpt.SelectedValue.ToString();
+			// The box may already show the chosen number: the edits go to the report shown until now
+			cboPKColNameRpt.Text = m_PKCode;
+			UpdateRpt();
 
 			//보고서선택
 			foreach (DataGridViewRow row in dgvRpt.SelectedRows)

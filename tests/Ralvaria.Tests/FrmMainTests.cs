@@ -98,7 +98,8 @@ namespace Ralvaria.Tests
 
     /// <summary>
     /// The main window without its Load (start-up loads DBHelper, which a test process does once,
-    /// through TestDb), the config tables as shipped, and a fresh NetClient whose parent it is.
+    /// through TestDb), the config tables as shipped, a new project file, and a fresh NetClient
+    /// whose parent it is.
     /// Disposing closes it without raising the client's events and puts the config files back.
     /// </summary>
     internal sealed class Main : IDisposable
@@ -113,7 +114,11 @@ namespace Ralvaria.Tests
             XmlData.ResetInstance();
             XmlData.Instance.LoadXml();
             Constant.ServerIP = Constant.DBServerIP = "127.0.0.1";
+            // What the skipped start-up leaves for the project list: the schema and an open project.
+            TestDb.LoadDBHelper();
             Constant.Provider = TestDb.Provider;
+            Constant.DataSource = TestDb.NewProject();
+            OleGate.ResetInstance();
 
             NetClient.ResetInstance();
             Frm = new FrmMain();

@@ -21,9 +21,10 @@ namespace Ralvaria.Tests
         private static bool s_bLoaded;
 
         /// <summary>
-        /// The tests' scratch folder, emptied of the files an earlier run left there.
+        /// The tests' scratch folder beside the runner (the tests' output folder), emptied of the
+        /// files an earlier run left there.
         /// </summary>
-        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "ralvaria-tests");
+        public static readonly string Folder = Path.Combine(System.Windows.Forms.Application.StartupPath, "TestScratch");
 
         static TestDb()
         {

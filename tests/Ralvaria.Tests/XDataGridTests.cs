@@ -133,6 +133,20 @@ namespace Ralvaria.Tests
         }
 
         [Fact]
+        public void DefectGrid_PaintsADefectWithoutPicture()
+        {
+            string sPath = NewProject();
+            using (Form frm = new Form())
+            {
+                XDataGrid dgv = NewDefectGrid(frm);
+                dgv.DataSource = DefectsOf(sPath, "R1");
+                // D1 and D2 have no 이상그림: their picture cells paint empty
+                frm.Refresh();
+                Assert.Null(dgv.Rows[0].Cells["이상그림"].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void DefectGrid_PutsTheColumnsWhereTheFormsIndexThem()
         {
             NewProject();

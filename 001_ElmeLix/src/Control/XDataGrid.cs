@@ -217,6 +217,18 @@ namespace ElmeLix.Control
                 cellValueChangedEvent(e.ColumnIndex, e.RowIndex);
         }
 
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            // A defect without a picture (DBNull) shows an empty cell; Mono's image column would
+            // otherwise throw while painting it
+            if (e.Value == DBNull.Value && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
+        }
+
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)
         {
             base.OnCellContentClick(e);

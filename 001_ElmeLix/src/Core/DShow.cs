@@ -1184,7 +1184,8 @@ namespace ElmeLix.Core
 		unsafe private void ToBrightness(BitmapData bmData, int nDegree)
 		{
 			byte* pt8bit =(byte*)bmData.Scan0;
-			int padding = bmData.Stride-bmData.Width*3;
+			// Frames are RGB32: 4 bytes per pixel, the 4th left as it is.
+			int padding = bmData.Stride-bmData.Width*4;
 			int valueR,valueG,valueB;
 
 			for(int y=0; y<bmData.Height; y++)
@@ -1212,6 +1213,7 @@ namespace ElmeLix.Core
 					else if (valueR<0)
 						valueR=0;
 					*(pt8bit++) = (byte)valueR;
+					pt8bit++;
 				}
 				pt8bit+=padding;
 			}

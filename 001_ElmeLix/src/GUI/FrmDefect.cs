@@ -116,10 +116,12 @@ namespace ElmeLix.GUI
 
 			// 동영상 로드
 			string sPath = OleMgr.Instance.GetColumnValue(Constant.Provider,Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + EscapeQuote(m_FKCode) + "'");
+			// A defect key (PKCode, from a time link) starts the video at that defect's time.
+			DataRow[] drows = m_dvDefect.Table.Select("이상번호='" + EscapeQuote(m_PKCode) + "'");
 
 			if (File.Exists(sPath))
 			{
-				btnOpen_Proc(sPath, null);
+				btnOpen_Proc(sPath, drows.Length > 0 ? drows[0]["이상그림위치"].ToString() : null);
 				btnPlay_Click(this, null); 
 			}
 		}
@@ -187,9 +189,16 @@ namespace ElmeLix.GUI
 
 			else
 			{
+				// The rows are deleted from the view: Rows.Remove on a bound grid leaves the table
+				// as it is on Mono.
+				List<DataRowView> lstRows = new List<DataRowView>();
 				foreach (DataGridViewRow dgvr in m_dgvDefect.SelectedRows)
 				{
-					m_dgvDefect.Rows.Remove(dgvr);
+					lstRows.Add((DataRowView)dgvr.DataBoundItem);
+				}
+				foreach (DataRowView drv in lstRows)
+				{
+					drv.Delete();
 				}
 			}
 		}
@@ -338,7 +347,7 @@ namespace ElmeLix.GUI
 				dr["등급"]			= "중";
 				dr["이상항목"]		= "기타";
 				dr["사분면"]		= "없음";
-				dr["이상그림"] = ms.GetBuffer();
+				dr["이상그림"] = ms.ToArray();
 
 				// 이상정보 시/분/초 계산
 				long lPos = m_DShow.GetCurPos() / 10000000;
@@ -421,7 +430,7 @@ namespace ElmeLix.GUI
 			DataRow[] drows = ((DataView)m_dgvDefect.DataSource).Table.Select("이상번호='" + m_dgvDefect.SelectedRows[0].Cells["이상번호"].Value.ToString() + "'");
 
 			drows[0].BeginEdit();
-			drows[0]["이상그림"] = ms.GetBuffer();
+			drows[0]["이상그림"] = ms.ToArray();
 
 			// 이상정보 시/분/초 계산
 			long lPos = m_DShow.GetCurPos() / 10000000;
@@ -453,7 +462,7 @@ namespace ElmeLix.GUI
 				// next initial directory.
 				Array.Sort(strArray);
 
-				string strFolder = Utility.GetFolderFromPath(strArray[0]);
+				string strFolder = Path.GetDirectoryName(strArray[0]);
 				XmlData.Instance.SaveConfigString("Document", "ImgPath", strFolder);
 
 				MemoryStream ms = null;
@@ -487,7 +496,7 @@ namespace ElmeLix.GUI
 						dr["등급"] = "중";
 						dr["이상항목"] = "기타";
 						dr["사분면"] = "없음";
-						dr["이상그림"] = ms.GetBuffer();
+						dr["이상그림"] = ms.ToArray();
 						// Imported files have no video position, so the time is fixed at zero.
 						dr["이상그림위치"] = "00:00:00";
 
@@ -553,7 +562,7 @@ namespace ElmeLix.GUI
 				dr[4] = "중";
 				dr[5] = "기타";
 				dr[6] = "없음";
-				dr[8] = ms.GetBuffer();
+				dr[8] = ms.ToArray();
 
 				// file 이름으로 시간 자동입력
 				string strPos = Utility.GetTimeFromCapFile(sFilePath);
@@ -611,7 +620,7 @@ namespace ElmeLix.GUI
 					if (string.IsNullOrEmpty(dlg.FileName)) return;
 
 					// save file path
-					string strFolder = Utility.GetFolderFromPath(dlg.FileName);
+					string strFolder = Path.GetDirectoryName(dlg.FileName);
 					XmlData.Instance.SaveConfigString("Document", "AVIPath", strFolder);
 
 					btnOpen_Proc(dlg.FileName,null);
@@ -632,17 +641,17 @@ namespace ElmeLix.GUI
 				m_DShow.Play();
 				m_ticker.Start();
 			}
-			else
+			else if (sender == btnPlay)
 			{
-				// With no loaded player, this reloads the report's video and seeks to the selected
-				// row's time. It reads SelectedRows[0], so a row must be selected.
+				// When the Play button finds no loaded player, this reloads the report's video once
+				// and seeks to the selected row's time, if a row is selected.
 				string sPath = OleMgr.Instance.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + EscapeQuote(m_FKCode) + "'");
 
 				if (File.Exists(sPath))
 				{
 					btnStop_Click(this, null); 
 	
-					string sTime = m_dgvDefect.SelectedRows[0].Cells["이상그림위치"].Value.ToString();
+					string sTime = m_dgvDefect.SelectedRows.Count > 0 ? m_dgvDefect.SelectedRows[0].Cells["이상그림위치"].Value.ToString() : null;
 
 					btnOpen_Proc(sPath, sTime);
 					btnPlay_Click(this, null); 
@@ -704,8 +713,9 @@ namespace ElmeLix.GUI
 			{
 				AddDefect();
 				// Captures first, then pauses, so the stored frame is the one on screen when the
-				// button was pressed.
-				btnPause_Click(this, null);
+				// button was pressed. A paused video stays paused.
+				if (m_DShow.PlayStateProperty == DShow.PlayState.Running)
+					btnPause_Click(this, null);
 			}
 		}
 
@@ -718,7 +728,8 @@ namespace ElmeLix.GUI
 			else
 			{
 				AddDefectRe();
-				btnPause_Click(this, null);
+				if (m_DShow.PlayStateProperty == DShow.PlayState.Running)
+					btnPause_Click(this, null);
 			}
 		}
 
@@ -748,7 +759,7 @@ namespace ElmeLix.GUI
 			if (buffer != null)
 			pbxCap.Image = new Bitmap(Image.FromStream(new MemoryStream(buffer)), pbxCap.Width, pbxCap.Height);
 			else
-			pbxCap.Image = new Bitmap(Image.FromFile(Constant.AppPath + "\\Image\\noimage.bmp"), pbxCap.Width, pbxCap.Height);
+			pbxCap.Image = new Bitmap(Image.FromFile(Path.Combine(Constant.AppPath, "Image", "noimage.bmp")), pbxCap.Width, pbxCap.Height);
 
 			// Disposed only after the new image is assigned.
 			if (img != null) img.Dispose();
@@ -906,8 +917,7 @@ namespace ElmeLix.GUI
 
 		private void miDelete_Click(object sender, System.EventArgs e)
 		{
-			// Sends a Delete key so the grid's own delete handling removes the selected rows.
-			Win32.SendMessage(m_dgvDefect.Handle,Win32.WM_KEYDOWN, Win32.VK_DELETE, 0);
+			DeleteDefectRows();
 		}
 
 		private void tsbSave_Click(object sender, System.EventArgs e)
@@ -923,7 +933,8 @@ namespace ElmeLix.GUI
 			if (!NetClient.Instance.IsConnected) { MessageBox.Show("서버와의 연결이 끊겼습니다.","확인"); return; }
 			{
 				AddDefect();
-				m_DShow.Pause();
+				if (m_DShow.PlayStateProperty == DShow.PlayState.Running)
+					btnPause_Click(this, null);
 			}
 		}
 

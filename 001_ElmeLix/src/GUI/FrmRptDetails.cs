@@ -481,6 +481,7 @@ namespace ElmeLix.GUI
 
 				//그리드에 필요한 컬럼을 추가
 				m_dgvDefect.AddUserControlColumns();
+				m_dgvDefect.ChangeToLinkColumn(10, null);
 
 				//폭 조절
 				m_dgvDefect.SetColVisible(1, false);
@@ -496,6 +497,10 @@ namespace ElmeLix.GUI
 				m_dgvDefect.SelectionChanged += new EventHandler(m_dgvDefect_SelectionChanged);
 				m_dgvDefect.cellValueChangedEvent += new CellValueChangedHandler(m_dgvDefect_CellValueChanged);
 				m_dgvDefect.linkClickedEvent += new LinkClickedEventHandler2(m_dgvDefect_LinkClicked);
+				m_dgvDefect.AllowDrop = true;
+				m_dgvDefect.DragEnter += new DragEventHandler(m_dgvDefect_DragEnter);
+				m_dgvDefect.DragOver += new DragEventHandler(m_dgvDefect_DragOver);
+				m_dgvDefect.DragDrop += new DragEventHandler(m_dgvDefect_DragDrop);
 				panel1.Controls.Add(m_dgvDefect);
 				// The grid uses the parent's defect data source, so rows added here are the
 				// parent's rows.
@@ -613,7 +618,7 @@ namespace ElmeLix.GUI
 				row[4] = "중";
 				row[5] = "기타";
 				row[6] = "없음";
-				row[8] = ms.GetBuffer();
+				row[8] = ms.ToArray();
 
 				// The time comes from the capture file. When none is found it falls back to
 				// 00:00:00.
@@ -694,7 +699,7 @@ namespace ElmeLix.GUI
 				files.Sort();
 				for (int i = 0; i < files.Count; i++)
 				{
-					AddCapFile(frm.SelectedFolderPath + @"\" + files[i]);
+					AddCapFile(Path.Combine(frm.SelectedFolderPath, files[i]));
 				}
 			}
 			else if (e.Data.GetDataPresent(DataFormats.FileDrop))
@@ -802,7 +807,7 @@ namespace ElmeLix.GUI
 			// The MemoryStream is left open because an Image from FromStream needs its stream for
 			// as long as the image lives.
 			if (buf != null) pbxCap.Image = Image.FromStream(new MemoryStream(buf));
-			else pbxCap.Image = Image.FromFile(Constant.AppPath + "\\Image\\noimage.bmp");
+			else pbxCap.Image = Image.FromFile(Path.Combine(Constant.AppPath, "Image", "noimage.bmp"));
 
 			if (oldImage != null) oldImage.Dispose();
 		}
@@ -881,7 +886,7 @@ namespace ElmeLix.GUI
 
 		private void m_dgvDefect_LinkClicked(int nCol, int nRow)
 		{
-			string sPath = OleMgr.Instance.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + EscapeSql(m_FKCode) + "'");
+			string sPath = OleMgr.Instance.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + EscapeSql(m_PKCode) + "'");
 
 			// When the video is missing, a newly picked file is stored in 동영상파일 before the defect
 			// window opens. Declining either prompt returns without opening it.
@@ -897,7 +902,7 @@ namespace ElmeLix.GUI
 
                     if (ofd.ShowDialog() == DialogResult.OK)
                     {
-                        OleMgr.Instance.UpdateRow(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일='" + EscapeSql(ofd.FileName) + "'", "보고서번호='" + EscapeSql(m_FKCode) + "'");
+                        OleMgr.Instance.UpdateRow(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일='" + EscapeSql(ofd.FileName) + "'", "보고서번호='" + EscapeSql(m_PKCode) + "'");
                     }
                     else
                     {

@@ -21,7 +21,7 @@ namespace ElmeLix.GUI
             this.tsbOpen = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
-            this.txtFolder = new System.Windows.Forms.ToolStripTextBox();
+            this.lblFolder = new System.Windows.Forms.ToolStripLabel();
             this.tsbFolder = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbAutoCapture = new System.Windows.Forms.ToolStripButton();
@@ -61,7 +61,7 @@ namespace ElmeLix.GUI
             this.tsbOpen,
             this.toolStripSeparator1,
             this.toolStripLabel1,
-            this.txtFolder,
+            this.lblFolder,
             this.tsbFolder,
             this.toolStripSeparator2,
             this.tsbAutoCapture,
@@ -95,12 +95,11 @@ namespace ElmeLix.GUI
             this.toolStripLabel1.Size = new System.Drawing.Size(53, 22);
             this.toolStripLabel1.Text = "저장폴더";
             // 
-            // txtFolder
+            // lblFolder
             // 
-            this.txtFolder.AutoSize = false;
-            this.txtFolder.Name = "txtFolder";
-            this.txtFolder.ReadOnly = true;
-            this.txtFolder.Size = new System.Drawing.Size(220, 25);
+            this.lblFolder.ForeColor = System.Drawing.Color.Navy;
+            this.lblFolder.Name = "lblFolder";
+            this.lblFolder.Size = new System.Drawing.Size(0, 22);
             // 
             // tsbFolder
             // 
@@ -359,7 +358,7 @@ namespace ElmeLix.GUI
         private System.Windows.Forms.ToolStripButton tsbOpen;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripLabel toolStripLabel1;
-        private System.Windows.Forms.ToolStripTextBox txtFolder;
+        private System.Windows.Forms.ToolStripLabel lblFolder;
         private System.Windows.Forms.ToolStripButton tsbFolder;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripButton tsbAutoCapture;

@@ -68,7 +68,7 @@ namespace ElmeLix.GUI
         private void SetFolder(string sFolder)
         {
             m_sFolder = sFolder;
-            txtFolder.Text = sFolder;
+            lblFolder.Text = sFolder;
             lvwCap.Items.Clear();
             m_DShow.SavePath = sFolder;
         }

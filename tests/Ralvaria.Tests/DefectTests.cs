@@ -33,8 +33,8 @@ namespace Ralvaria.Tests
         {
             TestDb.LoadDBHelper();
             string sPath = TestDb.NewProject();
-            TestDb.AddRow(sPath, "사업정보", "사업코드", "P1");
-            TestDb.AddRow(sPath, "보고서정보", "사업코드", "P1", "보고서번호", "R1", "동영상파일", sVideo);
+            TestDb.AddRow(sPath, "사업정보", "사업코드", "P1", "사업시작일", DateTime.Today, "사업완료일", DateTime.Today);
+            TestDb.AddRow(sPath, "보고서정보", "사업코드", "P1", "보고서번호", "R1", "관로번호", "PIPE-1", "동영상파일", sVideo);
             TestDb.AddRow(sPath, "이상정보", "보고서번호", "R1", "이상번호", "D1", "주행방향", "순주행(시작->끝)",
                 "등급", "중", "이상항목", "기타", "사분면", "없음", "이상그림", Jpeg(), "이상그림위치", "00:00:12");
             Constant.Provider = TestDb.Provider;
@@ -306,6 +306,80 @@ namespace Ralvaria.Tests
                 tmr.Stop();
                 FinalizeVideo();
             }
+        }
+
+        [Fact]
+        public void ReportForm_TakesStillsDraggedFromTheAutoFinder_AndFollowsATimeLink()
+        {
+            NewReport(WriteAvi("linked.avi", 40));
+            string sFolder = Path.Combine(TestDb.Folder, "dragged");
+            Directory.CreateDirectory(sFolder);
+            using (Form frmMain = new Form())
+            {
+                frmMain.IsMdiContainer = true;
+                frmMain.Show();
+                FrmWork frmWork = new FrmWork("P1");
+                frmWork.MdiParent = frmMain;
+                frmWork.Show();
+                FrmAutoFinder frmFinder = new FrmAutoFinder();
+                frmFinder.MdiParent = frmMain;
+                frmFinder.Show();
+                Call(frmFinder, "SetFolder", sFolder);
+                foreach (string sName in new string[] { "linked_000020.jpg", "linked_000015.jpg" })
+                {
+                    File.WriteAllBytes(Path.Combine(sFolder, sName), Jpeg());
+                    frmFinder.AddCapImgToList(new FileInfo(Path.Combine(sFolder, sName)));
+                }
+                ListView lvw = Field<ListView>(frmFinder, "lvwCap");
+                lvw.Items[0].Selected = lvw.Items[1].Selected = true;
+
+                FrmRptDetails frmRpt = new FrmRptDetails(frmWork);
+                frmRpt.FKCode = "P1";
+                frmRpt.PKCode = "R1";
+                frmRpt.Show();
+                Application.DoEvents();
+                XDataGrid dgv = Field<XDataGrid>(frmRpt, "m_dgvDefect");
+                DataView dv = (DataView)dgv.DataSource;
+
+                // a modal window: the capture window gives its video's time and closes; any other
+                // (a message) is dropped, so that the test fails instead of waiting on it
+                long lPos = -1;
+                System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer();
+                tmr.Interval = 100;
+                tmr.Tick += delegate
+                {
+                    foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                    {
+                        if (!f.Modal) continue;
+                        if (f is FrmDefect)
+                        {
+                            lPos = Field<DShow>(f, "m_DShow").GetCurPos();
+                            Call(f, "tsbExit_Click", null, null);
+                        }
+                        else f.Dispose();
+                    }
+                };
+                tmr.Start();
+
+                // the list's selection dropped on the defect grid: rows with the stills' times
+                DragEventArgs e = new DragEventArgs(new DataObject(lvw.SelectedItems), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+                Call(dgv, "OnDragEnter", e);
+                Assert.Equal(DragDropEffects.Move, e.Effect);
+                Call(dgv, "OnDragDrop", e);
+                Assert.Equal(3, dv.Count);
+                Assert.Equal(new object[] { "00:00:15", "00:00:20" }, new object[] { dv[1]["이상그림위치"], dv[2]["이상그림위치"] });
+
+                // the chosen defect's picture
+                Select(dgv, 2);
+                Assert.Equal(new Size(640, 360), Field<PictureBox>(frmRpt, "pbxCap").Image.Size);
+
+                // its time link opens the capture window at that time
+                Call(dgv, "OnCellContentClick", new DataGridViewCellEventArgs(10, 2));
+                tmr.Stop();
+                Assert.InRange(lPos, 20 * 10000000L, 22 * 10000000L);
+                frmRpt.Dispose();
+            }
+            FinalizeVideo();
         }
 
         [Fact]

@@ -153,30 +153,32 @@ namespace Ralvaria.Tests
                 frmWork.Show();
                 Application.DoEvents();
 
-                OnModal(
-                    frmNew => { Get<TextBox>(frmNew, "txtRptNo").Text = "R1"; Get<Button>(frmNew, "btnOK").PerformClick(); },
-                    frm =>
-                    {
-                        ((FrmRptDetails)frm).txt관로번호.Text = "PIPE-1";
-                        Get<TextBox>(frm, "txt맨홀번호").Text = "12";
-                        Get<TextBox>(frm, "txt맨홀번호2").Text = "13";
-                        Get<TextBox>(frm, "txt연장").Text = "50";
-                        Get<TextBox>(frm, "txt총주행거리").Text = "42.5";
-                        Get<ComboBox>(frm, "cbo시도").Text = "서울특별시";
-                        // a second report from inside the form, then back to the first
-                        Call(frm, "tsbAdd_Click");
-                        ((FrmRptDetails)frm).txt관로번호.Text = "PIPE-2";
-                        ComboBox cboRpt = Get<ComboBox>(frm, "cboPKColNameRpt");
-                        cboRpt.SelectedIndex = 0;
-                        Call(frm, "cbo보고서번호_SelectionChangeCommitted");
-                        sPipeR1 = ((FrmRptDetails)frm).txt관로번호.Text;
-                        sRunR1 = Get<TextBox>(frm, "txt_runthewhole").Text;
-                        sLessR1 = Get<TextBox>(frm, "txt_lessrundistance").Text;
-                        sHoles = Get<TextBox>(frm, "txt_startendlesshole").Text;
-                        Call(frm, "tsbSave_Click");
-                    },
-                    frmNew => { Get<TextBox>(frmNew, "txtRptNo").Text = "R2"; Get<Button>(frmNew, "btnOK").PerformClick(); });
+                OnModal(frmNew => { Get<TextBox>(frmNew, "txtRptNo").Text = "R1"; Get<Button>(frmNew, "btnOK").PerformClick(); });
                 Call(frmWork, "tsbAdd_Click");
+                // the report form opens beside the list (not modal)
+                FrmRptDetails frm = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is FrmRptDetails) frm = (FrmRptDetails)f;
+                Application.DoEvents();
+
+                frm.txt관로번호.Text = "PIPE-1";
+                Get<TextBox>(frm, "txt맨홀번호").Text = "12";
+                Get<TextBox>(frm, "txt맨홀번호2").Text = "13";
+                Get<TextBox>(frm, "txt연장").Text = "50";
+                Get<TextBox>(frm, "txt총주행거리").Text = "42.5";
+                Get<ComboBox>(frm, "cbo시도").Text = "서울특별시";
+                // a second report from inside the form, then back to the first
+                OnModal(frmNew => { Get<TextBox>(frmNew, "txtRptNo").Text = "R2"; Get<Button>(frmNew, "btnOK").PerformClick(); });
+                Call(frm, "tsbAdd_Click");
+                frm.txt관로번호.Text = "PIPE-2";
+                ComboBox cboRpt = Get<ComboBox>(frm, "cboPKColNameRpt");
+                cboRpt.SelectedIndex = 0;
+                Call(frm, "cbo보고서번호_SelectionChangeCommitted");
+                sPipeR1 = frm.txt관로번호.Text;
+                sRunR1 = Get<TextBox>(frm, "txt_runthewhole").Text;
+                sLessR1 = Get<TextBox>(frm, "txt_lessrundistance").Text;
+                sHoles = Get<TextBox>(frm, "txt_startendlesshole").Text;
+                Call(frm, "tsbSave_Click");
             }
 
             Assert.Equal("PIPE-1", sPipeR1);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -150,6 +151,8 @@ namespace Ralvaria.Tests
         public void DefectGrid_PutsTheColumnsWhereTheFormsIndexThem()
         {
             NewProject();
+            ElmeLix.Data.XmlData.ResetInstance();
+            ElmeLix.Data.XmlData.Instance.LoadXml();
             using (Form frm = new Form())
             {
                 XDataGrid dgv = NewDefectGrid(frm);
@@ -162,10 +165,14 @@ namespace Ralvaria.Tests
                 Assert.False(dgv.Columns[1].Visible);
                 Assert.Equal("주행방향", dgv.Columns[3].Name);
                 Assert.Equal(Color.LightYellow, dgv.Columns[3].DefaultCellStyle.BackColor);
+                // 등급 and 이상항목 are chosen from the 이상항목 rules, never typed: the forms' read-only
+                // leaves them open to choosing
                 Assert.Equal("등급", dgv.Columns[5].Name);
-                Assert.True(dgv.Columns[5].ReadOnly);
+                Assert.Equal(new object[] { "상", "중", "하" }, ((DataGridViewComboBoxColumn)dgv.Columns[5]).Items.Cast<object>().ToArray());
+                Assert.False(dgv.Columns[5].ReadOnly);
                 Assert.Equal("이상항목", dgv.Columns[6].Name);
-                Assert.True(dgv.Columns[6].ReadOnly);
+                Assert.Contains("기타", ((DataGridViewComboBoxColumn)dgv.Columns[6]).Items.Cast<object>());
+                Assert.False(dgv.Columns[6].ReadOnly);
                 Assert.Equal("비고", dgv.Columns[8].Name);
                 Assert.Equal(DataGridViewAutoSizeColumnMode.Fill, dgv.Columns[8].AutoSizeMode);
                 Assert.Equal("이상그림위치", dgv.Columns[10].Name);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using fenriza.daolib.core;
 using ElmeLix.Common;
+using ElmeLix.Data;
 
 namespace ElmeLix.Control
 {
@@ -135,6 +136,8 @@ namespace ElmeLix.Control
                 DataGridViewColumn col;
                 if (dc.DataType == typeof(byte[]))
                     col = new DataGridViewImageColumn();
+                else if (m_sTable == DBHelper.TableDefect && (dc.ColumnName == "등급" || dc.ColumnName == "이상항목"))
+                    col = NewRuleColumn(dc.ColumnName);
                 else
                     col = new DataGridViewTextBoxColumn();
                 col.Name = dc.ColumnName;
@@ -142,6 +145,28 @@ namespace ElmeLix.Control
                 col.DataPropertyName = dc.ColumnName;
                 Columns.Add(col);
             }
+        }
+
+        /// <summary>
+        /// 등급 and 이상항목 of a defect are chosen from the rules of the XML table 이상항목: its
+        /// items, and its score columns (one a grade).
+        /// </summary>
+        private static DataGridViewComboBoxColumn NewRuleColumn(string sColName)
+        {
+            DataGridViewComboBoxColumn col = new DataGridViewComboBoxColumn();
+            DataTable dtRule = XmlData.Instance.ExecuteQueryTable("이상항목");
+            if (dtRule == null) return col;
+            if (sColName == "이상항목")
+            {
+                foreach (DataRow dr in dtRule.Rows)
+                    col.Items.Add(dr["이상항목"].ToString());
+            }
+            else
+            {
+                foreach (DataColumn dc in dtRule.Columns)
+                    if (dc.DataType != typeof(string)) col.Items.Add(dc.ColumnName);
+            }
+            return col;
         }
 
         /// <summary>
@@ -179,8 +204,12 @@ namespace ElmeLix.Control
             Columns[nCol].DefaultCellStyle.BackColor = color;
         }
 
+        /// <summary>
+        /// A list column (등급, 이상항목) is never typed into: it stays open to choosing from its list.
+        /// </summary>
         public void SetColReadOnly(int nCol, bool bReadOnly)
         {
+            if (Columns[nCol] is DataGridViewComboBoxColumn) return;
             Columns[nCol].ReadOnly = bReadOnly;
         }
 
@@ -227,6 +256,12 @@ namespace ElmeLix.Control
                 e.FormattingApplied = true;
             }
             base.OnCellFormatting(e);
+        }
+
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            // A 등급 or 이상항목 that is not in the lists (a project made elsewhere) is left as it is
+            base.OnDataError(false, e);
         }
 
         protected override void OnCellContentClick(DataGridViewCellEventArgs e)

@@ -154,13 +154,14 @@ namespace ElmeLix.GUI
                 return;
             }
 
+            // Not modal: the stills of 오토파인더, another MDI child, are dragged onto its defect grid
             FrmRptDetails frm = new FrmRptDetails(this);
             frm.FKCode = m_FKCode;
             frm.PKCode = sPKCode;
             frm.formMode = mode;
-            frm.ShowDialog();
-            frm.Dispose();
-            SaveRpt();
+            frm.MdiParent = MdiParent;
+            frm.FormClosed += delegate { SaveRpt(); };
+            frm.Show();
         }
 
         private void m_dgvRpt_SelectionChanged(object sender, EventArgs e)

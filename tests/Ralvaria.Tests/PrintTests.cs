@@ -153,15 +153,29 @@ namespace Ralvaria.Tests
             for (int i = 3; i <= 7; i++) AddDefect(sPath, "R1", Fwd, i, "파손", "하", true);
             AddDefect(sPath, "R1", Back, 2f, "토사퇴적", "중", true);
 
-            using (FrmPrintCom frm = ShowFrmPrintCom())
+            string sLog = Path.Combine(TestDb.Folder, Guid.NewGuid().ToString("N") + ".log");
+            Environment.SetEnvironmentVariable("RALVARIA_OPEN_LOG", sLog);
+            try
             {
-                Get<RadioButton>(frm, "rbTypeImg").Checked = true;
-                Get<CheckBox>(frm, "chkPrintCover").Checked = true;
-                Get<CheckBox>(frm, "chkSaveImage").Checked = true;
-                RunWithoutMessages(delegate { Call(frm, "btnPrintPage_Click", null, EventArgs.Empty); });
+                using (FrmPrintCom frm = ShowFrmPrintCom())
+                {
+                    Get<RadioButton>(frm, "rbTypeImg").Checked = true;
+                    Get<CheckBox>(frm, "chkPrintCover").Checked = true;
+                    Get<CheckBox>(frm, "chkSaveImage").Checked = true;
+                    RunWithoutMessages(delegate { Call(frm, "btnPrintPage_Click", null, EventArgs.Empty); });
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("RALVARIA_OPEN_LOG", null);
             }
 
             string sFolder = Path.Combine(s_sOutput, "P1");
+            // the file browser is asked for the export folder and the pictures folder
+            for (int i = 0; i < 50 && !(File.Exists(sLog) && File.ReadAllLines(sLog).Length == 2); i++) System.Threading.Thread.Sleep(100);
+            string[] arOpened = File.ReadAllLines(sLog);
+            Array.Sort(arOpened, StringComparer.Ordinal);
+            Assert.Equal(new[] { "explorer.exe " + sFolder, "explorer.exe " + Path.Combine(sFolder, "images") }, arOpened);
             Assert.Equal(new[] { "001_R1_1.jpg", "002_R1_1.jpg", "003_R1_2.jpg", "004_R2_1.jpg" }, OutputFiles(sFolder));
             // every defect picture of R1 in its own file, numbered by its place in the report
             Assert.Equal(new[] { "R1_000_2m.jpg", "R1_001_3m.jpg", "R1_002_4m.jpg", "R1_003_5m.jpg", "R1_004_6m.jpg", "R1_005_7m.jpg", "R1_006_2m.jpg" },

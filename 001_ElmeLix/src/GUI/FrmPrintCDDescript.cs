@@ -649,7 +649,7 @@ namespace ElmeLix.GUI
             // After an image export the output folder is opened so the files can be found.
             if (rbTypeImg.Checked)
             {
-                System.Diagnostics.Process.Start("explorer.exe", Constant.OutputFolder);
+                System.Diagnostics.Process.Start("explorer.exe", Constant.OutputFolder.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
         }
         private void DrawPageFooter(PrintPageEventArgs e)

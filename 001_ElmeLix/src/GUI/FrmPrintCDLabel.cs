@@ -681,7 +681,7 @@ namespace ElmeLix.GUI
             if (rbTypeImg.Checked)                  // 이미지 파일을 폴더(outputFolder)에 보냈다.
             {
                 // The file browser opens the folder so the exported files are visible.
-                Process.Start("explorer.exe", Constant.OutputFolder);
+                Process.Start("explorer.exe", Constant.OutputFolder.Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
         }
 

@@ -1668,11 +1668,11 @@ namespace ElmeLix.GUI
 			// were saved.
 			if(rbTypeImg.Checked)
 			{
-				System.Diagnostics.Process.Start("explorer.exe", m_sOutput);
+				System.Diagnostics.Process.Start("explorer.exe", m_sOutput.Replace('\\', Path.DirectorySeparatorChar));
 			}
 			if(chkSaveImage.Checked)
 			{
-				System.Diagnostics.Process.Start("explorer.exe", m_sOutput + "\\images");
+				System.Diagnostics.Process.Start("explorer.exe", (m_sOutput + "\\images").Replace('\\', Path.DirectorySeparatorChar));
 			}
 		}
 		#endregion

@@ -234,7 +234,7 @@ namespace Ralvaria.Tests
             Assert.Equal(-2f, Convert.ToSingle(cells["거리"].Value));
 
             // 비고: 결함구분 of the item and the score of the grade, from XML 이상항목
-            cells["이상항목"].Value = "파손";
+            cells["이상항목"].Value = "파손(관로)";
             Assert.Equal("구조적내부결함(등급점수:50)", cells["비고"].Value);
             cells["등급"].Value = "상";
             Assert.Equal("구조적내부결함(등급점수:80)", cells["비고"].Value);

@@ -149,9 +149,9 @@ namespace Ralvaria.Tests
             string sPath = NewProject("R1", "오수", 2, "", "R2", "우수", 3, "");
             // 7 pictures at 6 a page: R1 takes two pages. The backward-run defect at 2 m comes last,
             // at the same distance and page slot as the first one.
-            AddDefect(sPath, "R1", Fwd, 2f, "균열", "상", true);
-            for (int i = 3; i <= 7; i++) AddDefect(sPath, "R1", Fwd, i, "파손", "하", true);
-            AddDefect(sPath, "R1", Back, 2f, "토사퇴적", "중", true);
+            AddDefect(sPath, "R1", Fwd, 2f, "균열(관로)", "상", true);
+            for (int i = 3; i <= 7; i++) AddDefect(sPath, "R1", Fwd, i, "파손(관로)", "하", true);
+            AddDefect(sPath, "R1", Back, 2f, "토사퇴적(관로)", "중", true);
 
             string sLog = Path.Combine(TestDb.Folder, Guid.NewGuid().ToString("N") + ".log");
             Environment.SetEnvironmentVariable("RALVARIA_OPEN_LOG", sLog);
@@ -188,7 +188,7 @@ namespace Ralvaria.Tests
         public void PrintCom_PagesPerReport_FollowThePicturesPerPage_AndThePreviewPrintKeepsTheCover()
         {
             string sPath = NewProject("R1", "오수", 2, "");
-            for (int i = 0; i < 13; i++) AddDefect(sPath, "R1", Fwd, i, "균열", "중", false);
+            for (int i = 0; i < 13; i++) AddDefect(sPath, "R1", Fwd, i, "균열(관로)", "중", false);
 
             using (FrmPrintCom frm = ShowFrmPrintCom())
             {
@@ -250,14 +250,14 @@ namespace Ralvaria.Tests
             dt.Columns.Add("등급");
             dt.Columns.Add("거리", typeof(float));
             dt.Rows.Add("조사시작", "중", 0f);
-            dt.Rows.Add("균열", "하", 2f);        // 10
-            dt.Rows.Add("토사퇴적", "상", 3f);    // an operational defect: not graded here
-            dt.Rows.Add("이음부이탈", "중", 4f);  // 25, a joint followed by a joint at 4 m: put off
-            dt.Rows.Add("이음부이탈", "상", 4f);  // 50: segment 1 → 4 points, its joint score carried on
-            dt.Rows.Add("파손", "하", 6f);        // 20
+            dt.Rows.Add("균열(관로)", "하", 2f);        // 10
+            dt.Rows.Add("토사퇴적(관로)", "상", 3f);    // an operational defect: not graded here
+            dt.Rows.Add("이음부이탈(관로)", "중", 4f);  // 25, a joint followed by a joint at 4 m: put off
+            dt.Rows.Add("이음부이탈(관로)", "상", 4f);  // 50: segment 1 → 4 points, its joint score carried on
+            dt.Rows.Add("파손(관로)", "하", 6f);        // 20
             dt.Rows.Add("조사완료", "중", 8f);    // segment 2 (carried 50) → 4 points
             dt.Rows.Add("조사완료(맨홀)", "중", 9f); // segment 3 (0) → 1 point, and the end
-            dt.Rows.Add("파손", "상", 10f);       // after the manhole finish: not looked at
+            dt.Rows.Add("파손(관로)", "상", 10f);       // after the manhole finish: not looked at
 
             string sGrade;
             FrmPrintCom.GetDefectGrade(dt, "관로", "구조적내부결함", out sGrade);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
+using ElmeLix.Apps;
 using ElmeLix.Common;
 using ElmeLix.Data;
 using ElmeLix.GUI;
@@ -262,6 +263,41 @@ namespace Ralvaria.Tests
                 Assert.True(frm.IsDisposed);
                 Assert.Equal("대한건설", rowR1["시공자"]);
             }
+        }
+
+        [Fact]
+        public void ClosingTheListOrAllWindows_ClosesTheOpenReportFirst_SoItsEditsAreSaved()
+        {
+            NewProject("P1");
+            using (Form frmMain = new Form())
+            {
+                frmMain.IsMdiContainer = true;
+                frmMain.Show();
+                FrmWork frmWork = new FrmWork("P1");
+                frmWork.MdiParent = frmMain;
+                frmWork.Show();
+                Application.DoEvents();
+                frmWork.AddRpt("R1");
+                Call(frmWork, "tsbEdit_Click");
+                FrmRptDetails frm = null;
+                foreach (Form f in Application.OpenForms)
+                    if (f is FrmRptDetails) frm = (FrmRptDetails)f;
+                Application.DoEvents();
+                Get<TextBox>(frm, "txt시공자").Text = "대한건설";
+
+                // a report that fails its check keeps the list open too
+                OnModal(frmMsg => Answer(frmMsg, DialogResult.OK));
+                frmWork.Close();
+                Assert.False(frmWork.IsDisposed || frm.IsDisposed);
+
+                // 새 프로젝트/기존 프로젝트 열기 close all windows
+                frm.txt관로번호.Text = "PIPE-1";
+                Utility.CloseAllMdiChild(frmMain);
+                Assert.True(frmWork.IsDisposed && frm.IsDisposed);
+            }
+
+            DataRow row = Saved("보고서정보").Rows[0];
+            Assert.Equal(new object[] { "PIPE-1", "대한건설" }, new object[] { row["관로번호"], row["시공자"] });
         }
     }
 }

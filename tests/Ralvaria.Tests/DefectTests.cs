@@ -201,6 +201,16 @@ namespace Ralvaria.Tests
                 Assert.InRange(ds.GetCurPos(), 20 * 10000000L, 22 * 10000000L);
 
                 Call(frm, "tsbSave_Click", null, null);
+
+                // a capture after the last row, saved, is deleted (left unsaved)
+                Select(dgv, 1);
+                Call(frm, "miDelete_Click", null, null);
+                using (ModalAnswerer ans = new ModalAnswerer(f => f.DialogResult = DialogResult.OK))
+                {
+                    frm.btnCapture_Click(null, null);
+                    Assert.Empty(ans.Texts);
+                }
+                Assert.Equal(new object[] { 2, "순주행(시작->끝)" }, new object[] { dv.Count, dv[1]["주행방향"] });
                 Call(frm, "tsbExit_Click", null, null);
             }
             finally
@@ -232,6 +242,8 @@ namespace Ralvaria.Tests
             Assert.Equal(-3.5f, Convert.ToSingle(cells["거리"].Value));
             cells["거리"].Value = 2f;
             Assert.Equal(-2f, Convert.ToSingle(cells["거리"].Value));
+            cells["거리"].Value = 0f;
+            Assert.Equal(0f, Convert.ToSingle(cells["거리"].Value));
 
             // 비고: 결함구분 of the item and the score of the grade, from XML 이상항목
             cells["이상항목"].Value = "파손";

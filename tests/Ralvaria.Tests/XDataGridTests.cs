@@ -134,6 +134,24 @@ namespace Ralvaria.Tests
         }
 
         [Fact]
+        public void DefectGrid_HearsOfDeletedRows_AfterAGridOnTheSameViewWasDisposed()
+        {
+            // FrmDefect opens and closes on the defects of one report, again and again
+            string sPath = NewProject();
+            DataView dv = DefectsOf(sPath, "R1");
+            using (Form frmOld = new Form())
+                NewDefectGrid(frmOld).DataSource = dv;
+            using (Form frm = new Form())
+            {
+                XDataGrid dgv = NewDefectGrid(frm);
+                dgv.DataSource = dv;
+                dv[0].Delete();
+                Application.DoEvents();
+                Assert.Equal(1, dgv.Rows.Count);
+            }
+        }
+
+        [Fact]
         public void DefectGrid_PaintsADefectWithoutPicture()
         {
             string sPath = NewProject();

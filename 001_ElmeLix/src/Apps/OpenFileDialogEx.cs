@@ -46,7 +46,14 @@ namespace ElmeLix.Apps
 
         public DialogResult ShowDialog()
         {
-            return m_dlg.ShowDialog();
+            // Mono gives the keyboard to no control when a dialog opened from a dialog closes:
+            // the control that had it takes it back
+            System.Windows.Forms.Control ctl = null;
+            foreach (Form frm in Application.OpenForms)
+                if (frm.ContainsFocus) ctl = frm.ActiveControl;
+            DialogResult result = m_dlg.ShowDialog();
+            if (ctl != null) ctl.Focus();
+            return result;
         }
     }
 }

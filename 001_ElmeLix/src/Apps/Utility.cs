@@ -79,8 +79,8 @@ namespace ElmeLix.Apps
 				foreach (Form form in parent.MdiChildren ) 
 				{
 					if( form != parent ){
-						form.Dispose();
 						form.Close();
+						form.Dispose();
 					}
 				}
 			}

@@ -239,6 +239,14 @@ namespace ElmeLix.Control
             OleGate.Instance(Constant.Provider, Constant.DataSource).SaveData(m_sTable, DBHelper.dicColsString[m_sTable], "", dt);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            // Mono: a disposed grid left bound to a shared view keeps the grids bound after it
+            // from hearing of the rows deleted there
+            if (disposing) DataSource = null;
+            base.Dispose(disposing);
+        }
+
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             base.OnCellValueChanged(e);

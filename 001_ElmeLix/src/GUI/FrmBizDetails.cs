@@ -196,7 +196,6 @@ namespace ElmeLix.GUI
                 if (OleGate.Instance(Constant.Provider, Constant.DataSource).GetDataCount("사업정보", "WHERE 사업코드='" + EscapeQuote(this.txtPKColNameBiz.Text.Trim()) + "'") > 0)
                 {
                     MessageBox.Show("동일한 사업코드가 존재합니다.", "확인");
-                    this.txtPKColNameBiz.Focus();
                 }
             }
         }

@@ -337,10 +337,11 @@ namespace ElmeLix.GUI
 				DataRow dr = m_dvDefect.Table.NewRow();
 
 				dr["이상번호"]		= System.Guid.NewGuid().ToString();
-				// The new row copies the direction of the table's last row, so consecutive
-				// captures keep one direction. The first row falls back to the default direction.
-				if (m_dvDefect.Table.Rows.Count > 0)
-					dr["주행방향"] = m_dvDefect.Table.Rows[m_dvDefect.Table.Rows.Count-1]["주행방향"].ToString();
+				// The new row copies the direction of the report's last row (a deleted row has
+				// none), so consecutive captures keep one direction. The first row falls back to
+				// the default direction.
+				if (m_dvDefect.Count > 0)
+					dr["주행방향"] = m_dvDefect[m_dvDefect.Count-1]["주행방향"].ToString();
 				else
 					dr["주행방향"] = m_strOldDir;
 				
@@ -489,8 +490,8 @@ namespace ElmeLix.GUI
 						DataRow dr = m_dvDefect.Table.NewRow();
 
 						dr["이상번호"] = System.Guid.NewGuid().ToString();
-						if (m_dvDefect.Table.Rows.Count > 0)
-							dr["주행방향"] = m_dvDefect.Table.Rows[m_dvDefect.Table.Rows.Count-1]["주행방향"].ToString();
+						if (m_dvDefect.Count > 0)
+							dr["주행방향"] = m_dvDefect[m_dvDefect.Count-1]["주행방향"].ToString();
 						else
 							dr["주행방향"] = m_strOldDir;
 						dr["등급"] = "중";
@@ -775,9 +776,9 @@ namespace ElmeLix.GUI
 				// 부호는 주행방향에 의해 결정된다.
 				
 				// 순주행 && 거리<0	        or 
-				// 역주행 && 거리>=0
+				// 역주행 && 거리>0
 				if( ( m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString()=="순주행(시작->끝)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value)<0) ||
-					(m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString()=="역주행(끝->시작)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value)>=0) )
+					(m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString()=="역주행(끝->시작)" && Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value)>0) )
 				{
 					// After the flip the condition no longer holds, so re-entry from this write
 					// leaves the value as it is.
@@ -900,6 +901,8 @@ namespace ElmeLix.GUI
 			{
 				tsbCapture_Click(this, null);
 				e.Handled = true;
+				// Mono clicks a focused button when Space is let go
+				m_dgvDefect.Focus();
 			}
 		}
 

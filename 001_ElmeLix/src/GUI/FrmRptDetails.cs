@@ -244,6 +244,8 @@ namespace ElmeLix.GUI
 
 		private void FrmRptDetails_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
+			// Mono's Application.Exit raises this again on a report already closed and disposed
+			if (IsDisposed) return;
 			//정보 체크
 			if (!CheckValidRpt())
 				e.Cancel = true;
@@ -864,7 +866,7 @@ namespace ElmeLix.GUI
 				if ((m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "순주행(시작->끝)" &&
 					Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) < 0) ||
 					(m_dgvDefect.Rows[nRow].Cells["주행방향"].Value.ToString() == "역주행(끝->시작)" &&
-					Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) >= 0))
+					Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value) > 0))
 				{
 					m_dgvDefect.Rows[nRow].Cells["거리"].Value = -Convert.ToSingle(m_dgvDefect.Rows[nRow].Cells["거리"].Value);
 				}

@@ -161,12 +161,16 @@ namespace ElmeLix.GUI
             frm.formMode = mode;
             frm.MdiParent = MdiParent;
             frm.FormClosed += delegate { SaveRpt(); };
+            // It saves through this form's tables, so it closes first; a report that fails its
+            // check keeps both open
+            FormClosing += delegate(object sender, FormClosingEventArgs e) { frm.Close(); e.Cancel |= !frm.IsDisposed; };
             frm.Show();
         }
 
         private void m_dgvRpt_SelectionChanged(object sender, EventArgs e)
         {
-            ShowDefects();
+            // Not while the grids let go of their views as the form is disposed
+            if (!Disposing) ShowDefects();
         }
 
         private void m_dgvRpt_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

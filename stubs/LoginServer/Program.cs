@@ -1,7 +1,8 @@
 // Stand-in for the sign-in and coin server (TCP 2010) that Net/NetClient.cs talks to.
 // It answers a login request "0#<UserID>&<UserPwd>#" with "10#<UserName>&<UserID>&<UserPwd>&<Coin>&<UserLevel>#"
 // taken from the matching Sicasmaster.Users row, or with "11#<UserID>#" when no row matches, and the
-// connection check "103#" with "104#". It grants no coin: it reports what the row holds.
+// connection check "103#" with "104#". It grants no coin: it reports what the row holds, and when
+// the connection ends it takes the seconds the member was connected off the row's Coin.
 // Text is Encoding.Default, as the client writes it.
 // 사용법: mono LoginServer.exe [IP (127.0.0.1)] [포트 (2010)] [DB 접속 문자열 (127.0.0.1 root Sicasmaster)]
 using System;
@@ -49,6 +50,8 @@ namespace LoginServer
             TcpClient client = (TcpClient)oClient;
             List<byte> listPending = new List<byte>();
             byte[] byRecv = new byte[1024];
+            string sLoginID = null;
+            DateTime dtLogin = DateTime.Now;
 
             try
             {
@@ -66,6 +69,11 @@ namespace LoginServer
                         listPending.RemoveRange(0, nEnd + 1);
 
                         string sReply = ProcMessage(sMsg);
+                        if (sReply != null && sReply.StartsWith("10#"))
+                        {
+                            sLoginID = sReply.Split('#')[1].Split('&')[1];
+                            dtLogin = DateTime.Now;
+                        }
                         if (sReply != null)
                         {
                             byte[] bySend = Encoding.Default.GetBytes(sReply);
@@ -81,6 +89,31 @@ namespace LoginServer
             finally
             {
                 client.Close();
+                if (sLoginID != null)
+                    UseCoin(sLoginID, (int)(DateTime.Now - dtLogin).TotalSeconds);
+            }
+        }
+
+        //--------------------------------------------------------------------------------------------------
+        // 기능 설명: 접속이 끝나면 접속한 시간(초)만큼 코인을 차감한다 (0 아래로는 내려가지 않음).
+        //--------------------------------------------------------------------------------------------------
+        static void UseCoin(string sUserID, int nSeconds)
+        {
+            try
+            {
+                using (MySqlConnection conn = new MySqlConnection(m_sDBConnString))
+                {
+                    MySqlCommand cmd = new MySqlCommand("UPDATE Users SET Coin = GREATEST(Coin - @Seconds, 0) WHERE UserID=@UserID", conn);
+                    cmd.Parameters.AddWithValue("@Seconds", nSeconds);
+                    cmd.Parameters.AddWithValue("@UserID", sUserID);
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                Console.WriteLine("logout " + sUserID + ": " + nSeconds + " s used");
+            }
+            catch (Exception exc)
+            {
+                Console.WriteLine("logout " + sUserID + ": " + exc.Message);
             }
         }
 

@@ -19,16 +19,6 @@ namespace Ralvaria.Tests
         private static readonly Rectangle s_rcPage = new Rectangle(0, 0, 827, 1169);
         private static readonly Rectangle s_rcMargin = new Rectangle(100, 100, 627, 969);
 
-        /// <summary>
-        /// Stands for FrmPrintCom: the public fields that name the report being printed.
-        /// </summary>
-        public class FrmReportOwner : Form
-        {
-            public DataTable m_dtRpt;
-            public int m_nCurPageForRptPC = 0;
-            public int m_nCurRptPC = 0;
-        }
-
         private static string NewTempFolder()
         {
             return Path.Combine(Path.GetTempPath(), "pcf_" + Guid.NewGuid().ToString("N"));
@@ -85,7 +75,8 @@ namespace Ralvaria.Tests
         public void ReportOwner_NamesPagesByReportInTheFolder_AsJpeg()
         {
             string sFolder = NewTempFolder();
-            FrmReportOwner frm = new FrmReportOwner();
+            // FrmPrintCom's public fields name the report being printed
+            ElmeLix.GUI.FrmPrintCom frm = new ElmeLix.GUI.FrmPrintCom();
             frm.m_dtRpt = new DataTable();
             frm.m_dtRpt.Columns.Add("보고서번호");
             frm.m_dtRpt.Rows.Add("R-01");

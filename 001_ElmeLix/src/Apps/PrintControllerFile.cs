@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -38,17 +37,12 @@ namespace ElmeLix.Apps
             m_sOutput = sOutput;
         }
 
-        private object GetOwnerField(string sName)
-        {
-            return m_owner.GetType().GetField(sName).GetValue(m_owner);
-        }
-
         /// <summary>
         /// FrmPrintCom keeps the report and page being printed in public fields for this.
         /// </summary>
         private bool IsReportOwner
         {
-            get { return m_owner != null && m_owner.GetType().GetField("m_nCurRptPC") != null; }
+            get { return m_owner is ElmeLix.GUI.FrmPrintCom; }
         }
 
         public override void OnStartPrint(PrintDocument document, PrintEventArgs e)
@@ -117,11 +111,9 @@ namespace ElmeLix.Apps
             string sPath;
             if (IsReportOwner)
             {
-                DataTable dtRpt = (DataTable)GetOwnerField("m_dtRpt");
-                int nRpt = (int)GetOwnerField("m_nCurRptPC");
-                int nPageForRpt = (int)GetOwnerField("m_nCurPageForRptPC");
+                ElmeLix.GUI.FrmPrintCom frm = (ElmeLix.GUI.FrmPrintCom)m_owner;
                 // The page number in front keeps a cover apart from the report's first page.
-                sPath = string.Format("{0}\\{1:D3}_{2}_{3}{4}", m_sOutput, m_nPage, dtRpt.Rows[nRpt]["보고서번호"], nPageForRpt, sExt);
+                sPath = string.Format("{0}\\{1:D3}_{2}_{3}{4}", m_sOutput, m_nPage, frm.m_dtRpt.Rows[frm.m_nCurRptPC]["보고서번호"], frm.m_nCurPageForRptPC, sExt);
             }
             else
             {

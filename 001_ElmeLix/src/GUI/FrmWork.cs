@@ -138,8 +138,8 @@ namespace ElmeLix.GUI
         {
             using (OleDbConnection conn = new OleDbConnection(OleMgr.Instance.CreateDBConnString(Constant.Provider, Constant.DataSource)))
             {
-                OleDbCommand cmd = new OleDbCommand("SELECT COUNT(*) FROM 보고서정보 WHERE 보고서번호=?", conn);
-                cmd.Parameters.Add(new OleDbParameter("?", sReportNo));
+                OleDbCommand cmd = new OleDbCommand(DBHelper.dicCountQuery[DBHelper.TableRpt], conn);
+                DBHelper.GetCmdParams(DBHelper.TableRpt, DBHelper.PKColNameRpt, sReportNo, cmd);
                 conn.Open();
                 return Convert.ToInt32(cmd.ExecuteScalar()) > 0;
             }

@@ -192,9 +192,9 @@ namespace ElmeLix.GUI
                     ExecuteMySql("DELETE FROM 보고서정보 WHERE 사업코드=@사업코드", sBiz, connDst, trans);
                     ExecuteMySql(DBHelper.dicDeleteQuery[DBHelper.TableBiz], sBiz, connDst, trans);
 
-                    InsertRows(DBHelper.TableBiz, ReadOle(DBHelper.TableBiz, DBHelper.PKColNameBiz, sBiz, connSrc), connDst, trans);
+                    InsertRows(DBHelper.TableBiz, FrmManageRptPC.ReadOle(DBHelper.TableBiz, DBHelper.PKColNameBiz, sBiz, connSrc), connDst, trans);
                     List<string> listRpt = new List<string>();
-                    using (OleDbDataReader rs = ReadOle(DBHelper.TableRpt, DBHelper.PKColNameBiz, sBiz, connSrc))
+                    using (OleDbDataReader rs = FrmManageRptPC.ReadOle(DBHelper.TableRpt, DBHelper.PKColNameBiz, sBiz, connSrc))
                     {
                         while (rs.Read())
                         {
@@ -203,7 +203,7 @@ namespace ElmeLix.GUI
                         }
                     }
                     foreach (string sRpt in listRpt)
-                        InsertRows(DBHelper.TableDefect, ReadOle(DBHelper.TableDefect, DBHelper.PKColNameRpt, sRpt, connSrc), connDst, trans);
+                        InsertRows(DBHelper.TableDefect, FrmManageRptPC.ReadOle(DBHelper.TableDefect, DBHelper.PKColNameRpt, sRpt, connSrc), connDst, trans);
                 }
                 trans.Commit();
             }
@@ -253,13 +253,6 @@ namespace ElmeLix.GUI
                 connSrc.Close();
                 connDst.Close();
             }
-        }
-
-        private static OleDbDataReader ReadOle(string sTable, string sCol, string sValue, OleDbConnection conn)
-        {
-            OleDbCommand cmd = new OleDbCommand(FrmManageRptPC.GetSelectQuery(sTable, sCol), conn);
-            DBHelper.GetCmdParams(sTable, sCol, sValue, cmd);
-            return cmd.ExecuteReader();
         }
 
         private static void ExecuteMySql(string sQuery, string sBiz, MySqlConnection conn, MySqlTransaction trans)

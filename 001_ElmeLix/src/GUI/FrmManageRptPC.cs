@@ -168,9 +168,7 @@ namespace ElmeLix.GUI
                 trans = connDst.BeginTransaction();
                 List<string> listSkipped = MergeBiz(delegate(string sTable, string sCol, object objVal)
                 {
-                    OleDbCommand cmd = new OleDbCommand(GetSelectQuery(sTable, sCol), connSrc);
-                    DBHelper.GetCmdParams(sTable, sCol, objVal, cmd);
-                    return cmd.ExecuteReader();
+                    return ReadOle(sTable, sCol, objVal, connSrc);
                 }, listBiz, connDst, trans);
                 trans.Commit();
                 return listSkipped;
@@ -193,6 +191,16 @@ namespace ElmeLix.GUI
         internal static string GetSelectQuery(string sTable, string sCol)
         {
             return DBHelper.dicSelectQueryAll[sTable] + " WHERE " + sCol + "=@" + sCol + " ORDER BY UID ASC";
+        }
+
+        /// <summary>
+        /// 프로젝트 파일 conn 의 sTable 에서 sCol 이 objVal 인 행들을 UID 순서로 읽는다.
+        /// </summary>
+        internal static OleDbDataReader ReadOle(string sTable, string sCol, object objVal, OleDbConnection conn)
+        {
+            OleDbCommand cmd = new OleDbCommand(GetSelectQuery(sTable, sCol), conn);
+            DBHelper.GetCmdParams(sTable, sCol, objVal, cmd);
+            return cmd.ExecuteReader();
         }
 
         /// <summary>

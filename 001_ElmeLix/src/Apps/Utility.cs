@@ -136,15 +136,15 @@ namespace ElmeLix.Apps
 
 		public static string GetFolderFromPath(string strPath)
 		{
-			// Only backslashes count as separators. "C:\a\b.txt" gives "C:\a".
-			int i = strPath.LastIndexOf("\\");
+			// Backslashes and slashes count as separators. "C:\a\b.txt" gives "C:\a".
+			int i = strPath.LastIndexOfAny(new char[] { '\\', '/' });
 			return strPath.Substring(0,i);
 		}
 
 		public static string GetFileNameFromPath(string strPath)
 		{
-			// "C:\a\b.txt" gives "b.txt". A string with no backslash comes back whole.
-			int i = strPath.LastIndexOf("\\");
+			// "C:\a\b.txt" gives "b.txt". A string with no backslash or slash comes back whole.
+			int i = strPath.LastIndexOfAny(new char[] { '\\', '/' });
 			return strPath.Substring(i+1);
 		}
 

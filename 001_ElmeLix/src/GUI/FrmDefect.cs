@@ -463,7 +463,7 @@ namespace ElmeLix.GUI
 				// next initial directory.
 				Array.Sort(strArray);
 
-				string strFolder = Path.GetDirectoryName(strArray[0]);
+				string strFolder = Utility.GetFolderFromPath(strArray[0]);
 				XmlData.Instance.SaveConfigString("Document", "ImgPath", strFolder);
 
 				MemoryStream ms = null;
@@ -621,7 +621,7 @@ namespace ElmeLix.GUI
 					if (string.IsNullOrEmpty(dlg.FileName)) return;
 
 					// save file path
-					string strFolder = Path.GetDirectoryName(dlg.FileName);
+					string strFolder = Utility.GetFolderFromPath(dlg.FileName);
 					XmlData.Instance.SaveConfigString("Document", "AVIPath", strFolder);
 
 					btnOpen_Proc(dlg.FileName,null);

@@ -100,7 +100,8 @@ namespace Ralvaria.Tests
     /// The main window without its Load (start-up loads DBHelper, which a test process does once,
     /// through TestDb), the config tables as shipped, a new project file, and a fresh NetClient
     /// whose parent it is.
-    /// Disposing closes it without raising the client's events and puts the config files back.
+    /// Disposing closes it without raising the client's events and puts the config files and the
+    /// server addresses back.
     /// </summary>
     internal sealed class Main : IDisposable
     {
@@ -167,6 +168,7 @@ namespace Ralvaria.Tests
             XmlData.ResetInstance();
             XmlData.Instance.LoadXml();
             Constant.ServerIP = Constant.DBServerIP = "127.0.0.1";
+            MySqlAdmin.Instance.SetDBConnString("127.0.0.1", "3306", "Sicasmaster", "root", MariaDbFixture.DBPwd);
         }
     }
 
@@ -200,17 +202,23 @@ namespace Ralvaria.Tests
             using (new Main())
             {
                 Constant.ServerIP = Constant.DBServerIP = "203.0.113.10";
+                XmlData.Instance.DicData["Network"].Rows[0]["UserID"] = "saved_id";
                 FrmMain.LoadCfgCommon();
                 Assert.Equal("127.0.0.1", Constant.ServerIP);
                 Assert.Equal("127.0.0.1", Constant.DBServerIP);
+                Assert.Equal("saved_id", NetClient.Instance.UserID);
 
-                // An empty setting, or a config written before the keys existed, keeps the address.
+                // An empty setting, or a config written before the keys existed, keeps the address;
+                // a login given on the command line (id#pwd#) keeps the saved one out.
                 Constant.ServerIP = Constant.DBServerIP = "192.0.2.1";
+                NetClient.Instance.UserID = "hong";
+                NetClient.Instance.UserPwd = "pw";
                 XmlData.Instance.DicData["Network"].Rows[0]["ServerIP"] = DBNull.Value;
                 XmlData.Instance.DicData["Network"].Columns.Remove("DBServerIP");
                 FrmMain.LoadCfgCommon();
                 Assert.Equal("192.0.2.1", Constant.ServerIP);
                 Assert.Equal("192.0.2.1", Constant.DBServerIP);
+                Assert.Equal("hong pw", NetClient.Instance.UserID + " " + NetClient.Instance.UserPwd);
             }
         }
 
@@ -323,20 +331,30 @@ namespace Ralvaria.Tests
             // version.dat beside the program says 1.25; the test's rows are of a language of its own.
             Constant.LocalLang = 91;
             MariaDbFixture.Execute(MySqlAdmin.Instance, "INSERT INTO updatefile (lang, regdate) VALUES (@p0, @p1)", 91, 1.25m);
+            string sLog = Path.Combine(TestDb.Folder, "update.log");
+            File.Delete(sLog);
+            Environment.SetEnvironmentVariable("RALVARIA_OPEN_LOG", sLog);
             try
             {
                 using (Main main = new Main())
-                using (ModalAnswerer ans = new ModalAnswerer(f => f.DialogResult = DialogResult.No))
+                using (ModalAnswerer ans = new ModalAnswerer(f => f.DialogResult = DialogResult.Yes))
                 {
                     main.Frm.CheckUpdate();
                     MariaDbFixture.Execute(MySqlAdmin.Instance, "INSERT INTO updatefile (lang, regdate) VALUES (@p0, @p1)", 91, 1.3m);
                     main.Frm.CheckUpdate();
 
                     Assert.Equal(new[] { "현재 프로그램은 최신 버젼입니다.", "최신 버젼이 존재합니다.\r\n업데이트 하시겠습니까?" }, ans.Texts);
+                    // Yes starts the updater beside the program and ends the program; the quit
+                    // message Application.Exit posts is taken, as the ended program's loop would.
+                    Application.DoEvents();
+                    Assert.True(main.Frm.IsDisposed);
+                    Assert.True(Main.PumpUntil(() => File.Exists(sLog)));
+                    Assert.Equal("AutoUpdate.exe 127.0.0.1#1.25#91", File.ReadAllText(sLog).Trim());
                 }
             }
             finally
             {
+                Environment.SetEnvironmentVariable("RALVARIA_OPEN_LOG", null);
                 Constant.LocalLang = 0;
                 MariaDbFixture.Execute(MySqlAdmin.Instance, "DELETE FROM updatefile WHERE lang = @p0", 91);
             }

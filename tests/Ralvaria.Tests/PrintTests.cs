@@ -29,7 +29,8 @@ namespace Ralvaria.Tests
         private static readonly string s_sOutput = Path.Combine(Constant.AppPath, "Output");
 
         /// <summary>
-        /// A project P1 with the given reports (보고서번호, 배수방식, 조사일자 day, CD번호) as the
+        /// A project P1 with the given reports (보고서번호, 배수방식, 조사일자 day, 나머지주소 — the
+        /// report form's CD number, by which the CD forms select) as the
         /// open project; the output folder is emptied.
         /// </summary>
         private static string NewProject(params object[] arReports)
@@ -43,7 +44,7 @@ namespace Ralvaria.Tests
             for (int i = 0; i < arReports.Length; i += 4)
             {
                 TestDb.AddRow(sPath, "보고서정보", "사업코드", "P1", "보고서번호", arReports[i], "관로번호", "P-" + arReports[i],
-                    "배수방식", arReports[i + 1], "조사일자", new DateTime(2026, 4, (int)arReports[i + 2]), "CD번호", arReports[i + 3],
+                    "배수방식", arReports[i + 1], "조사일자", new DateTime(2026, 4, (int)arReports[i + 2]), "나머지주소", arReports[i + 3],
                     "시공자", "대한건설", "맨홀번호", "MH1", "맨홀번호2", "MH2", "연장", 50f, "총주행거리", 45.5f);
             }
             Constant.Provider = TestDb.Provider;

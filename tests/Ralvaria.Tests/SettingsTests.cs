@@ -6,6 +6,7 @@ using ElmeLix.Common;
 using ElmeLix.Core;
 using ElmeLix.Data;
 using ElmeLix.GUI;
+using fenriza.daolib.core;
 using Xunit;
 
 namespace Ralvaria.Tests
@@ -41,6 +42,7 @@ namespace Ralvaria.Tests
                 Assert.Equal(30m, Main.Field<NumericUpDown>(frm, "nudSearchWidth").Value);
 
                 Main.Field<TextBox>(frm, "txtServerIP").Text = "127.0.0.2";
+                Main.Field<TextBox>(frm, "txtDBServerIP").Text = "127.0.0.3";
                 Main.Field<TextBox>(frm, "txtAVIPath").Text = "/tmp/avi";
                 Main.Field<NumericUpDown>(frm, "nudCapBeginTime").Value = 7.5m;
                 Main.Field<NumericUpDown>(frm, "nudSearchWidth").Value = 40;
@@ -48,6 +50,9 @@ namespace Ralvaria.Tests
 
                 Assert.True(frm.IsDisposed);
                 Assert.Equal("127.0.0.2", Constant.ServerIP);
+                // The database address serves the admin connection at once, as the user database's does.
+                Assert.Equal("127.0.0.3", Constant.DBServerIP);
+                Assert.StartsWith("SERVER=127.0.0.3;", MySqlAdmin.Instance.DBConnString);
                 DShow dshow = new DShow(null, false, 0, null);
                 Assert.Equal(7.5, dshow.CapBeginTime);
                 Assert.Equal(40, dshow.SearchWidth);

@@ -3,12 +3,13 @@ using System.Windows.Forms;
 
 using ElmeLix.Common;
 using ElmeLix.Data;
+using fenriza.daolib.core;
 
 namespace ElmeLix.GUI
 {
     /// <summary>
-    /// 환경설정: edits the Network, Document and AVI config tables. The server addresses take effect
-    /// at the next login (and MySqlAdmin's at the next start), the folders at FrmDefect's next use,
+    /// 환경설정: edits the Network, Document and AVI config tables. The server address takes effect
+    /// at the next login, the database address at once (MySqlAdmin too), the folders at FrmDefect's next use,
     /// the capture values at the next DShow, which reads AVI when it is created.
     /// </summary>
     public partial class FrmConfig : Form
@@ -64,6 +65,8 @@ namespace ElmeLix.GUI
             // 비어 있으면 FrmMain.LoadCfgCommon 처럼 지금 주소를 그대로 쓴다
             if (txtServerIP.Text.Trim().Length > 0) Constant.ServerIP = txtServerIP.Text.Trim();
             if (txtDBServerIP.Text.Trim().Length > 0) Constant.DBServerIP = txtDBServerIP.Text.Trim();
+            // 관리자 접속(MySqlAdmin)도 FrmMain_Load 처럼 지금 DB 주소로
+            MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, "3306", "Sicasmaster", "root", "DB_PASSWORD");
 
             this.Close();
         }

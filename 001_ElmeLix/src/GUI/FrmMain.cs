@@ -139,9 +139,12 @@ namespace ElmeLix.GUI
         public static void LoadCfgCommon()
         {
             // The saved user ID and password prefill the client, and ShowFrmLogin later connects
-            // with them.
-            NetClient.Instance.UserID = XmlData.Instance.GetConfigString("Network", "UserID");
-            NetClient.Instance.UserPwd = XmlData.Instance.GetConfigString("Network", "UserPwd");
+            // with them. A login given on the command line (Program.Main) comes first.
+            if (NetClient.Instance.UserID == null)
+            {
+                NetClient.Instance.UserID = XmlData.Instance.GetConfigString("Network", "UserID");
+                NetClient.Instance.UserPwd = XmlData.Instance.GetConfigString("Network", "UserPwd");
+            }
 
             // Server addresses in the config, when present, take the place of the fixed ones.
             if (XmlData.Instance.DicData["Network"].Columns.Contains("ServerIP") && XmlData.Instance.GetConfigString("Network", "ServerIP").Length > 0)

@@ -187,8 +187,8 @@ namespace ElmeLix.GUI
             cboEnd.Text = "";
 
             // Single quotes are doubled so a project code containing one stays inside the SQL
-            // string literal. Rows with an empty CD number are left out of the range lists.
-            string strQry = "WHERE 사업코드='" + (FKCode ?? "").Replace("'", "''") + "' AND CD번호<>''";
+            // string literal. Rows with an empty CD number (나머지주소) are left out of the range lists.
+            string strQry = "WHERE 사업코드='" + (FKCode ?? "").Replace("'", "''") + "' AND 나머지주소<>''";
 
             m_dtRpt = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], strQry, 1, "");
 

@@ -188,8 +188,8 @@ namespace ElmeLix.GUI
             // Single quotes are doubled so the code stays a valid SQL string literal. A null code
             // becomes an empty one.
             string strCode = (FKCode ?? "").Replace("'", "''");
-            // Only reports that have a CD번호 get a label.
-            string strWhere = "WHERE 사업코드='" + strCode + "' AND CD번호<>''";
+            // Only reports that have a 나머지주소 (the report form's CD number box) get a label.
+            string strWhere = "WHERE 사업코드='" + strCode + "' AND 나머지주소<>''";
             m_dtRpt = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], strWhere, 1, "");
             // With no matching reports both combos stay empty at index -1, which btnPreview_Click
             // rejects.

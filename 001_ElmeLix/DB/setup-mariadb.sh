@@ -1,7 +1,8 @@
 #!/bin/bash
 # Prepares the local MariaDB for 관로매니저: starts the server when it is not running, gives root the
-# program's own password (GUI/FrmMain.cs:39) for TCP logins from 127.0.0.1 while keeping unix_socket
-# for the local admin, and creates the admin database Sicasmaster from Sicasmaster.sql when missing.
+# program's password (the AdminPwd key of XML/Config/Network.xml) for TCP logins from 127.0.0.1
+# while keeping unix_socket for the local admin, and creates the admin database Sicasmaster from
+# Sicasmaster.sql when missing.
 # Safe to run again. Run as the system root (right after `apt-get install mariadb-server` works).
 set -e
 cd "$(dirname "$0")"

@@ -211,7 +211,13 @@ namespace Ralvaria.Tests
                     Assert.Empty(ans.Texts);
                 }
                 Assert.Equal(new object[] { 2, "순주행(시작->끝)" }, new object[] { dv.Count, dv[1]["주행방향"] });
+
+                // closed while playing: the clock timer goes with the window
+                Call(frm, "btnPlay_Click", null, null);
+                System.Windows.Forms.Timer ticker = Field<System.Windows.Forms.Timer>(frm, "m_ticker");
+                Assert.True(ticker.Enabled);
                 Call(frm, "tsbExit_Click", null, null);
+                Assert.False(ticker.Enabled);
             }
             finally
             {
@@ -435,6 +441,29 @@ namespace Ralvaria.Tests
                     Assert.True(File.Exists(Path.Combine(frm.SelectedFolderPath, item.SubItems[0].Text)));
                     Assert.Equal(ElmeLix.Apps.Utility.GetTimeFromCapFile(item.SubItems[0].Text), item.SubItems[1].Text);
                 }
+
+                // played again from the start, the still scenes are saved again
+                foreach (string sFile in Directory.GetFiles(sFolder)) File.Delete(sFile);
+                int nListed = lvw.Items.Count;
+                Call(frm, "btnPlay_Click", null, null);
+                for (int i = 0; i < 30 && lvw.Items.Count == nListed; i++)
+                    Pump(100);
+                Call(frm, "btnStop_Click", null, null);
+                Assert.True(lvw.Items.Count > nListed);
+
+                // a scene moving in one checked corner is not still
+                foreach (string sFile in Directory.GetFiles(sFolder)) File.Delete(sFile);
+                Pump(100);
+                nListed = lvw.Items.Count;
+                byte[] abFrame = new byte[320 * 240 * 4];
+                for (int y = 0; y < 240; y++)
+                    for (int x = 0; x < 30 * 4; x++)
+                        abFrame[(y * 320 * 4) + x] = 255;
+                System.Runtime.InteropServices.GCHandle hFrame = System.Runtime.InteropServices.GCHandle.Alloc(abFrame, System.Runtime.InteropServices.GCHandleType.Pinned);
+                ((XDShow.ISampleGrabberCB)ds).BufferCB(1.0, hFrame.AddrOfPinnedObject(), abFrame.Length);
+                hFrame.Free();
+                Assert.Empty(Directory.GetFiles(sFolder));
+                Assert.Equal(nListed, lvw.Items.Count);
                 frm.Close();
             }
             FinalizeVideo();

@@ -207,6 +207,8 @@ namespace Ralvaria.Tests
                 Assert.Equal("127.0.0.1", Constant.ServerIP);
                 Assert.Equal("127.0.0.1", Constant.DBServerIP);
                 Assert.Equal("saved_id", NetClient.Instance.UserID);
+                // the admin database password is the setting's, not one built into the program
+                Assert.Equal(MariaDbFixture.DBPwd, Constant.AdminPwd);
 
                 // An empty setting, or a config written before the keys existed, keeps the address;
                 // a login given on the command line (id#pwd#) keeps the saved one out.

@@ -139,6 +139,8 @@ namespace Ralvaria.Tests
         [Fact]
         public void MySqlGate_LoadsAndSavesReports()
         {
+            // a reset gate is a new one, opened again
+            MySqlGate.ResetInstance();
             MySqlGate gate = MySqlGate.Instance;
             gate.Open("127.0.0.1", "3306", "useridtest1", "root", DBPwd);
 
@@ -167,10 +169,16 @@ namespace Ralvaria.Tests
             dt.Rows[1].Delete();
             gate.SaveData("보고서정보", "*", "WHERE 사업코드='B1'", dt);
             Assert.Equal(1, gate.GetDataCount("보고서정보", "WHERE 사업코드='B1'"));
+
+            Assert.Equal(25.5f, gate.GetSumData("보고서정보", "연장", "WHERE 사업코드='B1'"));
+            Assert.Equal(0f, gate.GetSumData("보고서정보", "연장", "WHERE 사업코드='B9'"));
+            // a number column before the PK takes the FK code too
+            dt = gate.ExecuteQueryTable("보고서정보", "UID, 보고서번호", "", 1, "7");
+            Assert.Equal(7, dt.NewRow()["UID"]);
         }
 
         [Fact]
-        public void MySqlGate_OnError_SavesNoneAndLoadsNull()
+        public void MySqlGate_OnError_SavesNoneSaysSoAndLoadsNull()
         {
             MySqlGate gate = MySqlGate.Instance;
             gate.Open("127.0.0.1", "3306", "useridtest1", "root", DBPwd);
@@ -184,13 +192,14 @@ namespace Ralvaria.Tests
             dt.Rows.Add(drTooLong);
             dt.Rows[0]["사업명"] = "바뀐 사업명";
 
-            gate.SaveData("사업정보", "*", "", dt);
+            Assert.Throws<MySqlException>(() => gate.SaveData("사업정보", "*", "", dt));
 
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("하수관로 조사1", dt.Rows[0]["사업명"]);
             Assert.Equal(1, gate.GetDataCount("사업정보", ""));
             Assert.Equal("하수관로 조사1", gate.ExecuteQueryTable("사업정보", "*", "", 0, "").Rows[0]["사업명"]);
             Assert.Null(gate.ExecuteQueryTable("사업정보", "*", "WHERE 없는컬럼=1", 0, ""));
+            Assert.Throws<MySqlException>(() => gate.ExecuteNonQuery("UPDATE 사업정보 SET 없는컬럼=1"));
         }
 
         [Fact]
@@ -237,6 +246,11 @@ namespace Ralvaria.Tests
             Assert.Equal("파손", defect.이상항목);
 
             Assert.Null(fenriza.daolib.projectb.ProjectMgr.GetItem("B9"));
+
+            // a key is matched whole, not as a part of another key
+            Assert.Null(fenriza.daolib.projectb.ProjectMgr.GetItem("B"));
+            Assert.Null(fenriza.daolib.projectb.ReportMgr.GetItem("B", "R"));
+            Assert.Null(fenriza.daolib.projectb.DefectMgr.GetItem("R", MariaDbFixture.DefectNos[1].Substring(0, 8)));
         }
 
         [Fact]

@@ -46,6 +46,10 @@ namespace Ralvaria.Tests
             DataRow row = dt.NewRow();
             Assert.Equal("P1", row["사업코드"]);
             Assert.Equal(0f, row["연장"]);
+
+            // a number column before the PK takes the FK code too
+            dt = Gate(sPath).ExecuteQueryTable("보고서정보", "UID, 보고서번호", "", 1, "7");
+            Assert.Equal(7, dt.NewRow()["UID"]);
         }
 
         [Fact]
@@ -77,7 +81,7 @@ namespace Ralvaria.Tests
         }
 
         [Fact]
-        public void SaveDataRow_RejectsARowTheEngineRefuses()
+        public void Saves_TheEngineRefuses_AreRejectedAndReported()
         {
             OleGate gate = Gate(ProjectWithBiz("P1"));
             DataTable dt = gate.ExecuteQueryTable("사업정보", "*", "", -1, "");
@@ -85,10 +89,24 @@ namespace Ralvaria.Tests
             row["사업코드"] = "P1";
             dt.Rows.Add(row);
 
-            gate.SaveDataRow("사업정보", "*", "", row);
-
+            Assert.ThrowsAny<Exception>(() => gate.SaveDataRow("사업정보", "*", "", row));
             Assert.Equal(DataRowState.Detached, row.RowState);
+
+            // a table with a row the engine refuses (no start date): none of it is saved, and the caller hears of it
+            dt = gate.ExecuteQueryTable("사업정보", "*", "", 0, "");
+            dt.Rows[0]["사업명"] = "바뀐 사업명";
+            row = dt.NewRow();
+            row["사업코드"] = "P2";
+            dt.Rows.Add(row);
+            row = dt.NewRow();
+            row["사업코드"] = "P3";
+            row["사업시작일"] = DBNull.Value;
+            dt.Rows.Add(row);
+            Assert.ThrowsAny<Exception>(() => gate.SaveData("사업정보", "*", "", dt));
             Assert.Equal(1, gate.GetDataCount("사업정보", ""));
+            Assert.Equal("P1 사업", gate.ExecuteQueryTable("사업정보", "*", "", 0, "").Rows[0]["사업명"]);
+
+            Assert.ThrowsAny<Exception>(() => gate.ExecuteNonQuery("UPDATE 사업정보 SET 없는열=1"));
         }
 
         [Fact]
@@ -121,6 +139,7 @@ namespace Ralvaria.Tests
             TestDb.AddRow(sPath, "이상정보", "보고서번호", "R2", "이상번호", Guid.NewGuid().ToString(), "거리", 10f);
 
             Assert.Equal(3.75f, Gate(sPath).GetSumData("이상정보", "거리", "WHERE 보고서번호='R1'"));
+            Assert.Equal(0f, Gate(sPath).GetSumData("이상정보", "거리", "WHERE 보고서번호='R9'"));
         }
 
         [Fact]

@@ -49,6 +49,19 @@ namespace Ralvaria.Tests
         }
 
         [Fact]
+        public void ConfigValues_OfAnEmptyCell_AreTheDefaults()
+        {
+            XmlData xd = Load();
+            DataRow row = xd.DicData["AVI"].Rows[0];
+            row["ColorBoundry"] = DBNull.Value;
+            row["CapBeginTime"] = DBNull.Value;
+
+            Assert.Equal(0, xd.GetConfigInt32("AVI", "ColorBoundry"));
+            Assert.Equal(0.0, xd.GetConfigDouble("AVI", "CapBeginTime"));
+            Assert.False(xd.GetConfigBoolean("AVI", "ColorBoundry"));
+        }
+
+        [Fact]
         public void CodeLists_HaveAColumnNamedLikeTheTable()
         {
             XmlData xd = Load();

@@ -57,9 +57,9 @@ namespace ElmeLix.Apps
             //描述集合
             FieldInfo fieldInfo = value.GetType().GetField(valueStr);
 
-            // Uses the DescriptionAttribute on the member when present. Otherwise the member name
-            // from ToString stays as the text.
-            DescriptionAttribute attribute = Attribute.GetCustomAttribute(fieldInfo, typeof(DescriptionAttribute)) as DescriptionAttribute;
+            // Uses the DescriptionAttribute on the member when present. Otherwise, and for a
+            // combined or undefined value that has no member, the text from ToString stays.
+            DescriptionAttribute attribute = fieldInfo == null ? null : Attribute.GetCustomAttribute(fieldInfo, typeof(DescriptionAttribute)) as DescriptionAttribute;
 
             //匹配的话，取第一个匹配的描述
             if (attribute != null)

@@ -47,9 +47,10 @@ namespace ElmeLix.Apps
                     isExists = dirs.Exists((it) =>
                     {
                         String dir = it.FullName;
-                        // Case-insensitive prefix test over the stored folder's length. A file
-                        // below any stored folder is already covered and is not added.
-                        return String.Compare(filedir, 0, dir, 0, dir.Length, true) == 0;
+                        // Case-insensitive test, with the separator, over the stored folder's
+                        // length. A file in or below a stored folder is already covered and is
+                        // not added; one in a sibling folder with a longer name is not.
+                        return String.Compare(filedir + "\\", 0, dir + "\\", 0, dir.Length + 1, true) == 0;
                     });
                     if (isExists)
                         return false;
@@ -59,8 +60,8 @@ namespace ElmeLix.Apps
                 isExists = files.Exists((it) =>
                 {
                     String file = it.FullName;
-                    // Compares case-insensitively over the stored file's full length.
-                    return String.Compare(path, 0, file, 0, file.Length, true) == 0;
+                    // Compares the whole paths case-insensitively.
+                    return String.Compare(path, file, true) == 0;
                 });
 
                 if (!isExists)
@@ -92,7 +93,7 @@ namespace ElmeLix.Apps
                     {
                         String name = it.FullName;
                         // Rejected when the new folder sits inside, or equals, a stored folder.
-                        return String.Compare(dir, 0, name, 0, name.Length, true) == 0;
+                        return String.Compare(dir + "\\", 0, name + "\\", 0, name.Length + 1, true) == 0;
                     });
                     if (isExists)
                         return false;
@@ -105,7 +106,7 @@ namespace ElmeLix.Apps
                         string subname = Path.GetDirectoryName(it.FullName);
                         // Files in the new folder or below it are dropped, because the folder now
                         // covers them.
-                        return String.Compare(path, 0, subname, 0, path.Length, true) == 0;
+                        return String.Compare(subname + "\\", 0, dir + "\\", 0, dir.Length + 1, true) == 0;
                     }
                     return false;
                 });

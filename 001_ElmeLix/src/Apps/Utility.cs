@@ -223,7 +223,7 @@ namespace ElmeLix.Apps
         public static string TrimLeft(object o, int cnt)
         {
             string strTemp = (string)o;
-            if (strTemp.Length > 15)
+            if (strTemp.Length > cnt)
             {
                 strTemp = strTemp.Substring(0, cnt) + "...";
             }

@@ -23,9 +23,9 @@ namespace ElmeLix.Common
         public static readonly string AppName = System.Windows.Forms.Application.ProductName;
         public static readonly string AppPath = System.Windows.Forms.Application.StartupPath;
         /// <summary>
-        /// No dot is inserted, so the result is the product name followed directly by exe.
+        /// The product name with the .exe extension.
         /// </summary>
-        public static readonly string AppFile = string.Format("{0}exe", System.Windows.Forms.Application.ProductName);
+        public static readonly string AppFile = string.Format("{0}.exe", System.Windows.Forms.Application.ProductName);
         public static readonly string LogFolder = string.Format("{0}\\Log", AppPath);
         /// <summary>
         /// Mutable static; it is not read from the assembly version.
@@ -81,7 +81,11 @@ namespace ElmeLix.Common
         //데이터서버
         public const string AdminDB = "Sicasmaster";
         public const string AdminID = "root";
-        public const string AdminPwd = "<DB_ADMIN_PASSWORD>";
+        /// <summary>
+        /// Not built into the program: FrmMain.LoadCfgCommon reads it from the AdminPwd key of the
+        /// Network config.
+        /// </summary>
+        public static string AdminPwd = "";
 
         //공지사항
         public const string NoticeURL = "http://www.survey-portal.example/popup/popup.html";

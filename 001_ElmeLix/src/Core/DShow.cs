@@ -1000,6 +1000,8 @@ namespace ElmeLix.Core
 
 			DsOptInt64 lCurrent = new DsOptInt64(_lPos);
 			int hr = m_MS.SetPositions(lCurrent, SeekingFlags.AbsolutePositioning, null, SeekingFlags.NoPositioning);
+			// Sample times start again near 0 after a seek, so the auto-capture times do too.
+			m_nOldTime = 0;
 		}
 		#endregion
 
@@ -1024,12 +1026,12 @@ namespace ElmeLix.Core
 
 			if (m_playState == PlayState.Paused)
 			{
-				if (m_MC.Run() == 0)
+				if (m_MC.Run() >= 0)
 					m_playState = PlayState.Running;
 			}
 			else if (m_playState == PlayState.Running)
 			{
-				if (m_MC.Pause() == 0)
+				if (m_MC.Pause() >= 0)
 					m_playState = PlayState.Paused;
 			}
 		}
@@ -1048,6 +1050,7 @@ namespace ElmeLix.Core
 				DsOptInt64 pCurrent = new DsOptInt64(0);
 				// After a stop, the position is reset to the start so the next Play begins from 0.
 				m_MS.SetPositions(pCurrent, SeekingFlags.AbsolutePositioning, null, SeekingFlags.NoPositioning);
+				m_nOldTime = 0;
 			}
 
 		}
@@ -1220,7 +1223,7 @@ namespace ElmeLix.Core
 		}
         /// <summary>
         /// Counts changed pixels in the top-left and bottom-right nWidth x nHeight corners against
-        /// the previous sampled frame and returns the smaller count. A low result means both
+        /// the previous sampled frame and returns the larger count. A low result means both
         /// corners are still. The old frame is updated in place as it is compared, so each call
         /// compares against the frame from the previous call.
         /// </summary>
@@ -1289,9 +1292,9 @@ namespace ElmeLix.Core
 					pt8bit+=4;
                 }
             }
-            // Taking the minimum means a snapshot needs both corners to fall under PixelBoundry,
+            // Taking the maximum means a snapshot needs both corners to fall under PixelBoundry,
             // not just one.
-            return nCntUpper < nCntBottom ? nCntUpper : nCntBottom;
+            return nCntUpper > nCntBottom ? nCntUpper : nCntBottom;
         }
 
 		//检查系统分解码器是否安装

@@ -337,6 +337,17 @@ namespace ElmeLix.Core
         pRenderer = (IBaseFilter)o;
         o = null;
 
+        hr = m_GB.AddFilter(pLAVSplitterFilter, "LAV Splitter");
+        hr = m_GB.AddFilter(pLAVVideoFilter, "LAV Video Decoder");
+        hr = m_GB.AddFilter(pRenderer, "Video Renderer");
+
+        // File source -> LAVSplitter, which gives the splitter its video pin
+        IPin pFileSrcOut = null;
+        IPin pLAVSplitterIn = null;
+        fileSrc.FindPin("Output", out pFileSrcOut);
+        pLAVSplitterFilter.FindPin("Input", out pLAVSplitterIn);
+        m_GB.Connect(pFileSrcOut, pLAVSplitterIn);
+
         // LAVSplitter out
         IPin pLAVSplitterOut = null;
         pLAVSplitterFilter.FindPin("Video", out pLAVSplitterOut);
@@ -359,10 +370,10 @@ namespace ElmeLix.Core
         IPin pRendererIn = null;
         FindPin2(pRenderer, PinDirection.Input, out pRendererIn);
 
-        // connect them to each other.
+        // connect them to each other: splitter -> decoder -> grabber -> renderer.
         m_GB.Connect(pLAVSplitterOut, pLAVVideoIn);
-        m_GB.Connect(pLAVSplitterOut, pSampleIn);
-        m_GB.Connect(pLAVSplitterOut, pRendererIn);
+        m_GB.Connect(pLAVVideoOut, pSampleIn);
+        m_GB.Connect(pSampleOut, pRendererIn);
 
         // Query control interface
         m_MC = (IMediaControl)m_GB;
@@ -895,6 +906,8 @@ namespace ElmeLix.Core
 
         DsOptInt64 pdStart = new DsOptInt64(_lPos);
         int hr = m_MS.SetPositions(pdStart, SeekingFlags.AbsolutePositioning, null, SeekingFlags.NoPositioning);
+        // Sample times start again near 0 after a seek, so the auto-capture times do too.
+        m_nOldTime = 0;
     }
     // Play or Replay
     public void Play()
@@ -920,12 +933,12 @@ namespace ElmeLix.Core
         // does nothing.
         if (m_playState == PlayState.Paused)
         {
-            if (m_MC.Run() == 0)
+            if (m_MC.Run() >= 0)
                 m_playState = PlayState.Running;
         }
         else if (m_playState == PlayState.Running) // Runing
         {
-            if (m_MC.Pause() == 0)
+            if (m_MC.Pause() >= 0)
                 m_playState = PlayState.Paused;
         }
     }
@@ -946,6 +959,7 @@ namespace ElmeLix.Core
         // reset the zero position
         DsOptInt64 pdStart = new DsOptInt64(0);
         hr = m_MS.SetPositions(pdStart, SeekingFlags.AbsolutePositioning, null, SeekingFlags.NoPositioning);
+        m_nOldTime = 0;
     }
     // rerward  secs
     public void Reward(long secStep)
@@ -1207,10 +1221,10 @@ namespace ElmeLix.Core
             }
         }
 
-        // The result is the smaller of the two corner counts, so both corners must be quiet for
+        // The result is the larger of the two corner counts, so both corners must be quiet for
         // the frame to count as still. Motion in only one corner keeps the count high. For
-        // example, 0 changed pixels top-left and 12 bottom-right returns 0.
-        return Math.Min(nLTCnt, nRBCnt);
+        // example, 0 changed pixels top-left and 12 bottom-right returns 12.
+        return Math.Max(nLTCnt, nRBCnt);
     }
   }
 }

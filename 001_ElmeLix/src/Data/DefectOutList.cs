@@ -74,7 +74,9 @@ namespace ElmeLix.Data
 
         public void Dispose()
         {
-            Clear();
+            // Nothing to clear before the first Load
+            if (m_itemList != null)
+                Clear();
         }
 
         public DefectOut Get(string sTimePos) // 인덱스는 고유숫자인 TimePos 

@@ -154,7 +154,7 @@ namespace ElmeLix.Data
         public int GetConfigInt32(string sTable, string sColumn)
         {
             Object value = m_dicData[sTable].Rows[0][sColumn];
-            if (value != null)
+            if (value != null && value != DBNull.Value)
                 return Convert.ToInt32(m_dicData[sTable].Rows[0][sColumn]);
             else
                 return 0;
@@ -163,7 +163,7 @@ namespace ElmeLix.Data
         public double GetConfigDouble(string sTable, string sColumn)
         {
             Object value = m_dicData[sTable].Rows[0][sColumn];
-            if (value != null)
+            if (value != null && value != DBNull.Value)
                 return Convert.ToDouble(m_dicData[sTable].Rows[0][sColumn]);
             else
                 return 0.0d;
@@ -172,7 +172,7 @@ namespace ElmeLix.Data
         public bool GetConfigBoolean(string sTable, string sColumn)
         {
             Object value = m_dicData[sTable].Rows[0][sColumn];
-            if (value != null)
+            if (value != null && value != DBNull.Value)
                 return Convert.ToBoolean(m_dicData[sTable].Rows[0][sColumn]);
             else
                 return false;

@@ -1013,6 +1013,11 @@ namespace ElmeLix.GUI
 			{
 				components.Dispose();
 			}
+			// The clock timer is not in components, so it is stopped and released here.
+			if( disposing && m_ticker != null )
+			{
+				m_ticker.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 

@@ -213,7 +213,7 @@ namespace ElmeLix.GUI
 			string sUsers = GetAllUsers();
 			// Wire format: "<code>#<id^id^...>&<text>".
 			string sMsg = ((byte)NetConst.MsgType.ReqMsgAll) + "#"
-					+ m_strUsersAll + "&" 
+					+ sUsers + "&" 
 					+ this.txtSend.Text.Trim();
 
 			NetClient.Instance.Write( sMsg);
@@ -306,7 +306,7 @@ namespace ElmeLix.GUI
 		{
 			// Checked before the dialog opens. The dialog adds, saves and refreshes the tree
 			// itself, so nothing is left to do on OK.
-			if(m_dtUsers.Rows.Count > 20)
+			if(m_dtUsers.Rows.Count >= 20)
 			{
 				MessageBox.Show("작업그룹에 20명이상은 추가 하실 수 없습니다."); 
 				return;
@@ -465,7 +465,7 @@ namespace ElmeLix.GUI
 		/// <summary>
 		/// Runs on the UI thread, since the tree may only be touched there. Tree child i must match
 		/// row i of m_dtUsers; both are built from Rows in the same order. Image 1 marks a member
-		/// as online.
+		/// as online, image 2 as offline.
 		/// </summary>
 		public void ResUsers(string strUsers)
 		{	
@@ -494,6 +494,11 @@ namespace ElmeLix.GUI
 				{
 					tvUsers.Nodes[0].Nodes[i].ImageIndex = 1;
 					tvUsers.Nodes[0].Nodes[i].SelectedImageIndex = 1;		
+				}
+				else
+				{
+					tvUsers.Nodes[0].Nodes[i].ImageIndex = 2;
+					tvUsers.Nodes[0].Nodes[i].SelectedImageIndex = 2;
 				}
 			}
 		}
@@ -549,7 +554,8 @@ namespace ElmeLix.GUI
 
 		private void OnCtxmGroupPoup(Object sender, EventArgs e)
 		{
-			int nNodePos = GetNodePos(tvUsers.SelectedNode);
+			// With no node selected (a right-click on empty space) the menu is the group's.
+			int nNodePos = tvUsers.SelectedNode == null ? (int)enNodePos.NodeGroup : GetNodePos(tvUsers.SelectedNode);
 			if(nNodePos==(int)enNodePos.NodeGroup)
 			{
 				m_miAddUser.Enabled = true;

@@ -33,6 +33,7 @@ namespace ElmeLix.GUI
                     System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo(Constant.AppPath + "\\Utility\\LAVFilters\\LAVFilters-0.68.exe");
                     System.Diagnostics.Process.Start(psi);
                     Application.Exit();
+                    return;
                 }
             }
 
@@ -41,7 +42,7 @@ namespace ElmeLix.GUI
                 XmlData.Instance.LoadXml();
 
                 LoadCfgCommon();
-                MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, "3306", "Sicasmaster", "root", "DB_PASSWORD");
+                MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, "3306", "Sicasmaster", "root", Constant.AdminPwd);
                 LoadDatasourceString();
 
                 // The resolved path is written back, so when the stored path was empty or missing,
@@ -151,6 +152,9 @@ namespace ElmeLix.GUI
                 Constant.ServerIP = XmlData.Instance.GetConfigString("Network", "ServerIP");
             if (XmlData.Instance.DicData["Network"].Columns.Contains("DBServerIP") && XmlData.Instance.GetConfigString("Network", "DBServerIP").Length > 0)
                 Constant.DBServerIP = XmlData.Instance.GetConfigString("Network", "DBServerIP");
+            // The admin database password is a setting, not a value built into the program.
+            if (XmlData.Instance.DicData["Network"].Columns.Contains("AdminPwd"))
+                Constant.AdminPwd = XmlData.Instance.GetConfigString("Network", "AdminPwd");
 
             // These flags are fixed values, not read from the config file.
             Constant.ShowGroup = false;
@@ -290,7 +294,14 @@ namespace ElmeLix.GUI
             {
                 // Overwrite is allowed here because SaveFileDialog's default overwrite prompt has
                 // already confirmed replacing an existing file.
-                System.IO.File.Copy(Constant.DataSource, sd.FileName, true);
+                try
+                {
+                    System.IO.File.Copy(Constant.DataSource, sd.FileName, true);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 

@@ -327,6 +327,7 @@ namespace ElmeLix.GUI
             {
                 InitPrintGVals();
 
+                if (m_printDoc != null) m_printDoc.Dispose();
                 m_printDoc = new PrintDocument();
 
                 if (rbTypeImg.Checked)
@@ -384,7 +385,9 @@ namespace ElmeLix.GUI
                 }
                 else
                 {
-                    if (printPrvDlg.ShowDialog() != DialogResult.OK)
+                    DialogResult drPreview = printPrvDlg.ShowDialog();
+                    printPrvDlg.Dispose();
+                    if (drPreview != DialogResult.OK)
                     {
                         m_printDoc.BeginPrint -= new PrintEventHandler(printDoc_BeginPrint);
                         m_printDoc.PrintPage -= new PrintPageEventHandler(printDoc_PrintPage);
@@ -656,7 +659,9 @@ namespace ElmeLix.GUI
         {
             // m_nCurPage counts from zero, so the first page shows 1.
             string strPageNo = (m_nCurPage + 1).ToString();
-            float nPageNoWidth = e.Graphics.MeasureString(strPageNo, new Font(m_ftFore, FontStyle.Regular), e.MarginBounds.Width).Width;
+            float nPageNoWidth;
+            using (Font ftRegular = new Font(m_ftFore, FontStyle.Regular))
+                nPageNoWidth = e.Graphics.MeasureString(strPageNo, ftRegular, e.MarginBounds.Width).Width;
 
             // The page number is centred 4 units below the margin bounds, inside the bottom
             // margin, so it never overlaps the table.
@@ -701,6 +706,10 @@ namespace ElmeLix.GUI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && m_printDoc != null)
+            {
+                m_printDoc.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -690,9 +690,10 @@ namespace ElmeLix.GUI
             string sPage;
             sPage = (m_nCurPage + 1).ToString();
             // The page number is centred across the margin width, 4 units below the bottom margin.
-            e.Graphics.DrawString(sPage, m_ftFore, Brushes.Black,
-                e.MarginBounds.Left + (e.MarginBounds.Width - e.Graphics.MeasureString(sPage, new Font(m_ftFore, FontStyle.Regular),
-                e.MarginBounds.Width).Width) / 2, e.MarginBounds.Top + e.MarginBounds.Height + 4);
+            using (Font ftRegular = new Font(m_ftFore, FontStyle.Regular))
+                e.Graphics.DrawString(sPage, m_ftFore, Brushes.Black,
+                    e.MarginBounds.Left + (e.MarginBounds.Width - e.Graphics.MeasureString(sPage, ftRegular,
+                    e.MarginBounds.Width).Width) / 2, e.MarginBounds.Top + e.MarginBounds.Height + 4);
         }
 
         private void tsbExit_Click(object sender, EventArgs e)

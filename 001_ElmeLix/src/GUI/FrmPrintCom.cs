@@ -1568,6 +1568,7 @@ namespace ElmeLix.GUI
 								using (FileStream fs = new FileStream(m_sOutput + "\\images\\" + m_dtDefect.Rows[m_nCurDefect]["보고서번호"].ToString() + "_" + m_nCurDefect.ToString("000") + "_" + m_dtDefect.Rows[m_nCurDefect]["거리"].ToString() + "m.jpg", FileMode.Create))
 									img.Save(fs,System.Drawing.Imaging.ImageFormat.Jpeg);
 							}
+							img.Dispose();
 						}
 						else
 						{
@@ -1790,8 +1791,8 @@ namespace ElmeLix.GUI
 			}
 			else
 			{
-				e.Graphics.DrawString(NetClient.Instance.GetSurveryorName(),m_ftLogo,Brushes.Black, 
-					e.MarginBounds.Left + (e.MarginBounds.Width - e.Graphics.MeasureString(NetClient.Instance.GetSurveryorName(),m_ftLogo,e.MarginBounds.Width).Width), 
+				e.Graphics.DrawString(txtLogoStr.Text,m_ftLogo,Brushes.Black, 
+					e.MarginBounds.Left + (e.MarginBounds.Width - e.Graphics.MeasureString(txtLogoStr.Text,m_ftLogo,e.MarginBounds.Width).Width), 
 					e.MarginBounds.Top + e.MarginBounds.Height+8);
 			}			
 		}
@@ -2207,6 +2208,12 @@ namespace ElmeLix.GUI
 			if( disposing )
 			{
 				if( components != null ) components.Dispose();
+				// The pipe drawings loaded from Image\ go with the form.
+				foreach (Image img in new Image[] { m_imgPipeCoverT, m_imgPipeCoverT2, m_imgPipeCoverB, m_imgPipe, m_imgOrderRun, m_imgBackRun,
+					m_imgPipeOCoverT, m_imgPipeOCoverT2, m_imgPipeOCoverB, m_imgPipeO, m_imgPipeUCoverT, m_imgPipeUCoverT2, m_imgPipeUCoverB, m_imgPipeU })
+				{
+					if (img != null) img.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}

@@ -312,6 +312,9 @@ namespace ElmeLix.GUI
                     }
 
                     /////////////////// Draw body
+                    // With no rows only the header is printed
+                    if (m_dgvData.RowCount == 0)
+                        break;
                     nColCnt = 0;
                     foreach (DataGridViewColumn col in m_dgvData.Columns)
                     {
@@ -374,7 +377,7 @@ namespace ElmeLix.GUI
 
                 DrawPageFooter(e);
 
-                if (m_nCurRow != m_dgvData.RowCount - 1)
+                if (m_nCurRow < m_dgvData.RowCount - 1)
                 {
                     m_bNewPage = true;
                     m_nCurPage++;

@@ -366,7 +366,7 @@ namespace ElmeLix.GUI
 			cboPKColNameRpt.DisplayMember = "보고서번호";
 			cboPKColNameRpt.ValueMember = "보고서번호";
 			// The report number must exist in m_dtRpt, or rows[0] throws.
-			DataRow[] rows = m_dtRpt.Select("보고서번호='" + m_PKCode + "'");
+			DataRow[] rows = m_dtRpt.Select("보고서번호='" + EscapeSql(m_PKCode) + "'");
 			cboPKColNameRpt.Text = rows[0]["보고서번호"].ToString();
 			txt관로번호.Text = rows[0]["관로번호"].ToString();
 			// The box named 도엽번호 carries the 매설년수 column. UpdateRpt writes it back to the same
@@ -521,7 +521,7 @@ namespace ElmeLix.GUI
 			{
 				// The row is found by the old number before 보고서번호 is overwritten. m_PKCode is
 				// updated afterwards so later lookups find the renamed row.
-				DataRow[] rows = m_dtRpt.Select("보고서번호='" + m_PKCode + "'");
+				DataRow[] rows = m_dtRpt.Select("보고서번호='" + EscapeSql(m_PKCode) + "'");
 				// Edit mode delays RowChanged and constraint checks until EndEdit, so they see all
 				// fields at once.
 				rows[0].BeginEdit();

@@ -431,7 +431,7 @@ namespace ElmeLix.Net
             try
             {
                 WebClient client = new WebClient();
-                Constant.ServerIP = client.DownloadString("http://www.server-config.example/app/serverip.dat");
+                Constant.ServerIP = client.DownloadString("https://www.server-config.example/app/serverip.dat");
             }
             catch (System.Exception err)
             {

@@ -52,7 +52,7 @@ namespace ElmeLix.Net
                 // 서버소켓 객체생성
                 m_sockServer = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 // 바인드
-                IPEndPoint edp = new IPEndPoint(IPAddress.Parse(strClientIP), 2011);
+                IPEndPoint edp = new IPEndPoint(IPAddress.Parse(strClientIP), nFilePort);
                 m_sockServer.Bind(edp);
                 m_sockServer.Listen(128);
 
@@ -83,7 +83,8 @@ namespace ElmeLix.Net
                     int prgTotalValue = 0;
                     m_frmGroup.SetPrgWork(prgTotalValue);
 
-                    stem = new FileStream(sFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                    // 새로 받을 때는 같은 이름의 기존 파일을 비운다
+                    stem = new FileStream(sFilePath, nOldDataSize > 0 ? FileMode.OpenOrCreate : FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     // 기존 파일이 있을 때 이어서 쓰기
                     if (nOldDataSize > 0)
                         stem.Seek(nOldDataSize, SeekOrigin.Begin);
@@ -93,6 +94,9 @@ namespace ElmeLix.Net
                     {
                         // 수신 사이즈
                         RetSize = m_sockClient.Receive(byteArr, 0, LeftSize < BUFFERSIZE ? LeftSize : BUFFERSIZE, SocketFlags.None);
+                        // 보내는 쪽이 다 보내기 전에 연결을 끊었다
+                        if (RetSize == 0)
+                            throw new SocketException(10054);
                         // 파일스트림에 기록
                         binWriter.Write(byteArr, 0, RetSize);
                         ReceivedSize += RetSize;

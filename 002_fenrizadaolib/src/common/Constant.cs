@@ -10,7 +10,7 @@ namespace fenriza.daolib.common
 		public const bool IsPackage = true;
 
 		public const string AdminID = "root";
-		public const string AdminPwd = "<admin-password>";
+		public static string AdminPwd = "";
 
 		/// <summary>
 		/// Database 관련 상수 
@@ -39,7 +39,7 @@ namespace fenriza.daolib.common
 
 		public static readonly string CompanyName = new ElmeLix.Common.AssemblyMgr().AssemblyCompany;
 		public static readonly string AppName = new ElmeLix.Common.AssemblyMgr().AssemblyProduct;
-		public static readonly string AppFile = AppName + "exe";
+		public static readonly string AppFile = AppName + ".exe";
 		public static string AppVersion = "2015-04-10";
 		private static string sDataSource;
 

@@ -22,7 +22,8 @@ namespace fenriza.daolib.core
         }
         public static void ResetInstance()
         {
-            m_instance = null;
+            m_instance.Dispose();
+            m_instance = new MySqlGate();
         }        	
 
 		private MySqlConnection		m_dbconn;       
@@ -112,12 +113,12 @@ namespace fenriza.daolib.core
 						dc.ReadOnly=false;
 					}
 
-					if ( dc.DataType==Type.GetType("System.Single") ||
-						dc.DataType==Type.GetType("System.Int32") )
+					if ( i>=nPKColumnPos && (dc.DataType==Type.GetType("System.Single") ||
+						dc.DataType==Type.GetType("System.Int32")) )
 					{
 						dc.DefaultValue=0;
 					}
-					else if ( dc.DataType==Type.GetType("System.DateTime") )
+					else if ( i>=nPKColumnPos && dc.DataType==Type.GetType("System.DateTime") )
 					{
 						dc.DefaultValue=DateTime.Now.ToShortDateString();
 					}
@@ -189,6 +190,7 @@ namespace fenriza.daolib.core
 				{
 					row.RejectChanges();					
 				}				                
+				throw;
 			}
 			catch(Exception e)
 			{                
@@ -196,6 +198,7 @@ namespace fenriza.daolib.core
 				{
 					row.RejectChanges();					
 				}				                
+				throw;
 			}
             finally
             {
@@ -276,6 +279,7 @@ namespace fenriza.daolib.core
 			}
 			catch(Exception e)
 			{				
+				throw;
 			}
             finally
             {
@@ -378,7 +382,8 @@ namespace fenriza.daolib.core
                 this.m_cmd.CommandText = "SELECT SUM(" + sColumn + ") FROM " + sTable + " " + sCondition;
                 this.m_dbconn.Open();
 
-                fSum = System.Convert.ToSingle(m_cmd.ExecuteScalar());
+                Object oSum = m_cmd.ExecuteScalar();
+                fSum = oSum is DBNull ? 0 : System.Convert.ToSingle(oSum);
 
                 return fSum;
             }
@@ -407,6 +412,7 @@ namespace fenriza.daolib.core
             }
             catch (Exception e)
             {                
+                throw;
             }
             finally
             {
@@ -428,15 +434,15 @@ namespace fenriza.daolib.core
 
 				foreach(DataRow row in rowV)
 				{
-					if(e.Row.HasErrors)
+					if(row.HasErrors)
 					{
-						e.Row.ClearErrors();
-						e.Row.RejectChanges();
-						sErrorPK+=e.Row[0].ToString() + ", ";
+						row.ClearErrors();
+						row.RejectChanges();
+						sErrorPK+=row[0].ToString() + ", ";
 					}
 					else
 					{
-						e.Row.AcceptChanges();
+						row.AcceptChanges();
 					}
 				}				
 			}			

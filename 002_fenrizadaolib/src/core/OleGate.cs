@@ -117,10 +117,11 @@ namespace fenriza.daolib.core
                         dataColumn.ReadOnly = false;
                     }
 
-                    if (dataColumn.DataType == Type.GetType("System.Single") || dataColumn.DataType == Type.GetType("System.Int32")) {
+                    // FK 컬럼(i < nPKColumnPos)은 위에서 준 FKCode를 디폴트로 유지한다
+                    if (i >= nPKColumnPos && (dataColumn.DataType == Type.GetType("System.Single") || dataColumn.DataType == Type.GetType("System.Int32"))) {
                         dataColumn.DefaultValue = 0;
                     
-                    } else if (dataColumn.DataType == Type.GetType("System.DateTime"))
+                    } else if (i >= nPKColumnPos && dataColumn.DataType == Type.GetType("System.DateTime"))
 	                {
                         dataColumn.DefaultValue = DateTime.Now.ToShortDateString();
 	                } 
@@ -213,10 +214,12 @@ namespace fenriza.daolib.core
             {
                 if (row.RowState != DataRowState.Detached) { row.RejectChanges(); }
                 System.Console.WriteLine(ex.Message + "\r\n" + ex.StackTrace);
+                throw;
             }
             catch (Exception)
             {
                 if (row.RowState != DataRowState.Detached) { row.RejectChanges(); }
+                throw;
             }
             finally
             {
@@ -295,6 +298,7 @@ namespace fenriza.daolib.core
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.Message + "\r\n" + ex.StackTrace);
+                throw;
             }
             finally
             {
@@ -371,7 +375,10 @@ namespace fenriza.daolib.core
                 m_cmd.CommandText = "SELECT SUM(" + sColumn + ") FROM " + sTable + " " + sCondition;
 
                 m_dbconn.Open();
-                return Convert.ToSingle(m_cmd.ExecuteScalar());
+                // 조건에 맞는 행이 없으면 SUM은 NULL이고, 그 합은 0이다
+                Object resultObj = m_cmd.ExecuteScalar();
+                if (resultObj is DBNull) { return 0f; }
+                return Convert.ToSingle(resultObj);
             }
             catch (Exception ex)
             {
@@ -398,6 +405,7 @@ namespace fenriza.daolib.core
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.Message + "\r\n" + ex.StackTrace);
+                throw;
             }
             finally
             {

@@ -29,7 +29,8 @@ namespace fenriza.daolib.core
         /// </summary>
         public static void ResetInstance()
         {
-            m_instance = null;
+            m_instance.Dispose();
+            m_instance = new SqlGate();
         }
 
         private SqlGate()
@@ -56,16 +57,12 @@ namespace fenriza.daolib.core
 
             try
             {
-                StringBuilder sb = new StringBuilder(100);
-                sb.Append("Data Source=");
-                sb.Append(sServer);
-                sb.Append(";Initial Catalog=");
-                sb.Append(sDatabase);
-                sb.Append(";UID=");
-                sb.Append(sUserID);
-                sb.Append(";PWD=");
-                sb.Append(sUserPwd);
-                sb.Append(";");  // 종료
+                // 값에 ; 나 = 가 있어도 값으로만 들어가도록 빌더가 따옴표 처리한다
+                SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder();
+                sb.DataSource = sServer;
+                sb.InitialCatalog = sDatabase;
+                sb.UserID = sUserID;
+                sb.Password = sUserPwd;
               
                m_dbconn = new SqlConnection(sb.ToString());
                m_cmd = new SqlCommand();
@@ -128,10 +125,11 @@ namespace fenriza.daolib.core
                         dataColumn.ReadOnly = false;
                     }
 
-                    if (dataColumn.DataType == Type.GetType("System.Single") || dataColumn.DataType == Type.GetType("System.Int32")) {  // 실수/정수
+                    // FK 컬럼(i < nPKColumnPos)은 위에서 준 FKCode를 디폴트로 유지한다
+                    if (i >= nPKColumnPos && (dataColumn.DataType == Type.GetType("System.Single") || dataColumn.DataType == Type.GetType("System.Int32"))) {  // 실수/정수
                         dataColumn.DefaultValue = 0;
                         
-                    } else if (dataColumn.DataType == Type.GetType("System.DateTime")) { // 날짜
+                    } else if (i >= nPKColumnPos && dataColumn.DataType == Type.GetType("System.DateTime")) { // 날짜
 	                    dataColumn.DefaultValue = DateTime.Now.ToShortDateString();
                         
                     }  // (string)은 디폴트값 없음
@@ -220,6 +218,7 @@ namespace fenriza.daolib.core
             {
                 if (row.RowState != DataRowState.Detached) { row.RejectChanges(); }
                 System.Console.WriteLine(ex.Message + "\r\n" + ex.StackTrace);
+                throw;
             }
             finally
             {
@@ -285,6 +284,7 @@ namespace fenriza.daolib.core
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.Message+ "\r\n" + ex.StackTrace);
+                throw;
             }
             finally
             {
@@ -377,6 +377,7 @@ namespace fenriza.daolib.core
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.Message + "\r\n" + ex.StackTrace);
+                throw;
             }
             finally
             {
@@ -399,12 +400,12 @@ namespace fenriza.daolib.core
                 e.CopyToRows(rows);
                 foreach (DataRow rw in rows)
                 {
-                    if (e.Row.HasErrors)
+                    if (rw.HasErrors)
                     {
-                        e.Row.ClearErrors();
-                        e.Row.RejectChanges();
-                        sRowKeys = sRowKeys + e.Row[0].ToString() + ", ";  // index 0에 있는 필드가 늘 key된다.
-                    } else { e.Row.AcceptChanges(); }
+                        rw.ClearErrors();
+                        rw.RejectChanges();
+                        sRowKeys = sRowKeys + rw[0].ToString() + ", ";  // index 0에 있는 필드가 늘 key된다.
+                    } else { rw.AcceptChanges(); }
                 }
                 sRowKeys = sRowKeys + sRowKeys + " 행에서 적합하지 않은 값이 입력됐거나 충돌이 일어났습니다. 원본값으로 복구됐습니다.";
                 

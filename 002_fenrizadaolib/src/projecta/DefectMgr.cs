@@ -19,23 +19,27 @@ namespace fenriza.daolib.projecta
             MySqlUser.Instance.SetDBConnString(common.Constant.DBServerIP, common.Constant.DBServerPort, sDatabase, sUserID, sUserPwd);
             MySqlDataReader mdr = MySqlUser.Instance.GetDataReader("이상정보", "보고서번호,이상번호,주행방향,거리,등급,이상항목,사분면,비고,이상그림위치", sCondition);
 
-            while (mdr.Read())
+            try
             {
-                item = new DefectBean();
-                item.보고서번호 = mdr["보고서번호"].ToString();
-                item.이상번호 = mdr["이상번호"].ToString();
-                item.주행방향 = mdr["주행방향"].ToString();
-                item.거리 = (float)mdr["거리"];
-                item.등급 = mdr["등급"].ToString();
-                item.이상항목 = mdr["이상항목"].ToString();
-                item.사분면 = mdr["사분면"].ToString();
-                item.비고 = mdr["비고"].ToString();
+                while (mdr.Read())
+                {
+                    item = new DefectBean();
+                    item.보고서번호 = mdr["보고서번호"].ToString();
+                    item.이상번호 = mdr["이상번호"].ToString();
+                    item.주행방향 = mdr["주행방향"].ToString();
+                    item.거리 = (float)mdr["거리"];
+                    item.등급 = mdr["등급"].ToString();
+                    item.이상항목 = mdr["이상항목"].ToString();
+                    item.사분면 = mdr["사분면"].ToString();
+                    item.비고 = mdr["비고"].ToString();
 
-                item.이상그림위치 = mdr["이상그림위치"].ToString();
+                    item.이상그림위치 = mdr["이상그림위치"].ToString();
+                }
             }
-
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
             
             return item;
         }
@@ -56,22 +60,27 @@ namespace fenriza.daolib.projecta
             else
                 mdr = OleMgr.Instance.GetDataReader(sProvider, sDataSource, sTable, sColumn );
 
-            while (mdr.Read())
+            try
             {
-                item = new DefectBean();
-                item.보고서번호 = mdr["보고서번호"].ToString();
-                item.이상번호 = mdr["이상번호"].ToString();
-                item.주행방향 = mdr["주행방향"].ToString();
-                item.거리 = (float)mdr["거리"];
-                item.등급 = mdr["등급"].ToString();
-                item.이상항목 = mdr["이상항목"].ToString();
-                item.사분면 = mdr["사분면"].ToString();
-                item.비고 = mdr["비고"].ToString();
+                while (mdr.Read())
+                {
+                    item = new DefectBean();
+                    item.보고서번호 = mdr["보고서번호"].ToString();
+                    item.이상번호 = mdr["이상번호"].ToString();
+                    item.주행방향 = mdr["주행방향"].ToString();
+                    item.거리 = (float)mdr["거리"];
+                    item.등급 = mdr["등급"].ToString();
+                    item.이상항목 = mdr["이상항목"].ToString();
+                    item.사분면 = mdr["사분면"].ToString();
+                    item.비고 = mdr["비고"].ToString();
 
-                item.이상그림위치 = mdr["이상그림위치"].ToString();
+                    item.이상그림위치 = mdr["이상그림위치"].ToString();
+                }
             }
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
 
             return item;
         }

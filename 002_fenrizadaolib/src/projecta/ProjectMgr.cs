@@ -18,18 +18,23 @@ namespace fenriza.daolib.projecta
             MySqlUser.Instance.SetDBConnString(common.Constant.DBServerIP, common.Constant.DBServerPort, sDatabase, sUserID, sUserPwd);
             MySql.Data.MySqlClient.MySqlDataReader mdr = MySqlUser.Instance.GetDataReader("사업정보", "*", sCondition);
 
-            while (mdr.Read())
+            try
             {
-                item = new ProjectBean();
-                item.사업코드 = mdr["사업코드"].ToString();
-                item.사업명 = mdr["사업명"].ToString();
-                item.발주처 = mdr["발주처"].ToString();
-                item.사업시작일 = mdr["사업시작일"].ToString().Remove(10);
-                item.사업완료일 = mdr["사업완료일"].ToString().Remove(10);
+                while (mdr.Read())
+                {
+                    item = new ProjectBean();
+                    item.사업코드 = mdr["사업코드"].ToString();
+                    item.사업명 = mdr["사업명"].ToString();
+                    item.발주처 = mdr["발주처"].ToString();
+                    item.사업시작일 = mdr["사업시작일"] is DBNull ? "" : mdr["사업시작일"].ToString().Remove(10);
+                    item.사업완료일 = mdr["사업완료일"] is DBNull ? "" : mdr["사업완료일"].ToString().Remove(10);
                 
+                }
             }
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
             
             return item;
         }
@@ -50,18 +55,23 @@ namespace fenriza.daolib.projecta
             else
                 mdr = OleMgr.Instance.GetDataReader(sProvider, sDataSource, sTable, sColumn );
 
-            while (mdr.Read())
+            try
             {
-                item = new ProjectBean();
-                item.사업코드 = mdr["사업코드"].ToString();
-                item.사업명 = mdr["사업명"].ToString();
-                item.발주처 = mdr["발주처"].ToString();
-                item.사업시작일 = mdr["사업시작일"].ToString().Remove(10);
-                item.사업완료일 = mdr["사업완료일"].ToString().Remove(10);
+                while (mdr.Read())
+                {
+                    item = new ProjectBean();
+                    item.사업코드 = mdr["사업코드"].ToString();
+                    item.사업명 = mdr["사업명"].ToString();
+                    item.발주처 = mdr["발주처"].ToString();
+                    item.사업시작일 = mdr["사업시작일"] is DBNull ? "" : mdr["사업시작일"].ToString().Remove(10);
+                    item.사업완료일 = mdr["사업완료일"] is DBNull ? "" : mdr["사업완료일"].ToString().Remove(10);
 
+                }
             }
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
 
             return item;
         }

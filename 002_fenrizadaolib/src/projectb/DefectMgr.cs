@@ -35,29 +35,34 @@ namespace fenriza.daolib.projectb
                 {
                     if (iBit > 0) sbQuery.Append(" UNION ");
 
-                    sbQuery.Append("(SELECT  " + sTable + ".* FROM " + sTable + " WHERE " + sTable + ".보고서번호 LIKE '%" + sSafeFK + "%' AND " + sTable + ".이상번호 LIKE '%" + sSafePK + "%')");
+                    sbQuery.Append("(SELECT  " + sTable + ".* FROM " + sTable + " WHERE " + sTable + ".보고서번호 = '" + sSafeFK + "' AND " + sTable + ".이상번호 = '" + sSafePK + "')");
                     iBit++;
                 }
             }
 
             mdr = MySqlAdmin.Instance.GetDataReaderByQuery(sbQuery.ToString());
 
-            while (mdr.Read())
+            try
             {
-                item = new DefectBean();
-                item.보고서번호 = mdr["보고서번호"].ToString();
-                item.이상번호 = mdr["이상번호"].ToString();
-                item.주행방향 = mdr["주행방향"].ToString();
-                item.거리 = (float)mdr["거리"];
-                item.등급 = mdr["등급"].ToString();
-                item.이상항목 = mdr["이상항목"].ToString();
-                item.사분면 = mdr["사분면"].ToString();
-                item.비고 = mdr["비고"].ToString();
+                while (mdr.Read())
+                {
+                    item = new DefectBean();
+                    item.보고서번호 = mdr["보고서번호"].ToString();
+                    item.이상번호 = mdr["이상번호"].ToString();
+                    item.주행방향 = mdr["주행방향"].ToString();
+                    item.거리 = (float)mdr["거리"];
+                    item.등급 = mdr["등급"].ToString();
+                    item.이상항목 = mdr["이상항목"].ToString();
+                    item.사분면 = mdr["사분면"].ToString();
+                    item.비고 = mdr["비고"].ToString();
 
-                item.이상그림위치 = mdr["이상그림위치"].ToString();
+                    item.이상그림위치 = mdr["이상그림위치"].ToString();
+                }
             }
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
 
             return item;
         }

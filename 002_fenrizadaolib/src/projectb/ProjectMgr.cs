@@ -31,25 +31,30 @@ namespace fenriza.daolib.projectb
                 {
                     if (iBit > 0) sbQuery.Append(" UNION ");
 
-                    sbQuery.Append("(SELECT  " + sTable + ".* FROM " + sTable + " WHERE " + sTable + ".사업코드 LIKE '%" + sSafePK + "%')");
+                    sbQuery.Append("(SELECT  " + sTable + ".* FROM " + sTable + " WHERE " + sTable + ".사업코드 = '" + sSafePK + "')");
                     iBit++;
                 }
             }
 
             mdr = MySqlAdmin.Instance.GetDataReaderByQuery(sbQuery.ToString());
 
-            while (mdr.Read())
+            try
             {
-                item = new ProjectBean();
-                item.사업코드 = mdr["사업코드"].ToString();
-                item.사업명 = mdr["사업명"].ToString();
-                item.발주처 = mdr["발주처"].ToString();
-                item.사업시작일 = mdr["사업시작일"].ToString().Remove(10);
-                item.사업완료일 = mdr["사업완료일"].ToString().Remove(10);
+                while (mdr.Read())
+                {
+                    item = new ProjectBean();
+                    item.사업코드 = mdr["사업코드"].ToString();
+                    item.사업명 = mdr["사업명"].ToString();
+                    item.발주처 = mdr["발주처"].ToString();
+                    item.사업시작일 = mdr["사업시작일"] is DBNull ? "" : mdr["사업시작일"].ToString().Remove(10);
+                    item.사업완료일 = mdr["사업완료일"] is DBNull ? "" : mdr["사업완료일"].ToString().Remove(10);
 
+                }
             }
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
 
             return item;
         }

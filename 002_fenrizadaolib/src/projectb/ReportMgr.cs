@@ -65,66 +65,71 @@ namespace fenriza.daolib.projectb
                 if (sTable.Length >= 7 && "userid".Equals(sTable.Remove(6)))
                 {
                     if (iBit > 0) sbQuery.Append(" UNION ");
-                    sbQuery.Append("(SELECT  " + sTable + ".* FROM " + sTable + " WHERE " + sTable + ".사업코드 LIKE '%" + sSafeFK + "%' AND " + sTable + ".보고서번호 LIKE '%" + sSafePK + "%')");
+                    sbQuery.Append("(SELECT  " + sTable + ".* FROM " + sTable + " WHERE " + sTable + ".사업코드 = '" + sSafeFK + "' AND " + sTable + ".보고서번호 = '" + sSafePK + "')");
                     iBit++;
                 }
             }
 
             mdr = MySqlAdmin.Instance.GetDataReaderByQuery(sbQuery.ToString());
 
-            if (mdr.Read())
+            try
             {
-                item = new ReportBean();
-                item.사업코드 = mdr["사업코드"].ToString();
-                item.보고서번호 = mdr["보고서번호"].ToString();
-                item.관로번호 = mdr["관로번호"].ToString();
-                item.도엽번호 = mdr["도엽번호"].ToString();
-                item.조사목적 = mdr["조사목적"].ToString();
-                item.조사일자 = mdr["조사일자"].ToString().Remove(10);
-                item.조사자 = mdr["조사자"].ToString();
-                item.시공자 = mdr["시공자"].ToString();
-                item.처리구역 = mdr["처리구역"].ToString();
-                item.배수구역 = mdr["배수구역"].ToString();
-                item.배수분구 = mdr["배수분구"].ToString();
-                item.배수방식 = mdr["배수방식"].ToString();
-                item.시군구 = mdr["시군구"].ToString();
-                item.읍면동리 = mdr["읍면동리"].ToString();
-                item.지번 = mdr["지번"].ToString();
-                item.관종 = mdr["관종"].ToString();
-                item.규격 = mdr["규격"].ToString();
-                item.형태 = mdr["구분"].ToString();
-                item.배수체계 = mdr["배수체계"].ToString();
-                item.맨홀번호 = mdr["맨홀번호"].ToString();
-                item.맨홀종류 = mdr["맨홀종류"].ToString();
-                item.맨홀재질 = mdr["맨홀재질"].ToString();
-                item.맨홀EL = (float)mdr["맨홀EL"];
-                item.맨홀크기 = (float)mdr["맨홀크기"];
-                item.맨홀깊이 = (float)mdr["맨홀깊이"];
-                item.맨홀인버트 = mdr["맨홀인버트"].ToString();
-                item.사다리모양 = mdr["사다리모양"].ToString();
-                item.맨홀번호2 = mdr["맨홀번호2"].ToString();
-                item.맨홀종류2 = mdr["맨홀종류2"].ToString();
-                item.맨홀재질2 = mdr["맨홀재질2"].ToString();
-                item.맨홀EL2 = (float)mdr["맨홀EL2"];
-                item.맨홀크기2 = (float)mdr["맨홀크기2"];
-                item.맨홀깊이2 = (float)mdr["맨홀깊이2"];
-                item.맨홀인버트2 = mdr["맨홀인버트2"].ToString();
-                item.사다리모양2 = mdr["사다리모양2"].ToString();
-                item.연장 = (float)mdr["연장"];
-                item.총주행거리 = (float)mdr["총주행거리"];
-                item.미주행발생지점 = (float)mdr["미주행발생지점"];
-                item.미주행사유 = mdr["미주행사유"].ToString();
-                item.미주행비고 = mdr["미주행비고"].ToString();
-                item.미주행발생지점2 = (float)mdr["미주행발생지점2"];
-                item.미주행사유2 = mdr["미주행사유2"].ToString();
-                item.미주행비고2 = mdr["미주행비고2"].ToString();
+                if (mdr.Read())
+                {
+                    item = new ReportBean();
+                    item.사업코드 = mdr["사업코드"].ToString();
+                    item.보고서번호 = mdr["보고서번호"].ToString();
+                    item.관로번호 = mdr["관로번호"].ToString();
+                    item.도엽번호 = mdr["도엽번호"].ToString();
+                    item.조사목적 = mdr["조사목적"].ToString();
+                    item.조사일자 = mdr["조사일자"] is DBNull ? "" : mdr["조사일자"].ToString().Remove(10);
+                    item.조사자 = mdr["조사자"].ToString();
+                    item.시공자 = mdr["시공자"].ToString();
+                    item.처리구역 = mdr["처리구역"].ToString();
+                    item.배수구역 = mdr["배수구역"].ToString();
+                    item.배수분구 = mdr["배수분구"].ToString();
+                    item.배수방식 = mdr["배수방식"].ToString();
+                    item.시군구 = mdr["시군구"].ToString();
+                    item.읍면동리 = mdr["읍면동리"].ToString();
+                    item.지번 = mdr["지번"].ToString();
+                    item.관종 = mdr["관종"].ToString();
+                    item.규격 = mdr["규격"].ToString();
+                    item.형태 = mdr["구분"].ToString();
+                    item.배수체계 = mdr["배수체계"].ToString();
+                    item.맨홀번호 = mdr["맨홀번호"].ToString();
+                    item.맨홀종류 = mdr["맨홀종류"].ToString();
+                    item.맨홀재질 = mdr["맨홀재질"].ToString();
+                    item.맨홀EL = mdr["맨홀EL"] as float? ?? 0;
+                    item.맨홀크기 = mdr["맨홀크기"] as float? ?? 0;
+                    item.맨홀깊이 = mdr["맨홀깊이"] as float? ?? 0;
+                    item.맨홀인버트 = mdr["맨홀인버트"].ToString();
+                    item.사다리모양 = mdr["사다리모양"].ToString();
+                    item.맨홀번호2 = mdr["맨홀번호2"].ToString();
+                    item.맨홀종류2 = mdr["맨홀종류2"].ToString();
+                    item.맨홀재질2 = mdr["맨홀재질2"].ToString();
+                    item.맨홀EL2 = mdr["맨홀EL2"] as float? ?? 0;
+                    item.맨홀크기2 = mdr["맨홀크기2"] as float? ?? 0;
+                    item.맨홀깊이2 = mdr["맨홀깊이2"] as float? ?? 0;
+                    item.맨홀인버트2 = mdr["맨홀인버트2"].ToString();
+                    item.사다리모양2 = mdr["사다리모양2"].ToString();
+                    item.연장 = mdr["연장"] as float? ?? 0;
+                    item.총주행거리 = mdr["총주행거리"] as float? ?? 0;
+                    item.미주행발생지점 = mdr["미주행발생지점"] as float? ?? 0;
+                    item.미주행사유 = mdr["미주행사유"].ToString();
+                    item.미주행비고 = mdr["미주행비고"].ToString();
+                    item.미주행발생지점2 = mdr["미주행발생지점2"] as float? ?? 0;
+                    item.미주행사유2 = mdr["미주행사유2"].ToString();
+                    item.미주행비고2 = mdr["미주행비고2"].ToString();
 
-                item.비고 = mdr["비고"].ToString();
-                item.CD번호 = mdr["CD번호"].ToString();
-                item.동영상파일 = mdr["동영상파일"].ToString();
+                    item.비고 = mdr["비고"].ToString();
+                    item.CD번호 = mdr["CD번호"].ToString();
+                    item.동영상파일 = mdr["동영상파일"].ToString();
+                }
             }
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
 
             return item;
         }

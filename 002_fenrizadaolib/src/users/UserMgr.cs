@@ -17,33 +17,38 @@ namespace fenriza.daolib.users
 
             MySql.Data.MySqlClient.MySqlDataReader mdr = MySqlAdmin.Instance.GetDataReader("Users", "*", sCondition);
 
-            while (mdr.Read())
+            try
             {
-                item = new UserBean();
-                item.UID = (int)mdr["UID"];
-                item.UserName = mdr["UserName"].ToString();
-                item.UserID = mdr["UserID"].ToString();
-                item.UserPwd = mdr["UserPwd"].ToString();
-                item.UserLevel = mdr["UserLevel"] == DBNull.Value ? (byte)0 : (byte)mdr["UserLevel"];
-                item.Company = mdr["Company"] == DBNull.Value ? "" : mdr["Company"].ToString();
-                item.Department = mdr["Department"] == DBNull.Value ? "" : mdr["Department"].ToString();
-                item.EMail = mdr["EMail"].ToString();
-                item.Mobile = mdr["Mobile"].ToString();
-                item.Phone = mdr["Phone"].ToString();
-                item.Zipcode = mdr["Zipcode"].ToString();
-                item.Addr = mdr["Addr"].ToString();
-                item.Addr2 = mdr["Addr2"].ToString();
-                item.Job = mdr["Job"] == DBNull.Value ? "" : mdr["Job"].ToString();
-                item.Homepage = mdr["Homepage"] == DBNull.Value ? "" : mdr["Homepage"].ToString();
-                item.Position = mdr["Position"] == DBNull.Value ? "" : mdr["Position"].ToString();
-                item.Coin = (int)mdr["Coin"];
-                item.Visit = (int)mdr["Visit"];
-                item.RegDate = Convert.ToDateTime(mdr["RegDate"]).ToString("yyyy-MM-dd HH:mm:ss");
-                item.LastCoin = mdr["LastCoin"] == DBNull.Value ? 0 : Convert.ToInt32(mdr["LastCoin"]);
-                item.MembershipDate = Convert.ToDateTime(mdr["MembershipDate"]).ToString("yyyy-MM-dd HH:mm:ss");
+                while (mdr.Read())
+                {
+                    item = new UserBean();
+                    item.UID = (int)mdr["UID"];
+                    item.UserName = mdr["UserName"].ToString();
+                    item.UserID = mdr["UserID"].ToString();
+                    item.UserPwd = mdr["UserPwd"].ToString();
+                    item.UserLevel = mdr["UserLevel"] == DBNull.Value ? (byte)0 : (byte)mdr["UserLevel"];
+                    item.Company = mdr["Company"] == DBNull.Value ? "" : mdr["Company"].ToString();
+                    item.Department = mdr["Department"] == DBNull.Value ? "" : mdr["Department"].ToString();
+                    item.EMail = mdr["EMail"].ToString();
+                    item.Mobile = mdr["Mobile"].ToString();
+                    item.Phone = mdr["Phone"].ToString();
+                    item.Zipcode = mdr["Zipcode"].ToString();
+                    item.Addr = mdr["Addr"].ToString();
+                    item.Addr2 = mdr["Addr2"].ToString();
+                    item.Job = mdr["Job"] == DBNull.Value ? "" : mdr["Job"].ToString();
+                    item.Homepage = mdr["Homepage"] == DBNull.Value ? "" : mdr["Homepage"].ToString();
+                    item.Position = mdr["Position"] == DBNull.Value ? "" : mdr["Position"].ToString();
+                    item.Coin = (int)mdr["Coin"];
+                    item.Visit = (int)mdr["Visit"];
+                    item.RegDate = Convert.ToDateTime(mdr["RegDate"]).ToString("yyyy-MM-dd HH:mm:ss");
+                    item.LastCoin = mdr["LastCoin"] == DBNull.Value ? 0 : Convert.ToInt32(mdr["LastCoin"]);
+                    item.MembershipDate = Convert.ToDateTime(mdr["MembershipDate"]).ToString("yyyy-MM-dd HH:mm:ss");
+                }
             }
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
 
             return item;
         }
@@ -55,35 +60,40 @@ namespace fenriza.daolib.users
 
             MySql.Data.MySqlClient.MySqlDataReader mdr = MySqlAdmin.Instance.GetDataReader("Users", "*", sCondition);
 
-            while (mdr.Read())
+            try
             {
-                item = new UserBean();
-                item.UID = (int)mdr["UID"];
-                item.UserName = mdr["UserName"].ToString();
-                item.UserID = mdr["UserID"].ToString();
-                item.UserPwd = mdr["UserPwd"].ToString();
-                item.UserLevel = mdr["UserLevel"] == DBNull.Value ? (byte)0 : (byte)mdr["UserLevel"];
-                item.Company = mdr["Company"] == DBNull.Value ? "" : mdr["Company"].ToString();
-                item.Department = mdr["Department"] == DBNull.Value ? "" : mdr["Department"].ToString();
-                item.EMail = mdr["EMail"].ToString();
-                item.Mobile = mdr["Mobile"].ToString();
-                item.Phone = mdr["Phone"].ToString();
-                item.Zipcode = mdr["Zipcode"].ToString();
-                item.Addr = mdr["Addr"].ToString();
-                item.Addr2 = mdr["Addr2"].ToString();
-                item.Job = mdr["Job"] == DBNull.Value ? "" : mdr["Job"].ToString();
-                item.Homepage = mdr["Homepage"] == DBNull.Value ? "" : mdr["Homepage"].ToString();
-                item.Position = mdr["Position"] == DBNull.Value ? "" : mdr["Position"].ToString();
-                item.Coin = (int)mdr["Coin"];
-                item.Visit = (int)mdr["Visit"];
-                item.RegDate = Convert.ToDateTime(mdr["RegDate"]).ToString("yyyy-MM-dd HH:mm:ss");
-                item.LastCoin = mdr["LastCoin"] == DBNull.Value ? 0 : Convert.ToInt32(mdr["LastCoin"]);
-                item.MembershipDate = Convert.ToDateTime(mdr["MembershipDate"]).ToString("yyyy-MM-dd HH:mm:ss");
+                while (mdr.Read())
+                {
+                    item = new UserBean();
+                    item.UID = (int)mdr["UID"];
+                    item.UserName = mdr["UserName"].ToString();
+                    item.UserID = mdr["UserID"].ToString();
+                    item.UserPwd = mdr["UserPwd"].ToString();
+                    item.UserLevel = mdr["UserLevel"] == DBNull.Value ? (byte)0 : (byte)mdr["UserLevel"];
+                    item.Company = mdr["Company"] == DBNull.Value ? "" : mdr["Company"].ToString();
+                    item.Department = mdr["Department"] == DBNull.Value ? "" : mdr["Department"].ToString();
+                    item.EMail = mdr["EMail"].ToString();
+                    item.Mobile = mdr["Mobile"].ToString();
+                    item.Phone = mdr["Phone"].ToString();
+                    item.Zipcode = mdr["Zipcode"].ToString();
+                    item.Addr = mdr["Addr"].ToString();
+                    item.Addr2 = mdr["Addr2"].ToString();
+                    item.Job = mdr["Job"] == DBNull.Value ? "" : mdr["Job"].ToString();
+                    item.Homepage = mdr["Homepage"] == DBNull.Value ? "" : mdr["Homepage"].ToString();
+                    item.Position = mdr["Position"] == DBNull.Value ? "" : mdr["Position"].ToString();
+                    item.Coin = (int)mdr["Coin"];
+                    item.Visit = (int)mdr["Visit"];
+                    item.RegDate = Convert.ToDateTime(mdr["RegDate"]).ToString("yyyy-MM-dd HH:mm:ss");
+                    item.LastCoin = mdr["LastCoin"] == DBNull.Value ? 0 : Convert.ToInt32(mdr["LastCoin"]);
+                    item.MembershipDate = Convert.ToDateTime(mdr["MembershipDate"]).ToString("yyyy-MM-dd HH:mm:ss");
 
-                listItem.Add(item);
+                    listItem.Add(item);
+                }
             }
-
-            mdr.Close();
+            finally
+            {
+                mdr.Close();
+            }
 
             return listItem;
         }

@@ -426,14 +426,29 @@ namespace Ralvaria.Tests
         {
             string sCopy = Path.Combine(TestDb.Folder, "backup_" + Guid.NewGuid().ToString("N") + ".accdb");
             using (Main main = new Main())
-            using (ModalAnswerer ans = OpenProjectWithBiz(sCopy))
             {
-                string sOpen = Constant.DataSource;
-                OleGate.ResetInstance();
-                Main.Call(main.Frm, "tsmiProjSaveAs_Click");
+                string sOpen;
+                using (ModalAnswerer ans = OpenProjectWithBiz(sCopy))
+                {
+                    sOpen = Constant.DataSource;
+                    OleGate.ResetInstance();
+                    Main.Call(main.Frm, "tsmiProjSaveAs_Click");
 
-                Assert.Equal(sOpen, Constant.DataSource);
-                Assert.Equal(1, OleGate.Instance(TestDb.Provider, sCopy).GetDataCount("사업정보", "WHERE 사업코드='P1'"));
+                    Assert.Equal(sOpen, Constant.DataSource);
+                    Assert.Equal(1, OleGate.Instance(TestDb.Provider, sCopy).GetDataCount("사업정보", "WHERE 사업코드='P1'"));
+                    OleGate.ResetInstance();
+                }
+
+                // saved as the open file itself (the overwrite asked and allowed): the project stays whole
+                using (ModalAnswerer ans = new ModalAnswerer(f =>
+                {
+                    if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
+                    else ModalAnswerer.ChooseFile(f, sOpen);
+                }))
+                {
+                    Main.Call(main.Frm, "tsmiProjSaveAs_Click");
+                }
+                Assert.Equal(1, OleGate.Instance(TestDb.Provider, sOpen).GetDataCount("사업정보", "WHERE 사업코드='P1'"));
                 OleGate.ResetInstance();
             }
         }

@@ -296,7 +296,10 @@ namespace ElmeLix.GUI
                 // already confirmed replacing an existing file.
                 try
                 {
-                    System.IO.File.Copy(Constant.DataSource, sd.FileName, true);
+                    // The open project chosen as its own copy stays as it is: Mono's File.Copy
+                    // empties the file before it refuses to copy it onto itself.
+                    if (System.IO.Path.GetFullPath(sd.FileName.Replace('\\', '/')) != System.IO.Path.GetFullPath(Constant.DataSource.Replace('\\', '/')))
+                        System.IO.File.Copy(Constant.DataSource, sd.FileName, true);
                 }
                 catch (Exception ex)
                 {

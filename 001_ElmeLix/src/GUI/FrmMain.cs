@@ -395,8 +395,8 @@ namespace ElmeLix.GUI
 
             try
             {
-                FrmManageRptPC frmCheckers = new FrmManageRptPC();
-                frmCheckers.ShowDialog();
+                FrmManageRptPC frmManageRptPC = new FrmManageRptPC();
+                frmManageRptPC.ShowDialog();
                 
                 ShowFrmBiz();
             }
@@ -415,8 +415,8 @@ namespace ElmeLix.GUI
 
             try
             {
-                FrmManageRptNet frmCheckers = new FrmManageRptNet();
-                frmCheckers.ShowDialog();
+                FrmManageRptNet frmManageRptNet = new FrmManageRptNet();
+                frmManageRptNet.ShowDialog();
 
                 ShowFrmBiz();
             }

@@ -66,7 +66,7 @@ namespace ElmeLix.GUI
             if (txtServerIP.Text.Trim().Length > 0) Constant.ServerIP = txtServerIP.Text.Trim();
             if (txtDBServerIP.Text.Trim().Length > 0) Constant.DBServerIP = txtDBServerIP.Text.Trim();
             // 관리자 접속(MySqlAdmin)도 FrmMain_Load 처럼 지금 DB 주소로
-            MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, "3306", "Sicasmaster", "root", Constant.AdminPwd);
+            MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, Constant.DBServerPort, "Sicasmaster", "root", Constant.AdminPwd);
 
             this.Close();
         }

@@ -42,7 +42,7 @@ namespace ElmeLix.GUI
                 XmlData.Instance.LoadXml();
 
                 LoadCfgCommon();
-                MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, "3306", "Sicasmaster", "root", Constant.AdminPwd);
+                MySqlAdmin.Instance.SetDBConnString(Constant.DBServerIP, Constant.DBServerPort, "Sicasmaster", "root", Constant.AdminPwd);
                 LoadDatasourceString();
 
                 // The resolved path is written back, so when the stored path was empty or missing,

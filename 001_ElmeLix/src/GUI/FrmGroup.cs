@@ -109,7 +109,7 @@ namespace ElmeLix.GUI
 			m_ctxmGroup.MenuItems.AddRange( new MenuItem[]{
 			m_miAddUser,m_miDel,m_miSendProj,m_miSendFile});
 			
-			m_ctxmGroup.Popup  +=new EventHandler(OnCtxmGroupPoup);
+			m_ctxmGroup.Popup  +=new EventHandler(OnCtxmGroupPopup);
 				
 
 			m_miAddUser.Click  +=new EventHandler(OnMiAddUserClick);
@@ -161,31 +161,31 @@ namespace ElmeLix.GUI
 		/// </summary>
 		private string GetAllUsers()
 		{
-			StringBuilder passbldr = new StringBuilder();
+			StringBuilder sbUsers = new StringBuilder();
 
 			foreach(DataRow dr in m_dtUsers.Rows)
 			{
-				passbldr.Append(dr["UserID"].ToString());
-				passbldr.Append("^");
+				sbUsers.Append(dr["UserID"].ToString());
+				sbUsers.Append("^");
 			}
 
-			return passbldr.ToString();		
+			return sbUsers.ToString();		
 		}
 
 		private string GetOnlineUsers()
 		{
-			StringBuilder passbldr = new StringBuilder();
+			StringBuilder sbUsers = new StringBuilder();
 
 			foreach(DataRow dr in m_dtUsers.Rows)
 			{
 				if(Convert.ToBoolean(dr["IsConn"]))
 				{
-					passbldr.Append(dr["UserID"].ToString());
-					passbldr.Append("^");
+					sbUsers.Append(dr["UserID"].ToString());
+					sbUsers.Append("^");
 				}
 			}
 
-			return passbldr.ToString();		
+			return sbUsers.ToString();		
 		}
 
 		/// <summary>
@@ -312,9 +312,9 @@ namespace ElmeLix.GUI
 				return;
 			}
 
-			FrmAddUser dlgGrpNm = new FrmAddUser(this);
+			FrmAddUser dlgAddUser = new FrmAddUser(this);
 
-			if(dlgGrpNm.ShowDialog() == DialogResult.OK)
+			if(dlgAddUser.ShowDialog() == DialogResult.OK)
 			{
 			}
 		}
@@ -408,16 +408,16 @@ namespace ElmeLix.GUI
 			
 			string sItem = this.lbxChat.SelectedItem.ToString();
 			// Adding 1 turns a missing '\' or '.' (-1) into 0, which the next check rejects.
-			int iTmp = sItem.LastIndexOf("\\") + 1;
-			int iTmp2 = sItem.LastIndexOf(".") + 1;
+			int iNameStart = sItem.LastIndexOf("\\") + 1;
+			int iExtStart = sItem.LastIndexOf(".") + 1;
 			
-			if(iTmp<1 || iTmp2<1 ) return;
+			if(iNameStart<1 || iExtStart<1 ) return;
 			// Needs three characters after the last dot before Substring runs. For "C:\T\plan.mdb"
 			// this gives name "plan.mdb" and ext "mdb". For "a.mdbx" it also gives "mdb".
-			if(iTmp2 + 3 > sItem.Length) return;
+			if(iExtStart + 3 > sItem.Length) return;
 
-			string sName = sItem.Substring(iTmp);
-			string sExt = sItem.Substring(iTmp2,3);
+			string sName = sItem.Substring(iNameStart);
+			string sExt = sItem.Substring(iExtStart,3);
 			
 			if(sExt.Length!=3) return;
 			
@@ -552,7 +552,7 @@ namespace ElmeLix.GUI
 			}
 		}
 
-		private void OnCtxmGroupPoup(Object sender, EventArgs e)
+		private void OnCtxmGroupPopup(Object sender, EventArgs e)
 		{
 			// With no node selected (a right-click on empty space) the menu is the group's.
 			int nNodePos = tvUsers.SelectedNode == null ? (int)enNodePos.NodeGroup : GetNodePos(tvUsers.SelectedNode);

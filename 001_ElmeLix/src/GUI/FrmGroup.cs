@@ -522,7 +522,7 @@ namespace ElmeLix.GUI
 				this.Invoke(new ResSysMsgHandler(ResSysMsg),new object[] {strMsg});
 				return;
 			}
-			int nIndex =lbxChat.Items.Add(strMsg);
+			lbxChat.Items.Add(strMsg);
 		}
 
 

@@ -35,7 +35,7 @@ namespace ElmeLix.GUI
 			InitializeComponent();
 		}
 
-		private void FrmGroupName_Load(object sender, EventArgs e)
+		private void FrmAddUser_Load(object sender, EventArgs e)
 		{
 		}
 
@@ -155,7 +155,7 @@ namespace ElmeLix.GUI
 			this.Name = "FrmAddUser";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "그룹추가";
-			this.Load += new System.EventHandler(this.FrmGroupName_Load);
+			this.Load += new System.EventHandler(this.FrmAddUser_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

@@ -963,7 +963,7 @@ namespace ElmeLix.GUI
 		}
 		#endregion
 
-		private void cbo시군구_SelectedIndexChanged(object sender, EventArgs e)
+		private void cbo시도_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// Each change is recorded statically and replaces the 구군 list with those under the
 			// chosen 시도.
@@ -978,7 +978,7 @@ namespace ElmeLix.GUI
 			}
 		}
 
-		private void cbo읍면동리_SelectedIndexChanged(object sender, EventArgs e)
+		private void cbo구군_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			m_oldGUGUN = cbo구군.Text;
 
@@ -992,7 +992,7 @@ namespace ElmeLix.GUI
 			}
 		}
 
-		private void cbo비고_SelectedIndexChanged(object sender, EventArgs e)
+		private void cbo동_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			m_oldDONG = cbo동.Text;
 		}
@@ -2412,7 +2412,7 @@ namespace ElmeLix.GUI
 			this.cbo시도.Name = "cbo시도";
 			this.cbo시도.Size = new System.Drawing.Size(132, 20);
 			this.cbo시도.TabIndex = 111;
-			this.cbo시도.SelectedIndexChanged += new System.EventHandler(this.cbo시군구_SelectedIndexChanged);
+			this.cbo시도.SelectedIndexChanged += new System.EventHandler(this.cbo시도_SelectedIndexChanged);
 			// 
 			// cbo구군
 			// 
@@ -2423,7 +2423,7 @@ namespace ElmeLix.GUI
 			this.cbo구군.Name = "cbo구군";
 			this.cbo구군.Size = new System.Drawing.Size(132, 20);
 			this.cbo구군.TabIndex = 116;
-			this.cbo구군.SelectedIndexChanged += new System.EventHandler(this.cbo읍면동리_SelectedIndexChanged);
+			this.cbo구군.SelectedIndexChanged += new System.EventHandler(this.cbo구군_SelectedIndexChanged);
 			// 
 			// cbo동
 			// 
@@ -2434,7 +2434,7 @@ namespace ElmeLix.GUI
 			this.cbo동.Name = "cbo동";
 			this.cbo동.Size = new System.Drawing.Size(132, 20);
 			this.cbo동.TabIndex = 113;
-			this.cbo동.SelectedIndexChanged += new System.EventHandler(this.cbo비고_SelectedIndexChanged);
+			this.cbo동.SelectedIndexChanged += new System.EventHandler(this.cbo동_SelectedIndexChanged);
 			// 
 			// cbo관종
 			// 

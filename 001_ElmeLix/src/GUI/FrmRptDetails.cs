@@ -48,7 +48,7 @@ namespace ElmeLix.GUI
 		/// These are static so the last chosen 시도/구군/동 carry over to the next instance of this form
 		/// in the same process.
 		/// </summary>
-		private static string m_oldSIGU = string.Empty;
+		private static string m_oldSIDO = string.Empty;
 		private static string m_oldGUGUN = string.Empty;
 		private static string m_oldDONG = string.Empty;
 
@@ -327,7 +327,7 @@ namespace ElmeLix.GUI
 
 			// Order matters. Setting 시도 loads the 구군 items, and setting 구군 loads the 동 items, so
 			// each restore only finds its value after the previous one has run.
-			if (m_oldSIGU != null && m_oldSIGU.Length > 0) cbo시도.Text = m_oldSIGU;
+			if (m_oldSIDO != null && m_oldSIDO.Length > 0) cbo시도.Text = m_oldSIDO;
 			if (m_oldGUGUN != null && m_oldGUGUN.Length > 0) cbo구군.Text = m_oldGUGUN;
 			if (m_oldDONG != null && m_oldDONG.Length > 0) cbo동.Text = m_oldDONG;
 		}
@@ -967,7 +967,7 @@ namespace ElmeLix.GUI
 		{
 			// Each change is recorded statically and replaces the 구군 list with those under the
 			// chosen 시도.
-			m_oldSIGU = cbo시도.Text;
+			m_oldSIDO = cbo시도.Text;
 			
 			DataRow[] rows = XmlData.Instance.DicData["ZIPGUGUN"].Select("SIDO='" + cbo시도.Text + "'","GUGUN ASC");
 

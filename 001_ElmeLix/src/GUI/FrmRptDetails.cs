@@ -71,9 +71,9 @@ namespace ElmeLix.GUI
 		private System.Windows.Forms.Label lbl_surveyor;
 		public System.Windows.Forms.TextBox txt관로번호;
 		private System.Windows.Forms.DateTimePicker dtp조사일자;
-		private System.Windows.Forms.Label lbl_mapnum;
+		private System.Windows.Forms.Label lbl_buriedyears;
 		private System.Windows.Forms.Label lbl_surveydate;
-		private System.Windows.Forms.TextBox txt도엽번호;
+		private System.Windows.Forms.TextBox txt매설년수;
 		private System.Windows.Forms.ComboBox cbo조사목적;
 		private System.Windows.Forms.Button btnSave;
 		private System.Windows.Forms.ComboBox cbo배수방식;
@@ -337,7 +337,7 @@ namespace ElmeLix.GUI
 			// These caps apply only to typing. Text assigned in code, as FillControls does, is not
 			// cut to MaxLength.
 			txt관로번호.MaxLength = 30;
-			txt도엽번호.MaxLength = 15;
+			txt매설년수.MaxLength = 15;
 			txt조사자.MaxLength = 20;
 			txt시공자.MaxLength = 20;
 			txt처리구역.MaxLength = 25;
@@ -369,9 +369,7 @@ namespace ElmeLix.GUI
 			DataRow[] rows = m_dtRpt.Select("보고서번호='" + EscapeSql(m_PKCode) + "'");
 			cboPKColNameRpt.Text = rows[0]["보고서번호"].ToString();
 			txt관로번호.Text = rows[0]["관로번호"].ToString();
-			// The box named 도엽번호 carries the 매설년수 column. UpdateRpt writes it back to the same
-			// column.
-			txt도엽번호.Text = rows[0]["매설년수"].ToString();
+			txt매설년수.Text = rows[0]["매설년수"].ToString();
 			cbo조사목적.Text = rows[0]["조사목적"].ToString();
 			dtp조사일자.Value = (DateTime)rows[0]["조사일자"];
 			// The displayed surveyor comes from GetSurveryorName, but UpdateRpt stores
@@ -527,7 +525,7 @@ namespace ElmeLix.GUI
 				rows[0].BeginEdit();
 				rows[0]["보고서번호"] = cboPKColNameRpt.Text.Trim();
 				rows[0]["관로번호"] = txt관로번호.Text.Trim();
-				rows[0]["매설년수"] = txt도엽번호.Text.Trim();
+				rows[0]["매설년수"] = txt매설년수.Text.Trim();
 				rows[0]["조사목적"] = cbo조사목적.Text.Trim();
 				rows[0]["조사일자"] = dtp조사일자.Text.Trim();
 				rows[0]["조사자"] = NetClient.Instance.UserName;
@@ -1068,9 +1066,9 @@ namespace ElmeLix.GUI
 			this.lbl_surveyor = new System.Windows.Forms.Label();
 			this.txt관로번호 = new System.Windows.Forms.TextBox();
 			this.dtp조사일자 = new System.Windows.Forms.DateTimePicker();
-			this.lbl_mapnum = new System.Windows.Forms.Label();
+			this.lbl_buriedyears = new System.Windows.Forms.Label();
 			this.lbl_surveydate = new System.Windows.Forms.Label();
-			this.txt도엽번호 = new System.Windows.Forms.TextBox();
+			this.txt매설년수 = new System.Windows.Forms.TextBox();
 			this.cbo조사목적 = new System.Windows.Forms.ComboBox();
 			this.cbo배수방식 = new System.Windows.Forms.ComboBox();
 			this.txt배수분구 = new System.Windows.Forms.TextBox();
@@ -1330,17 +1328,17 @@ namespace ElmeLix.GUI
 			this.dtp조사일자.Size = new System.Drawing.Size(132, 21);
 			this.dtp조사일자.TabIndex = 4;
 			// 
-			// lbl_mapnum
+			// lbl_buriedyears
 			// 
-			this.lbl_mapnum.BackColor = System.Drawing.Color.Gainsboro;
-			this.lbl_mapnum.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lbl_mapnum.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_mapnum.Location = new System.Drawing.Point(320, 78);
-			this.lbl_mapnum.Name = "lbl_mapnum";
-			this.lbl_mapnum.Size = new System.Drawing.Size(70, 21);
-			this.lbl_mapnum.TabIndex = 67;
-			this.lbl_mapnum.Text = "매설년수";
-			this.lbl_mapnum.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_buriedyears.BackColor = System.Drawing.Color.Gainsboro;
+			this.lbl_buriedyears.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lbl_buriedyears.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lbl_buriedyears.Location = new System.Drawing.Point(320, 78);
+			this.lbl_buriedyears.Name = "lbl_buriedyears";
+			this.lbl_buriedyears.Size = new System.Drawing.Size(70, 21);
+			this.lbl_buriedyears.TabIndex = 67;
+			this.lbl_buriedyears.Text = "매설년수";
+			this.lbl_buriedyears.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// lbl_surveydate
 			// 
@@ -1354,15 +1352,15 @@ namespace ElmeLix.GUI
 			this.lbl_surveydate.Text = "조사일자";
 			this.lbl_surveydate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// txt도엽번호
+			// txt매설년수
 			// 
-			this.txt도엽번호.BackColor = System.Drawing.SystemColors.Window;
-			this.txt도엽번호.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txt도엽번호.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.txt도엽번호.Location = new System.Drawing.Point(389, 78);
-			this.txt도엽번호.Name = "txt도엽번호";
-			this.txt도엽번호.Size = new System.Drawing.Size(132, 21);
-			this.txt도엽번호.TabIndex = 2;
+			this.txt매설년수.BackColor = System.Drawing.SystemColors.Window;
+			this.txt매설년수.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.txt매설년수.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.txt매설년수.Location = new System.Drawing.Point(389, 78);
+			this.txt매설년수.Name = "txt매설년수";
+			this.txt매설년수.Size = new System.Drawing.Size(132, 21);
+			this.txt매설년수.TabIndex = 2;
 			// 
 			// cbo조사목적
 			// 
@@ -2748,14 +2746,14 @@ namespace ElmeLix.GUI
 			this.Controls.Add(this.txtPKColNameBiz);
 			this.Controls.Add(this.lbl_workdistrict);
 			this.Controls.Add(this.txt사업시작일);
-			this.Controls.Add(this.txt도엽번호);
+			this.Controls.Add(this.txt매설년수);
 			this.Controls.Add(this.lbl_PKColNameBiz);
 			this.Controls.Add(this.lbl_bizperiod);
 			this.Controls.Add(this.txt배수구역);
 			this.Controls.Add(this.txt발주처);
 			this.Controls.Add(this.lbl_surveydate);
 			this.Controls.Add(this.lbl_customer);
-			this.Controls.Add(this.lbl_mapnum);
+			this.Controls.Add(this.lbl_buriedyears);
 			this.Controls.Add(this.lbl_draindistrict);
 			this.Controls.Add(this.dtp조사일자);
 			this.Controls.Add(this.txt시공자);

@@ -171,7 +171,7 @@ namespace ElmeLix.GUI
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
 
-		private System.Windows.Forms.ToolStrip tsbViewSample;
+		private System.Windows.Forms.ToolStrip tsMain;
 		private System.Windows.Forms.ToolStripButton tsbAdd;
 		private System.Windows.Forms.ToolStripButton tsbSave;
 		private System.Windows.Forms.ToolStripButton tsbSample;
@@ -1160,7 +1160,7 @@ namespace ElmeLix.GUI
 			this.cbo규격 = new System.Windows.Forms.ComboBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.tsbViewSample = new System.Windows.Forms.ToolStrip();
+			this.tsMain = new System.Windows.Forms.ToolStrip();
 			this.tsbAdd = new System.Windows.Forms.ToolStripButton();
 			this.tsbSave = new System.Windows.Forms.ToolStripButton();
 			this.tsbSample = new System.Windows.Forms.ToolStripButton();
@@ -1178,7 +1178,7 @@ namespace ElmeLix.GUI
 			this.txt맨홀크기2 = new System.Windows.Forms.TextBox();
 			this.cboPKColNameRpt = new ElmeLix.Control.MultiComboBox();
 			((System.ComponentModel.ISupportInitialize)(this.pbxCap)).BeginInit();
-			this.tsbViewSample.SuspendLayout();
+			this.tsMain.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// lbl_PKColNameBiz
@@ -2476,19 +2476,19 @@ namespace ElmeLix.GUI
 			this.label2.Text = "비고";
 			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// tsbViewSample
+			// tsMain
 			// 
-			this.tsbViewSample.BackColor = System.Drawing.Color.White;
-			this.tsbViewSample.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.tsMain.BackColor = System.Drawing.Color.White;
+			this.tsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.tsbAdd,
 			this.tsbSave,
 			this.tsbSample,
 			this.tsbHelper});
-			this.tsbViewSample.Location = new System.Drawing.Point(0, 0);
-			this.tsbViewSample.Name = "tsbViewSample";
-			this.tsbViewSample.Size = new System.Drawing.Size(934, 25);
-			this.tsbViewSample.TabIndex = 119;
-			this.tsbViewSample.Text = "toolStrip1";
+			this.tsMain.Location = new System.Drawing.Point(0, 0);
+			this.tsMain.Name = "tsMain";
+			this.tsMain.Size = new System.Drawing.Size(934, 25);
+			this.tsMain.TabIndex = 119;
+			this.tsMain.Text = "toolStrip1";
 			// 
 			// tsbAdd
 			// 
@@ -2726,7 +2726,7 @@ namespace ElmeLix.GUI
 			this.Controls.Add(this.lbl_pipetype);
 			this.Controls.Add(this.lbl_pipeshape);
 			this.Controls.Add(this.lbl_pipestandard);
-			this.Controls.Add(this.tsbViewSample);
+			this.Controls.Add(this.tsMain);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.cbo관종);
@@ -2843,8 +2843,8 @@ namespace ElmeLix.GUI
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmRptDetails_FormClosing);
 			this.Load += new System.EventHandler(this.FrmRptDetails_Load);
 			((System.ComponentModel.ISupportInitialize)(this.pbxCap)).EndInit();
-			this.tsbViewSample.ResumeLayout(false);
-			this.tsbViewSample.PerformLayout();
+			this.tsMain.ResumeLayout(false);
+			this.tsMain.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

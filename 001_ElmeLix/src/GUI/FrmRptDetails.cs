@@ -84,17 +84,17 @@ namespace ElmeLix.GUI
 		private System.Windows.Forms.TextBox txt처리구역;
 		private System.Windows.Forms.Label lbl_workdistrict;
 		private System.Windows.Forms.Label lbl_drainmethod;
-		private System.Windows.Forms.Label lbl_sigungu;
-		private System.Windows.Forms.Label lbl_dongli;
+		private System.Windows.Forms.Label lbl_sido;
+		private System.Windows.Forms.Label lbl_gugun;
 		private System.Windows.Forms.TextBox txt지번;
-		private System.Windows.Forms.Label lbl_areacode;
+		private System.Windows.Forms.Label lbl_lotnumber;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label lbl_lessrundistance;
 		private System.Windows.Forms.Label lbl_runthewhole;
 		private System.Windows.Forms.Label lbl_rundistance;
 		private System.Windows.Forms.Label lbl_totaldistance;
 		private System.Windows.Forms.TextBox txt나머지주소;
-		private System.Windows.Forms.Label lbl_cdnum;
+		private System.Windows.Forms.Label lbl_restaddress;
 		private System.Windows.Forms.TextBox txt미주행비고2;
 		private System.Windows.Forms.TextBox txt_endstartlesshole;
 		private System.Windows.Forms.TextBox txt미주행비고;
@@ -103,7 +103,7 @@ namespace ElmeLix.GUI
 		private System.Windows.Forms.Label lbl_lessrunpos;
 		private System.Windows.Forms.Label lbl_lesshole;
 		private System.Windows.Forms.TextBox txt_startendlesshole;
-		private System.Windows.Forms.Label lbl_remark;
+		private System.Windows.Forms.Label lbl_dong;
 		private System.Windows.Forms.Label lbl_endstartlesshole;
 		private System.Windows.Forms.Label lbl_startendlesshole;
 		private System.Windows.Forms.TextBox txt맨홀번호2;
@@ -1078,17 +1078,17 @@ namespace ElmeLix.GUI
 			this.txt처리구역 = new System.Windows.Forms.TextBox();
 			this.lbl_workdistrict = new System.Windows.Forms.Label();
 			this.lbl_drainmethod = new System.Windows.Forms.Label();
-			this.lbl_sigungu = new System.Windows.Forms.Label();
-			this.lbl_dongli = new System.Windows.Forms.Label();
+			this.lbl_sido = new System.Windows.Forms.Label();
+			this.lbl_gugun = new System.Windows.Forms.Label();
 			this.txt지번 = new System.Windows.Forms.TextBox();
-			this.lbl_areacode = new System.Windows.Forms.Label();
+			this.lbl_lotnumber = new System.Windows.Forms.Label();
 			this.label5 = new System.Windows.Forms.Label();
 			this.lbl_lessrundistance = new System.Windows.Forms.Label();
 			this.lbl_runthewhole = new System.Windows.Forms.Label();
 			this.lbl_rundistance = new System.Windows.Forms.Label();
 			this.lbl_totaldistance = new System.Windows.Forms.Label();
 			this.txt나머지주소 = new System.Windows.Forms.TextBox();
-			this.lbl_cdnum = new System.Windows.Forms.Label();
+			this.lbl_restaddress = new System.Windows.Forms.Label();
 			this.txt미주행비고2 = new System.Windows.Forms.TextBox();
 			this.txt_endstartlesshole = new System.Windows.Forms.TextBox();
 			this.txt미주행비고 = new System.Windows.Forms.TextBox();
@@ -1097,7 +1097,7 @@ namespace ElmeLix.GUI
 			this.lbl_lessrunpos = new System.Windows.Forms.Label();
 			this.lbl_lesshole = new System.Windows.Forms.Label();
 			this.txt_startendlesshole = new System.Windows.Forms.TextBox();
-			this.lbl_remark = new System.Windows.Forms.Label();
+			this.lbl_dong = new System.Windows.Forms.Label();
 			this.lbl_endstartlesshole = new System.Windows.Forms.Label();
 			this.lbl_startendlesshole = new System.Windows.Forms.Label();
 			this.txt맨홀번호2 = new System.Windows.Forms.TextBox();
@@ -1460,29 +1460,29 @@ namespace ElmeLix.GUI
 			this.lbl_drainmethod.Text = "배수방식";
 			this.lbl_drainmethod.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// lbl_sigungu
+			// lbl_sido
 			// 
-			this.lbl_sigungu.BackColor = System.Drawing.Color.Gainsboro;
-			this.lbl_sigungu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lbl_sigungu.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_sigungu.Location = new System.Drawing.Point(320, 138);
-			this.lbl_sigungu.Name = "lbl_sigungu";
-			this.lbl_sigungu.Size = new System.Drawing.Size(70, 21);
-			this.lbl_sigungu.TabIndex = 76;
-			this.lbl_sigungu.Text = "시도";
-			this.lbl_sigungu.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_sido.BackColor = System.Drawing.Color.Gainsboro;
+			this.lbl_sido.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lbl_sido.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lbl_sido.Location = new System.Drawing.Point(320, 138);
+			this.lbl_sido.Name = "lbl_sido";
+			this.lbl_sido.Size = new System.Drawing.Size(70, 21);
+			this.lbl_sido.TabIndex = 76;
+			this.lbl_sido.Text = "시도";
+			this.lbl_sido.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// lbl_dongli
+			// lbl_gugun
 			// 
-			this.lbl_dongli.BackColor = System.Drawing.Color.Gainsboro;
-			this.lbl_dongli.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lbl_dongli.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_dongli.Location = new System.Drawing.Point(520, 138);
-			this.lbl_dongli.Name = "lbl_dongli";
-			this.lbl_dongli.Size = new System.Drawing.Size(70, 21);
-			this.lbl_dongli.TabIndex = 77;
-			this.lbl_dongli.Text = "구군";
-			this.lbl_dongli.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_gugun.BackColor = System.Drawing.Color.Gainsboro;
+			this.lbl_gugun.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lbl_gugun.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lbl_gugun.Location = new System.Drawing.Point(520, 138);
+			this.lbl_gugun.Name = "lbl_gugun";
+			this.lbl_gugun.Size = new System.Drawing.Size(70, 21);
+			this.lbl_gugun.TabIndex = 77;
+			this.lbl_gugun.Text = "구군";
+			this.lbl_gugun.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// txt지번
 			// 
@@ -1494,17 +1494,17 @@ namespace ElmeLix.GUI
 			this.txt지번.Size = new System.Drawing.Size(132, 21);
 			this.txt지번.TabIndex = 13;
 			// 
-			// lbl_areacode
+			// lbl_lotnumber
 			// 
-			this.lbl_areacode.BackColor = System.Drawing.Color.Gainsboro;
-			this.lbl_areacode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lbl_areacode.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_areacode.Location = new System.Drawing.Point(520, 157);
-			this.lbl_areacode.Name = "lbl_areacode";
-			this.lbl_areacode.Size = new System.Drawing.Size(70, 21);
-			this.lbl_areacode.TabIndex = 78;
-			this.lbl_areacode.Text = "지번";
-			this.lbl_areacode.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_lotnumber.BackColor = System.Drawing.Color.Gainsboro;
+			this.lbl_lotnumber.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lbl_lotnumber.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lbl_lotnumber.Location = new System.Drawing.Point(520, 157);
+			this.lbl_lotnumber.Name = "lbl_lotnumber";
+			this.lbl_lotnumber.Size = new System.Drawing.Size(70, 21);
+			this.lbl_lotnumber.TabIndex = 78;
+			this.lbl_lotnumber.Text = "지번";
+			this.lbl_lotnumber.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// label5
 			// 
@@ -1575,17 +1575,17 @@ namespace ElmeLix.GUI
 			this.txt나머지주소.Size = new System.Drawing.Size(132, 21);
 			this.txt나머지주소.TabIndex = 48;
 			// 
-			// lbl_cdnum
+			// lbl_restaddress
 			// 
-			this.lbl_cdnum.BackColor = System.Drawing.Color.Gainsboro;
-			this.lbl_cdnum.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lbl_cdnum.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_cdnum.Location = new System.Drawing.Point(320, 157);
-			this.lbl_cdnum.Name = "lbl_cdnum";
-			this.lbl_cdnum.Size = new System.Drawing.Size(70, 21);
-			this.lbl_cdnum.TabIndex = 108;
-			this.lbl_cdnum.Text = "나머지주소";
-			this.lbl_cdnum.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_restaddress.BackColor = System.Drawing.Color.Gainsboro;
+			this.lbl_restaddress.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lbl_restaddress.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lbl_restaddress.Location = new System.Drawing.Point(320, 157);
+			this.lbl_restaddress.Name = "lbl_restaddress";
+			this.lbl_restaddress.Size = new System.Drawing.Size(70, 21);
+			this.lbl_restaddress.TabIndex = 108;
+			this.lbl_restaddress.Text = "나머지주소";
+			this.lbl_restaddress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// txt미주행비고2
 			// 
@@ -1673,17 +1673,17 @@ namespace ElmeLix.GUI
 			this.txt_startendlesshole.Size = new System.Drawing.Size(232, 21);
 			this.txt_startendlesshole.TabIndex = 39;
 			// 
-			// lbl_remark
+			// lbl_dong
 			// 
-			this.lbl_remark.BackColor = System.Drawing.Color.Gainsboro;
-			this.lbl_remark.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lbl_remark.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_remark.Location = new System.Drawing.Point(720, 138);
-			this.lbl_remark.Name = "lbl_remark";
-			this.lbl_remark.Size = new System.Drawing.Size(70, 21);
-			this.lbl_remark.TabIndex = 107;
-			this.lbl_remark.Text = "면동";
-			this.lbl_remark.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_dong.BackColor = System.Drawing.Color.Gainsboro;
+			this.lbl_dong.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lbl_dong.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lbl_dong.Location = new System.Drawing.Point(720, 138);
+			this.lbl_dong.Name = "lbl_dong";
+			this.lbl_dong.Size = new System.Drawing.Size(70, 21);
+			this.lbl_dong.TabIndex = 107;
+			this.lbl_dong.Text = "면동";
+			this.lbl_dong.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// lbl_endstartlesshole
 			// 
@@ -2770,13 +2770,13 @@ namespace ElmeLix.GUI
 			this.Controls.Add(this.lbl_builder);
 			this.Controls.Add(this.lbl_surveyobject);
 			this.Controls.Add(this.txt연장);
-			this.Controls.Add(this.lbl_sigungu);
+			this.Controls.Add(this.lbl_sido);
 			this.Controls.Add(this.txt미주행발생지점2);
-			this.Controls.Add(this.lbl_dongli);
+			this.Controls.Add(this.lbl_gugun);
 			this.Controls.Add(this.txt미주행발생지점);
 			this.Controls.Add(this.txt지번);
 			this.Controls.Add(this.btnClose);
-			this.Controls.Add(this.lbl_areacode);
+			this.Controls.Add(this.lbl_lotnumber);
 			this.Controls.Add(this.txt맨홀깊이2);
 			this.Controls.Add(this.btnSave);
 			this.Controls.Add(this.lbl_holedir);
@@ -2786,7 +2786,7 @@ namespace ElmeLix.GUI
 			this.Controls.Add(this.txt_startendlesshole);
 			this.Controls.Add(this.lbl_lessrunpos);
 			this.Controls.Add(this.txt맨홀EL);
-			this.Controls.Add(this.lbl_remark);
+			this.Controls.Add(this.lbl_dong);
 			this.Controls.Add(this.txt_runthewhole);
 			this.Controls.Add(this.lbl_lessrunreason);
 			this.Controls.Add(this.cbo미주행사유2);
@@ -2812,7 +2812,7 @@ namespace ElmeLix.GUI
 			this.Controls.Add(this.cbo맨홀인버트2);
 			this.Controls.Add(this.lbl_holeinvert);
 			this.Controls.Add(this.cbo사다리모양2);
-			this.Controls.Add(this.lbl_cdnum);
+			this.Controls.Add(this.lbl_restaddress);
 			this.Controls.Add(this.lbl_lessrundistance);
 			this.Controls.Add(this.txt맨홀번호);
 			this.Controls.Add(this.cbo사다리모양);

@@ -116,12 +116,12 @@ namespace ElmeLix.GUI
 		private System.Windows.Forms.ComboBox cbo맨홀재질;
 		private System.Windows.Forms.ComboBox cbo맨홀인버트;
 		private System.Windows.Forms.ComboBox cbo사다리모양;
-		private System.Windows.Forms.Label lbl_holedir;
+		private System.Windows.Forms.Label lbl_holeladder;
 		private System.Windows.Forms.Label lbl_holeinvert;
 		private System.Windows.Forms.Label lbl_holedepth;
 		private System.Windows.Forms.Label lbl_holeheight;
 		private System.Windows.Forms.Label lbl_holeel;
-		private System.Windows.Forms.Label lbl_holecap;
+		private System.Windows.Forms.Label lbl_holematerial;
 		private System.Windows.Forms.Label lbl_holetype;
 		private System.Windows.Forms.Label lbl_holenum;
 		private System.Windows.Forms.Label lbl_endhole;
@@ -802,8 +802,7 @@ namespace ElmeLix.GUI
 			// The old image is disposed only after the PictureBox holds the new one, so it never
 			// paints a disposed image.
 			Image oldImage = pbxCap.Image;
-			object obj = m_dgvDefect.SelectedRows[0].Cells["이상그림"].Value;
-			byte[] buf = obj as byte[];
+			byte[] buf = m_dgvDefect.SelectedRows[0].Cells["이상그림"].Value as byte[];
 			// The MemoryStream is left open because an Image from FromStream needs its stream for
 			// as long as the image lives.
 			if (buf != null) pbxCap.Image = Image.FromStream(new MemoryStream(buf));
@@ -1110,12 +1109,12 @@ namespace ElmeLix.GUI
 			this.cbo맨홀재질 = new System.Windows.Forms.ComboBox();
 			this.cbo맨홀인버트 = new System.Windows.Forms.ComboBox();
 			this.cbo사다리모양 = new System.Windows.Forms.ComboBox();
-			this.lbl_holedir = new System.Windows.Forms.Label();
+			this.lbl_holeladder = new System.Windows.Forms.Label();
 			this.lbl_holeinvert = new System.Windows.Forms.Label();
 			this.lbl_holedepth = new System.Windows.Forms.Label();
 			this.lbl_holeheight = new System.Windows.Forms.Label();
 			this.lbl_holeel = new System.Windows.Forms.Label();
-			this.lbl_holecap = new System.Windows.Forms.Label();
+			this.lbl_holematerial = new System.Windows.Forms.Label();
 			this.lbl_holetype = new System.Windows.Forms.Label();
 			this.lbl_holenum = new System.Windows.Forms.Label();
 			this.lbl_endhole = new System.Windows.Forms.Label();
@@ -1811,17 +1810,17 @@ namespace ElmeLix.GUI
 			this.cbo사다리모양.Size = new System.Drawing.Size(76, 20);
 			this.cbo사다리모양.TabIndex = 25;
 			// 
-			// lbl_holedir
+			// lbl_holeladder
 			// 
-			this.lbl_holedir.BackColor = System.Drawing.Color.Gainsboro;
-			this.lbl_holedir.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lbl_holedir.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_holedir.Location = new System.Drawing.Point(667, 231);
-			this.lbl_holedir.Name = "lbl_holedir";
-			this.lbl_holedir.Size = new System.Drawing.Size(76, 21);
-			this.lbl_holedir.TabIndex = 92;
-			this.lbl_holedir.Text = "사다리모양";
-			this.lbl_holedir.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_holeladder.BackColor = System.Drawing.Color.Gainsboro;
+			this.lbl_holeladder.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lbl_holeladder.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lbl_holeladder.Location = new System.Drawing.Point(667, 231);
+			this.lbl_holeladder.Name = "lbl_holeladder";
+			this.lbl_holeladder.Size = new System.Drawing.Size(76, 21);
+			this.lbl_holeladder.TabIndex = 92;
+			this.lbl_holeladder.Text = "사다리모양";
+			this.lbl_holeladder.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// lbl_holeinvert
 			// 
@@ -1871,17 +1870,17 @@ namespace ElmeLix.GUI
 			this.lbl_holeel.Text = "맨홀E.L";
 			this.lbl_holeel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// lbl_holecap
+			// lbl_holematerial
 			// 
-			this.lbl_holecap.BackColor = System.Drawing.Color.Gainsboro;
-			this.lbl_holecap.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.lbl_holecap.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-			this.lbl_holecap.Location = new System.Drawing.Point(310, 231);
-			this.lbl_holecap.Name = "lbl_holecap";
-			this.lbl_holecap.Size = new System.Drawing.Size(76, 21);
-			this.lbl_holecap.TabIndex = 87;
-			this.lbl_holecap.Text = "맨홀재질";
-			this.lbl_holecap.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_holematerial.BackColor = System.Drawing.Color.Gainsboro;
+			this.lbl_holematerial.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lbl_holematerial.Font = new System.Drawing.Font("Gulim", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+			this.lbl_holematerial.Location = new System.Drawing.Point(310, 231);
+			this.lbl_holematerial.Name = "lbl_holematerial";
+			this.lbl_holematerial.Size = new System.Drawing.Size(76, 21);
+			this.lbl_holematerial.TabIndex = 87;
+			this.lbl_holematerial.Text = "맨홀재질";
+			this.lbl_holematerial.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// lbl_holetype
 			// 
@@ -2779,7 +2778,7 @@ namespace ElmeLix.GUI
 			this.Controls.Add(this.lbl_lotnumber);
 			this.Controls.Add(this.txt맨홀깊이2);
 			this.Controls.Add(this.btnSave);
-			this.Controls.Add(this.lbl_holedir);
+			this.Controls.Add(this.lbl_holeladder);
 			this.Controls.Add(this.txt맨홀EL2);
 			this.Controls.Add(this.lbl_lesshole);
 			this.Controls.Add(this.txt맨홀깊이);
@@ -2800,7 +2799,7 @@ namespace ElmeLix.GUI
 			this.Controls.Add(this.cbo미주행사유);
 			this.Controls.Add(this.lbl_holetype);
 			this.Controls.Add(this.cbo맨홀종류2);
-			this.Controls.Add(this.lbl_holecap);
+			this.Controls.Add(this.lbl_holematerial);
 			this.Controls.Add(this.txt미주행비고);
 			this.Controls.Add(this.lbl_holeel);
 			this.Controls.Add(this.cbo맨홀재질2);

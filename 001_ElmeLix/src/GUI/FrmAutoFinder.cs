@@ -41,8 +41,8 @@ namespace ElmeLix.GUI
             m_ticker.Interval = 500;
             m_ticker.Tick += new EventHandler(ticker_Tick);
 
-            // 0x8001 is the message WndProc hands back to OnGraphNotify.
-            m_DShow = new DShow(this, true, 0x8001, pbxAvi);
+            // WM_GRAPHNOTIFY is the message WndProc hands back to OnGraphNotify.
+            m_DShow = new DShow(this, true, DShow.WM_GRAPHNOTIFY, pbxAvi);
 
             SetFolder(XmlData.Instance.GetConfigString("Document", "AVIPath"));
         }
@@ -55,7 +55,7 @@ namespace ElmeLix.GUI
 
         protected override void WndProc(ref Message msg)
         {
-            if (msg.Msg == 0x8001 && m_DShow != null)
+            if (msg.Msg == DShow.WM_GRAPHNOTIFY && m_DShow != null)
             {
                 m_DShow.OnGraphNotify();
             }

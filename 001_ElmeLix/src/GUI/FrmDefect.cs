@@ -111,8 +111,8 @@ namespace ElmeLix.GUI
 
 			InitContextMenu();
 
-			// 32769 equals 0x8001, the message number WndProc forwards to OnGraphNotify.
-			m_DShow = new DShow(this,false, 32769, pbxAvi);
+			// Graph events arrive as WM_GRAPHNOTIFY, which WndProc forwards to OnGraphNotify.
+			m_DShow = new DShow(this,false, DShow.WM_GRAPHNOTIFY, pbxAvi);
 
 			// 동영상 로드
 			string sPath = OleMgr.Instance.GetColumnValue(Constant.Provider,Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + EscapeQuote(m_FKCode) + "'");
@@ -593,7 +593,7 @@ namespace ElmeLix.GUI
 		{
 			// Player notifications arrive as this window message and must be handed back to the
 			// player.
-			if (msg.Msg == 0x8001 /* VIDEO_PLAYER_EVENT */)
+			if (msg.Msg == DShow.WM_GRAPHNOTIFY)
 			{
 				m_DShow.OnGraphNotify();
 			}

@@ -75,7 +75,7 @@ namespace ElmeLix.GUI
 		/// <summary>
 		/// Direction given to the first row when the table is empty.
 		/// </summary>
-		private string m_strOldDir = "순주행(시작->끝)";
+		private string m_strDefaultDir = "순주행(시작->끝)";
 
 		public string FKCode
 		{
@@ -343,7 +343,7 @@ namespace ElmeLix.GUI
 				if (m_dvDefect.Count > 0)
 					dr["주행방향"] = m_dvDefect[m_dvDefect.Count-1]["주행방향"].ToString();
 				else
-					dr["주행방향"] = m_strOldDir;
+					dr["주행방향"] = m_strDefaultDir;
 				
 				dr["등급"]			= "중";
 				dr["이상항목"]		= "기타";
@@ -458,12 +458,12 @@ namespace ElmeLix.GUI
 
             if(dlg.ShowDialog() == DialogResult.OK)
 			{
-				string[] strArray = dlg.FileNames;
+				string[] arFiles = dlg.FileNames;
 				// Sorted so rows are added in file-name order. The first file's folder becomes the
 				// next initial directory.
-				Array.Sort(strArray);
+				Array.Sort(arFiles);
 
-				string strFolder = Utility.GetFolderFromPath(strArray[0]);
+				string strFolder = Utility.GetFolderFromPath(arFiles[0]);
 				XmlData.Instance.SaveConfigString("Document", "ImgPath", strFolder);
 
 				MemoryStream ms = null;
@@ -471,7 +471,7 @@ namespace ElmeLix.GUI
 				try
 				{
 					// An exception stops the loop. Rows already added stay in the table.
-					foreach (string strFile in strArray)
+					foreach (string strFile in arFiles)
 					{
 						// Get imagefile
 						Bitmap  bmp     = new Bitmap(strFile);
@@ -493,7 +493,7 @@ namespace ElmeLix.GUI
 						if (m_dvDefect.Count > 0)
 							dr["주행방향"] = m_dvDefect[m_dvDefect.Count-1]["주행방향"].ToString();
 						else
-							dr["주행방향"] = m_strOldDir;
+							dr["주행방향"] = m_strDefaultDir;
 						dr["등급"] = "중";
 						dr["이상항목"] = "기타";
 						dr["사분면"] = "없음";
@@ -559,7 +559,7 @@ namespace ElmeLix.GUI
 				dr["이상번호"] = System.Guid.NewGuid().ToString();
 				// Positional indexes here stand for the named columns set in AddDefect, so they
 				// depend on the table's column order.
-				dr[2] = m_strOldDir;
+				dr[2] = m_strDefaultDir;
 				dr[4] = "중";
 				dr[5] = "기타";
 				dr[6] = "없음";

@@ -50,9 +50,9 @@ namespace ElmeLix.Core
 		#endregion
 
 		#region 构造函数.析构函数
-		public DShow(Form m_pParent, bool bACMode, int nEventCode, System.Windows.Forms.Control pOwner)
+		public DShow(Form pParent, bool bACMode, int nEventCode, System.Windows.Forms.Control pOwner)
 		{
-            this.m_pParent = m_pParent;
+            this.m_pParent = pParent;
 			m_bACMode	= bACMode;
 			m_pOwner	= pOwner;
 
@@ -67,7 +67,7 @@ namespace ElmeLix.Core
 			m_nSearchWidth	= ElmeLix.Data.XmlData.Instance.GetConfigInt32("AVI", "SearchWidth");
 			m_nSearchHeight = ElmeLix.Data.XmlData.Instance.GetConfigInt32("AVI", "SearchHeight");
 
-			m_evenCode = nEventCode;
+			m_nEventCode = nEventCode;
 		}
 		#endregion
 
@@ -88,7 +88,7 @@ namespace ElmeLix.Core
 		public const int	WM_GRAPHNOTIFY  = 0x8001;	
 		public const int	WM_GRAPHNOTIFY2 = 0x8002;	
 		
-		public	int		m_evenCode;		
+		public	int		m_nEventCode;		
 		bool		m_bACMode = false;
 		bool		m_bACActive = false;
 		bool		m_bPCActive = false;
@@ -613,7 +613,7 @@ namespace ElmeLix.Core
 				{
 					// Detaches event notifications from the parent window before the graph is
 					// released, so no graph message arrives after teardown.
-					hr = m_ME.SetNotifyWindow( IntPtr.Zero, m_evenCode, IntPtr.Zero); 
+					hr = m_ME.SetNotifyWindow( IntPtr.Zero, m_nEventCode, IntPtr.Zero); 
 					m_ME = null;
 				}
 
@@ -696,7 +696,7 @@ namespace ElmeLix.Core
 			m_nAviSize		= videoInfoHeader.BmiHeader.ImageSize;
 			// Stride is bytes per row, derived from the image size. Example: 640x480 RGB32 gives
 			// 1,228,800 / 480 = 2560.
-			m_nStride		= (int)(videoInfoHeader.BmiHeader.ImageSize / videoInfoHeader.BmiHeader.Height);
+			m_nStride		= videoInfoHeader.BmiHeader.ImageSize / videoInfoHeader.BmiHeader.Height;
 
 			// The format block is freed by hand and then zeroed, so FreeAMMediaType does not free
 			// it a second time.
@@ -713,9 +713,9 @@ namespace ElmeLix.Core
 		{
 			CheckAviType();
 
-			// Graph events go to the parent form as m_evenCode messages, and the form is expected
+			// Graph events go to the parent form as m_nEventCode messages, and the form is expected
 			// to call OnGraphNotify.
-			int hr = m_ME.SetNotifyWindow(m_pParent.Handle, m_evenCode, IntPtr.Zero);
+			int hr = m_ME.SetNotifyWindow(m_pParent.Handle, m_nEventCode, IntPtr.Zero);
 
 			if (m_aviType == AviType.AudioVideo || m_aviType == AviType.VideoOnly)
 			{
@@ -1063,7 +1063,7 @@ namespace ElmeLix.Core
 			if (m_MP == null)
 				return;
 
-			long lPos = GetCurPos() - (long) secStep * 10000000;
+			long lPos = GetCurPos() - secStep * 10000000;
 			if (lPos <= 0)
 				Stop();
 			else
@@ -1074,7 +1074,7 @@ namespace ElmeLix.Core
 			if (m_MP == null)
 				return;
 
-			long lPos = GetCurPos() + (long) secStep * 10000000;
+			long lPos = GetCurPos() + secStep * 10000000;
 			// Seeking to or past the end stops playback instead of seeking.
 			if (lPos >= GetStopPos())
 				Stop();
@@ -1095,7 +1095,7 @@ namespace ElmeLix.Core
 			dRate += rateAdjust;
 			// The rate is kept within 0 to 2. An adjustment that would leave that range is ignored
 			// rather than clamped.
-			if (dRate < 0.0f || dRate > 2.0f)
+			if (dRate < 0.0 || dRate > 2.0)
 				return;
 			hr = m_MP.put_Rate(dRate);
 		}

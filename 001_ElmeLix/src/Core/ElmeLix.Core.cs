@@ -152,9 +152,9 @@ namespace ElmeLix.Core
     public bool PCActive { set { m_bPCActive = value; } }
     // constructor func
     // bACMode = true : Auto-Capture Mode, false: Normal Mode.
-    public DShow24(Form m_pParent, bool bACMode)
+    public DShow24(Form pParent, bool bACMode)
     {
-        this.m_pParent = m_pParent;
+        this.m_pParent = pParent;
 
         this.m_bACMode = bACMode;
         if(bACMode)
@@ -303,10 +303,10 @@ namespace ElmeLix.Core
         o = null;
 
         // LoadFile
-        IFileSourceFilter m_FileSrc = (IFileSourceFilter)fileSrc;
+        IFileSourceFilter pFileSrc = (IFileSourceFilter)fileSrc;
         // The source filter loads the file itself, and the named filters are then linked pin to
         // pin before RenderFile.
-        m_FileSrc.Load(sFilePath, null);
+        pFileSrc.Load(sFilePath, null);
 
         hr = m_GB.AddFilter(fileSrc, "File Source (Async.)");
 
@@ -832,17 +832,15 @@ namespace ElmeLix.Core
 
         curBitmapTemp.UnlockBits(bmData);
 
-        bool bAudoCapReleaseTest = bReleaseCap;
-
         // m_bPCActive is set from the UI thread while this runs on the grabber thread. The lock
         // keeps a manual request from being cleared without being served.
         lock (this)
         {
-            if ((m_bPCActive) || (bAudoCapReleaseTest))
+            if ((m_bPCActive) || (bReleaseCap))
             {
                 // The flag is cleared before saving, so one request gives at most one still.
                 m_bPCActive = false;
-                bAudoCapReleaseTest = false;
+                bReleaseCap = false;
 
                 // resample for capture pic
                 System.Drawing.Bitmap bmTemp = new Bitmap(curBitmapTemp, 640, 360);
@@ -967,7 +965,7 @@ namespace ElmeLix.Core
         if (m_MP == null)
             return;
 
-        long newPos = GetCurPos() - (long)secStep * 10000000;
+        long newPos = GetCurPos() - secStep * 10000000;
 
         // Rewinding to or past the start stops playback instead, which also rewinds to 0.
         if (newPos <= 0) // beyond the scope
@@ -984,7 +982,7 @@ namespace ElmeLix.Core
         if (m_MP == null)
             return;
 
-        long newPos = GetCurPos() + (long)secStep * 10000000;
+        long newPos = GetCurPos() + secStep * 10000000;
 
         // Seeking to or past the stop position stops instead of jumping to the end.
         if (newPos >= GetStopPos()) // beyond the scope
@@ -1067,7 +1065,7 @@ namespace ElmeLix.Core
     // based on the data received, make a gray picture
     private unsafe void ToGray(System.Drawing.Imaging.BitmapData bmData)
     {
-        byte* currByte = (byte*)(void*)bmData.Scan0;
+        byte* currByte = (byte*)bmData.Scan0;
 
         //Get image data, Get the pad size
         int pad = bmData.Stride - bmData.Width * 3;
@@ -1100,7 +1098,7 @@ namespace ElmeLix.Core
     // nDegree, [-255, 255]
     private unsafe void ToBrightness(System.Drawing.Imaging.BitmapData bmData, int nDegree)
     {
-        byte* currByte = (byte*)(void*)bmData.Scan0;
+        byte* currByte = (byte*)bmData.Scan0;
 
         //Get image data, Get the pad size
         int pad = bmData.Stride - bmData.Width * 3;
@@ -1156,8 +1154,8 @@ namespace ElmeLix.Core
         int nLTCnt = 0;
         for (int k = 0; k < nHeight; k++)
         {
-            byte* curbmDataOldByte = (byte*)(void*)m_bmDataOld.Scan0 + m_nStride * k;
-            byte* curbmDataByte = (byte*)(void*)bmData.Scan0 + m_nStride * k;
+            byte* curbmDataOldByte = (byte*)m_bmDataOld.Scan0 + m_nStride * k;
+            byte* curbmDataByte = (byte*)bmData.Scan0 + m_nStride * k;
 
             for (int j = 0; j < nWidth; j++)
             {
@@ -1194,8 +1192,8 @@ namespace ElmeLix.Core
         // negative.
         for (int k = m_nAviHeight - nHeight; k < m_nAviHeight; k++)
         {
-            byte* curbmDataOldByte = (byte*)(void*)m_bmDataOld.Scan0 + m_nStride * k + (m_nAviWidth - nWidth) * 3;
-            byte* curbmDataByte = (byte*)(void*)bmData.Scan0 + m_nStride * k + (m_nAviWidth - nWidth) * 3;
+            byte* curbmDataOldByte = (byte*)m_bmDataOld.Scan0 + m_nStride * k + (m_nAviWidth - nWidth) * 3;
+            byte* curbmDataByte = (byte*)bmData.Scan0 + m_nStride * k + (m_nAviWidth - nWidth) * 3;
 
             for (int j = 0; j < nWidth; j++)
             {

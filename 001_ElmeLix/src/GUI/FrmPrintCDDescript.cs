@@ -169,7 +169,7 @@ namespace ElmeLix.GUI
 
             if (cboBiz.Items.Count > 0)
             {
-                // Reports are ordered by ascending UID, so this preselects the project with the
+                // Projects are ordered by ascending UID, so this preselects the project with the
                 // highest UID.
                 cboBiz.SelectedIndex = cboBiz.Items.Count - 1;
                 m_strSelBizCode = m_dtBiz.Rows[cboBiz.SelectedIndex]["사업코드"].ToString();
@@ -272,7 +272,7 @@ namespace ElmeLix.GUI
             // size stays.
             for (int i = 0; i < m_printerSettings.PaperSizes.Count; i++)
             {
-                if (m_printerSettings.PaperSizes[i].PaperName.ToString() == "A4")
+                if (m_printerSettings.PaperSizes[i].PaperName == "A4")
                 {
                     m_pageSettings.PaperSize = m_printerSettings.PaperSizes[i];
                     break;
@@ -343,17 +343,17 @@ namespace ElmeLix.GUI
                     float fScale = Convert.ToSingle(nmImgScale.Value) / 100f;
                     long lJpegQ = Convert.ToInt64(nmJpegQuality.Value);
 
-                    ImageFormat fm = null;
+                    ImageFormat imgFormat = null;
                     foreach (PrintControllerFormat format in m_formats)
                     {
                         if (format.Name == strImgType)
-                            fm = format.Format;
+                            imgFormat = format.Format;
                     }
 
                     // A scale of 100% gives 1.0 and the minimum of 25% gives 0.25. Output files
                     // are named from the base path OutputFolder\descript.
-                    PrintController pc = new PrintControllerFile(this, fm, fScale, lJpegQ, strFname);
-                    m_printDoc.PrintController = new PrintControllerWithStatusDialog(pc, "Exporting");
+                    PrintController printCtrl = new PrintControllerFile(this, imgFormat, fScale, lJpegQ, strFname);
+                    m_printDoc.PrintController = new PrintControllerWithStatusDialog(printCtrl, "Exporting");
                 }
                 // The printer and page settings objects are shared with the setup dialogs, so
                 // choices made there carry into every new document.
@@ -516,9 +516,9 @@ namespace ElmeLix.GUI
                     m_nSLengthSum2 = m_nSLengthSum2 + m_nSLength;
                     m_nUSLengthSum2 = m_nUSLengthSum2 + m_nUSLength;
 
-                    string str1 = string.Format("{0:N2}", m_nLength) + "m";
-                    string str2 = string.Format("{0:N2}", m_nSLength) + "m";
-                    string str3 = string.Format("{0:N2}", m_nUSLength) + "m";
+                    string strLength = string.Format("{0:N2}", m_nLength) + "m";
+                    string strSLength = string.Format("{0:N2}", m_nSLength) + "m";
+                    string strUSLength = string.Format("{0:N2}", m_nUSLength) + "m";
 
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 5, nCellHeight);
                     e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["보고서번호"].ToString(), m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 5, 28f), m_sfLeft);
@@ -539,13 +539,13 @@ namespace ElmeLix.GUI
                     e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["맨홀번호2"].ToString(), m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 3, 28f), m_sfLeft);
                     nLeft += nUnit * 3;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3, nCellHeight);
-                    e.Graphics.DrawString(str1, m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 3, 28f), m_sfNumeric);
+                    e.Graphics.DrawString(strLength, m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 3, 28f), m_sfNumeric);
                     nLeft += nUnit * 3;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3, nCellHeight);
-                    e.Graphics.DrawString(str2.ToString(), m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 3, 28f), m_sfNumeric);
+                    e.Graphics.DrawString(strSLength, m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 3, 28f), m_sfNumeric);
                     nLeft += nUnit * 3;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3, nCellHeight);
-                    e.Graphics.DrawString(str3.ToString(), m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 3, 28f), m_sfNumeric);
+                    e.Graphics.DrawString(strUSLength, m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 3, 28f), m_sfNumeric);
                     nLeft += nUnit * 3;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 9, nCellHeight);
                     e.Graphics.DrawString(m_dtRpt.Rows[m_nCurRpt]["면동"].ToString(), m_ftFore, Brushes.Black, new RectangleF(nLeft, nTop, nUnit * 9, 28f), m_sfLeft);
@@ -680,12 +680,12 @@ namespace ElmeLix.GUI
 
         private void btnSelFontFore_Click(object sender, EventArgs e)
         {
-            FontDialog f = new FontDialog();
-            f.ShowColor = true;
-            f.Font = m_ftFore;
-            if (f.ShowDialog() == DialogResult.OK)
+            FontDialog fontDlg = new FontDialog();
+            fontDlg.ShowColor = true;
+            fontDlg.Font = m_ftFore;
+            if (fontDlg.ShowDialog() == DialogResult.OK)
             {
-                m_ftFore = f.Font;
+                m_ftFore = fontDlg.Font;
             }
         }
 

@@ -255,7 +255,7 @@ namespace ElmeLix.GUI
             // stays.
             for (int i = 0; i < m_printerSettings.PaperSizes.Count; i++)
             {
-                if (m_printerSettings.PaperSizes[i].PaperName.ToString() == "A4")
+                if (m_printerSettings.PaperSizes[i].PaperName == "A4")
                 {
                     m_pageSettings.PaperSize = m_printerSettings.PaperSizes[i];
                     break;
@@ -319,9 +319,9 @@ namespace ElmeLix.GUI
                     }
                     string strFormat = cboImgType.SelectedItem.ToString();
                     string strFile = Constant.OutputFolder + "\\label";
-                    // nmImgScale is a percentage from 25 to 100, so fSize runs from 0.25 to 1.0.
+                    // nmImgScale is a percentage from 25 to 100, so fScale runs from 0.25 to 1.0.
                     // For example, 50 gives 0.5.
-                    float fSize = Convert.ToSingle(nmImgScale.Value) / 100.0f;
+                    float fScale = Convert.ToSingle(nmImgScale.Value) / 100.0f;
                     // nmJpegQuality runs from 50 to 100 and starts at 100.
                     long nQual = Convert.ToInt64(nmJpegQuality.Value);
                     ImageFormat imgFormat = null;
@@ -332,7 +332,7 @@ namespace ElmeLix.GUI
                         if (format.Name == strFormat)
                             imgFormat = format.Format;
                     }
-                    PrintController printCtrl = new PrintControllerFile(this, imgFormat, fSize, nQual, strFile);
+                    PrintController printCtrl = new PrintControllerFile(this, imgFormat, fScale, nQual, strFile);
                     // In image mode pages go to files through PrintControllerFile, wrapped so a
                     // status dialog shows progress.
                     m_printDoc.PrintController = new PrintControllerWithStatusDialog(printCtrl, "Exporting");

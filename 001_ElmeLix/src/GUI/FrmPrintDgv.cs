@@ -65,7 +65,7 @@ namespace ElmeLix.GUI
             {
                 // A4 is matched by paper name. If the printer lists no "A4", its default paper
                 // size stays.
-                if (m_printerSettings.PaperSizes[i].PaperName.ToString() == "A4")
+                if (m_printerSettings.PaperSizes[i].PaperName == "A4")
                 {
                     m_pageSettings.PaperSize = m_printerSettings.PaperSizes[i];
                     break;
@@ -275,7 +275,7 @@ namespace ElmeLix.GUI
                         // This reduces to col.Width × MarginBounds.Width / m_nTotalWidth. For
                         // example, widths 100 and 300 on a 700-wide margin give 175 and 525. Floor
                         // keeps the sum within the margin.
-                        nColWidth = (int)System.Math.Floor((double)col.Width / (double)m_nTotalWidth * m_nTotalWidth * ((double)e.MarginBounds.Width / (double)m_nTotalWidth));
+                        nColWidth = (int)System.Math.Floor((double)col.Width / m_nTotalWidth * m_nTotalWidth * ((double)e.MarginBounds.Width / m_nTotalWidth));
                         // Each column overwrites the height, so the last checked column's wrapped
                         // header, plus 11, sets the height of the header and of every row.
                         m_nHeaderHeight = m_nCellHeight = (int)e.Graphics.MeasureString(col.HeaderText, m_fontPrint, nColWidth).Height + 11;
@@ -308,7 +308,7 @@ namespace ElmeLix.GUI
                             nColCnt++;
                         }
                         m_bNewPage = false;
-                        nTop += (int)m_nHeaderHeight;
+                        nTop += m_nHeaderHeight;
                     }
 
                     /////////////////// Draw body
@@ -371,7 +371,7 @@ namespace ElmeLix.GUI
                     {
                         break;
                     }
-                    nTop += (int) m_nCellHeight;
+                    nTop += m_nCellHeight;
                     m_nCurRow++;
                 }   // while
 
@@ -438,7 +438,7 @@ namespace ElmeLix.GUI
 
             // This assumes every page holds as many rows as the first. For example, 95 rows at 40
             // per page gives "of 3".
-            int nPageCnt = (int)Math.Ceiling((double) m_dgvData.Rows.Count / (double) m_nRowsNumPerPage);
+            int nPageCnt = (int)Math.Ceiling((double) m_dgvData.Rows.Count / m_nRowsNumPerPage);
             string pageString = (m_nCurPage + 1).ToString() + " of " + nPageCnt.ToString();
             // The page number is centered 4 units below the bottom margin.
             e.Graphics.DrawString(pageString,

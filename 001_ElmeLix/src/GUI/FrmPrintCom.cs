@@ -407,8 +407,8 @@ namespace ElmeLix.GUI
 		/// </summary>
 		private void InitDgvRpt()
 		{
-			string strWhere1 = " ORDER BY UID ASC";
-			m_dgvRpt = new XDataGrid("보고서정보",DBHelper.dicColsString["보고서정보"],strWhere1,1,"",false,true,false,XDataGrid.DataSourceType.OLE);
+			string strWhere = " ORDER BY UID ASC";
+			m_dgvRpt = new XDataGrid("보고서정보",DBHelper.dicColsString["보고서정보"],strWhere,1,"",false,true,false,XDataGrid.DataSourceType.OLE);
 			m_dgvRpt.AddUserControlColumns();
 			m_dgvRpt.SetAllColReadOnly();
 			m_dgvRpt.SetColVisible("UID",false);
@@ -790,8 +790,8 @@ namespace ElmeLix.GUI
 					// Runs only on a report's first page, which is when m_nCurDefect is 0. Later
 					// pages reuse the tables, distances and grades built here.
 					m_sDrainType = m_dtRpt.Rows[m_nCurRpt]["배수방식"].ToString();
-					string strWhere1 = "WHERE 보고서번호='" + m_dtRpt.Rows[m_nCurRpt]["보고서번호"].ToString().Replace("'", "''") + "' ORDER BY 주행방향 ASC, 거리 ASC, UID ASC";
-					DataTable dtDefect = OleGate.Instance(Constant.Provider,Constant.DataSource).ExecuteQueryTable("이상정보",DBHelper.dicColsString["이상정보"],strWhere1,1,"");
+					string strWhere = "WHERE 보고서번호='" + m_dtRpt.Rows[m_nCurRpt]["보고서번호"].ToString().Replace("'", "''") + "' ORDER BY 주행방향 ASC, 거리 ASC, UID ASC";
+					DataTable dtDefect = OleGate.Instance(Constant.Provider,Constant.DataSource).ExecuteQueryTable("이상정보",DBHelper.dicColsString["이상정보"],strWhere,1,"");
 					// Clone copies the columns only; rows are added below in the drawing order.
 					m_dtDefect = dtDefect.Clone();
 					m_dtDefect2 = dtDefect.Clone();
@@ -825,12 +825,12 @@ namespace ElmeLix.GUI
 						// Index in m_dtDefect of the first backward-run row, where the green
 						// marker is drawn across the pipe. It stays -1 when there are none.
 						m_nBackRunStart = m_dtDefect.Rows.Count;
-						float ntmp = 0;
+						float nViewDist = 0;
 						if(m_dtDefect.Rows.Count != 0)
 						{
-							ntmp = ConvertDB.ToSingle(m_dtDefect.Rows[m_dtDefect.Rows.Count - 1]["거리"]) + 5;
+							nViewDist = ConvertDB.ToSingle(m_dtDefect.Rows[m_dtDefect.Rows.Count - 1]["거리"]) + 5;
 						}
-						m_arViewDist.Add(ntmp);
+						m_arViewDist.Add(nViewDist);
 						foreach(DataRow drRpt in dr2)
 						{
 							DataRow drNew = m_dtDefect.NewRow();
@@ -840,12 +840,12 @@ namespace ElmeLix.GUI
 							}
 							m_dtDefect.Rows.Add(drNew);
 						}
-						// Starts at 1 because the first backward row already got ntmp above. The
+						// Starts at 1 because the first backward row already got nViewDist above. The
 						// rows are sorted by distance, so each added gap is zero or positive.
 						for(int i = 1; i < dr2.Length; i++)
 						{
-							ntmp += ConvertDB.ToSingle(dr2[i]["거리"]) - ConvertDB.ToSingle(dr2[i - 1]["거리"]);
-							m_arViewDist.Add(ntmp);
+							nViewDist += ConvertDB.ToSingle(dr2[i]["거리"]) - ConvertDB.ToSingle(dr2[i - 1]["거리"]);
+							m_arViewDist.Add(nViewDist);
 						}
 					}
 					// m_dtDefect2 receives the same rows in the same order as m_dtDefect. It is
@@ -1421,58 +1421,58 @@ namespace ElmeLix.GUI
 				// The pipe body leaves room for the top and bottom covers of 34 each.
 				float nPipeHeight = nPicGridHeight - 2*m_nPipeCoverHeight;
 
-				int nPicCnt;
+				int nPicRowCnt;
 				// The caption gap under each picture row gets tighter as more pictures fit on a
 				// page. The cases must stay in step with the 6, 8 and 10 set in InitPrintPageVals.
 				if(m_nPicCntPerPage == 6)
 				{
 					m_nPicGapHeight = m_nLengthWidth;
-					nPicCnt	= 3;
+					nPicRowCnt	= 3;
 				}
 				else if(m_nPicCntPerPage == 8)
 				{
 					m_nPicGapHeight = 30;
-					nPicCnt	= 4;
+					nPicRowCnt	= 4;
 				}
 				else // 10
 				{
 					m_nPicGapHeight = 20;
-					nPicCnt	= 5;
+					nPicRowCnt	= 5;
 				}
 
 				// Room left for pictures after the 20 top gap and one caption gap per row.
 				// Pictures sit two per row, so 6, 8 or 10 per page means 3, 4 or 5 rows. A grid of
 				// 600 at 6 per page gives 600 - 20 - 3*60 = 400, which is 133.3 per picture.
-				float nPicHeight	= nPicGridHeight - m_nPicTopGapHeight - (float)(nPicCnt*m_nPicGapHeight);
-				float nPicHeight2	= nPicHeight/nPicCnt;
+				float nPicHeight	= nPicGridHeight - m_nPicTopGapHeight - (float)(nPicRowCnt*m_nPicGapHeight);
+				float nPicHeight2	= nPicHeight/nPicRowCnt;
 				// 1.4667 is 352/240 (nAviWidth/nAviHeight), so a picture keeps that aspect ratio.
 				// A height of 133.3 gives a width of about 195.6.
 				float nPicWidth		= 1.46666666666667f*nPicHeight2;
 
 				// Same page count as m_nPageCntPerRpt.
-				int CheckEndPage = (int)Math.Ceiling((float)m_dtDefect.Rows.Count/(float)m_nPicCntPerPage);
-				int CheckPictureSize;
+				int nPageCntForRpt = (int)Math.Ceiling((float)m_dtDefect.Rows.Count/(float)m_nPicCntPerPage);
+				int nPicCntOnPage;
 				// The last page of a report shows only the remainder. With 13 defects at 6 per
 				// page, pages 0 and 1 show 6 each and page 2 shows 13 - 12 = 1.
-				if(m_nCurPageForRpt == (CheckEndPage - 1))
-					CheckPictureSize = this.m_dtDefect.Rows.Count - (m_nPicCntPerPage*m_nCurPageForRpt);
+				if(m_nCurPageForRpt == (nPageCntForRpt - 1))
+					nPicCntOnPage = this.m_dtDefect.Rows.Count - (m_nPicCntPerPage*m_nCurPageForRpt);
 				else
-					CheckPictureSize = m_nPicCntPerPage;
+					nPicCntOnPage = m_nPicCntPerPage;
 
-				float GetViewDist1, GetViewDist2;
+				float nFirstViewDist, nLastViewDist;
 				if(m_dtDefect.Rows.Count != 0)
 				{
 					// First and last view distances on this page, which set the scale used below.
-					// The last index is m_nCurDefect + CheckPictureSize - 1.
-					GetViewDist1 = this.m_arViewDist[m_nCurDefect];
-					GetViewDist2 = this.m_arViewDist[m_nCurDefect + CheckPictureSize - 1];
+					// The last index is m_nCurDefect + nPicCntOnPage - 1.
+					nFirstViewDist = this.m_arViewDist[m_nCurDefect];
+					nLastViewDist = this.m_arViewDist[m_nCurDefect + nPicCntOnPage - 1];
 				}
 				else
 				{
-					GetViewDist1 = 0;
-					GetViewDist2 = 0;
+					nFirstViewDist = 0;
+					nLastViewDist = 0;
 				}
-				float GetViewDist3 = GetViewDist2 - GetViewDist1;
+				float nViewDistRange = nLastViewDist - nFirstViewDist;
 				
 				float nPipeX1 = nLeft;
 				float nPipeY1 = nTop + m_nPipeCoverHeight;
@@ -1480,7 +1480,7 @@ namespace ElmeLix.GUI
 
 				float nPicY = nTop + m_nPicTopGapHeight;
 
-				int CheckPictureGrid = 0;
+				int nPicIndex = 0;
 				while(true)
 				{
 					// Maps a defect's view distance onto the pipe height of this page. The page's
@@ -1489,8 +1489,8 @@ namespace ElmeLix.GUI
 					// below the top cover. When the range is 0, because there is one picture or
 					// all share a distance, every marker goes to the top instead of dividing by
 					// zero.
-					if(!(GetViewDist3 == 0))
-						nPipeY2 = nTop + m_nPipeCoverHeight + nPipeHeight*(this.m_arViewDist[m_nCurDefect] - GetViewDist1)/GetViewDist3;
+					if(!(nViewDistRange == 0))
+						nPipeY2 = nTop + m_nPipeCoverHeight + nPipeHeight*(this.m_arViewDist[m_nCurDefect] - nFirstViewDist)/nViewDistRange;
 					else
 						nPipeY2 = nTop + m_nPipeCoverHeight;
 
@@ -1517,9 +1517,7 @@ namespace ElmeLix.GUI
 						else
 							e.Graphics.DrawImage(m_imgPipeCoverT,new RectangleF(nPipeX1,nTop, m_imgPipeCoverT.Width, m_imgPipeCoverT.Height));
 
-						// The parameter named m_nCurRpt hides the field inside that method, but
-						// the top or bottom choice there is still made from the m_nCurDefect
-						// field.
+						// The top or bottom choice there is made from the m_nCurDefect field.
 						DrawLineAndTextAtCover(e, m_nCurRpt, nPipeX1 + 25, nPipeY2 - m_nDirWidth);
 					}
 					else if(m_nCurDefect == m_dtDefect.Rows.Count - 1)
@@ -1593,9 +1591,9 @@ namespace ElmeLix.GUI
 					// one's a quarter below. The two leaders of one row therefore meet their
 					// pictures at different heights.
 					if(bPicLeft)
-						DrawLineAndText(e, m_nCurDefect, CheckPictureGrid, bPicLeft, nPipeX1 + 25,nPipeY2, nPicX, nPicY + nPicHeight2/2 - nPicHeight2/4);
+						DrawLineAndText(e, m_nCurDefect, nPicIndex, bPicLeft, nPipeX1 + 25,nPipeY2, nPicX, nPicY + nPicHeight2/2 - nPicHeight2/4);
 					else
-						DrawLineAndText(e, m_nCurDefect, CheckPictureGrid, bPicLeft, nPipeX1 + 25,nPipeY2, nPicX, nPicY + nPicHeight2/2 + nPicHeight2/4);
+						DrawLineAndText(e, m_nCurDefect, nPicIndex, bPicLeft, nPipeX1 + 25,nPipeY2, nPicX, nPicY + nPicHeight2/2 + nPicHeight2/4);
 
 					// Green bar across the pipe where the backward-run defects begin.
 					if(m_nCurDefect == m_nBackRunStart)
@@ -1603,18 +1601,18 @@ namespace ElmeLix.GUI
 						e.Graphics.DrawLine(m_penRev, nPipeX1, nPipeY2, nPipeX1 + m_nPipeWidth, nPipeY2);
 					}
 
-					string nPipeLast = string.Format("{0:N2}",ConvertDB.ToSingle(this.m_dtRpt.Rows[this.m_nCurRpt]["연장"])) + "m";
+					string sPipeLength = string.Format("{0:N2}",ConvertDB.ToSingle(this.m_dtRpt.Rows[this.m_nCurRpt]["연장"])) + "m";
 					e.Graphics.DrawString("전체거리:",m_ftFore,Brushes.DarkBlue,new PointF(nPipeX1+25,nTop+nPicGridHeight/2),this.m_sfCenter);
-					e.Graphics.DrawString(nPipeLast,m_ftFore,Brushes.DarkBlue,new PointF(nPipeX1+25,nTop+nPicGridHeight/2+20),this.m_sfCenter);
+					e.Graphics.DrawString(sPipeLength,m_ftFore,Brushes.DarkBlue,new PointF(nPipeX1+25,nTop+nPicGridHeight/2+20),this.m_sfCenter);
 
 					// Stops at the report's last defect or the page's last picture. m_nCurDefect
 					// therefore still points at the last picture drawn.
-					if(m_nCurDefect == m_dtDefect.Rows.Count - 1 || CheckPictureGrid == CheckPictureSize - 1)
+					if(m_nCurDefect == m_dtDefect.Rows.Count - 1 || nPicIndex == nPicCntOnPage - 1)
 					{
 						break;
 					}
 					m_nCurDefect++;
-					CheckPictureGrid++;
+					nPicIndex++;
 					if(!bPicLeft)
 					{
 						// Move down a row only after the right-hand picture, so left and right
@@ -1682,14 +1680,14 @@ namespace ElmeLix.GUI
 		/// <summary>
 		/// 표지에 라인과 텍스트 그림그림
 		/// </summary>
-		private void DrawLineAndTextAtCover(PrintPageEventArgs e, int m_nCurRpt, float nPipeX, float nPipeY)
+		private void DrawLineAndTextAtCover(PrintPageEventArgs e, int nCurRpt, float nPipeX, float nPipeY)
 		{
 			// The start label is 0.00 m at the upstream manhole. The end label is the pipe's 연장 at
 			// the downstream manhole, not the last defect's distance.
 			if(m_nCurDefect == 0)
 			{
 				string sDist = "0.00m";
-				string sLeftMan = "상류맨홀: " + m_dtRpt.Rows[m_nCurRpt]["맨홀번호"].ToString() ;
+				string sLeftMan = "상류맨홀: " + m_dtRpt.Rows[nCurRpt]["맨홀번호"].ToString() ;
 				float fwidth = e.Graphics.MeasureString(sLeftMan,this.m_ftForeb,e.MarginBounds.Width, this.m_sfCenter).Width;
 				e.Graphics.FillRectangle(Brushes.Red,new RectangleF(nPipeX - 3, nPipeY - 3, 6, 6));
 				e.Graphics.DrawLine(Pens.Sienna,nPipeX,nPipeY,nPipeX + m_nLine1Width, nPipeY);
@@ -1698,8 +1696,8 @@ namespace ElmeLix.GUI
 			}
 			else if(m_nCurDefect == m_dtDefect.Rows.Count - 1)
 			{
-				string sDist = string.Format("{0:N2}",ConvertDB.ToSingle(this.m_dtRpt.Rows[m_nCurRpt]["연장"])) + "m";						
-				string sRigMan = "하류맨홀: " + this.m_dtRpt.Rows[m_nCurRpt]["맨홀번호2"].ToString();
+				string sDist = string.Format("{0:N2}",ConvertDB.ToSingle(this.m_dtRpt.Rows[nCurRpt]["연장"])) + "m";						
+				string sRigMan = "하류맨홀: " + this.m_dtRpt.Rows[nCurRpt]["맨홀번호2"].ToString();
 				float fwidth = e.Graphics.MeasureString(sRigMan,this.m_ftForeb,e.MarginBounds.Width, this.m_sfCenter).Width;
 				e.Graphics.FillRectangle(Brushes.Red,new RectangleF(nPipeX - 3, nPipeY - 3, 6, 6));
 				e.Graphics.DrawLine(Pens.Sienna,nPipeX,nPipeY,nPipeX + m_nLine1Width, nPipeY);
@@ -1711,7 +1709,7 @@ namespace ElmeLix.GUI
 		/// <summary>
 		/// 파이프와 그림에 라인 긋고 그림 그림
 		/// </summary>
-		private void DrawLineAndText(PrintPageEventArgs e, int nCurDefect,int nPicIndex, bool bPicOdd, float nPipeX,float nPipeY, float nPicX, float nPicY)
+		private void DrawLineAndText(PrintPageEventArgs e, int nCurDefect,int nPicIndex, bool bPicLeft, float nPipeX,float nPipeY, float nPicX, float nPicY)
 		{
 			// Called with nCurDefect equal to m_nCurDefect, and values are read through both.
 			float fReadout = ConvertDB.ToSingle(this.m_dtDefect.Rows[this.m_nCurDefect]["거리"]);
@@ -1803,17 +1801,17 @@ namespace ElmeLix.GUI
 		private void PrintCover(PrintPageEventArgs e)
 		{
 			// Height / 10 is integer division. A margin height of 1027 gives 102.
-			float tst = e.MarginBounds.Height/10;
+			float nTenthHeight = e.MarginBounds.Height/10;
 
 			float fHeight = e.Graphics.MeasureString(m_sCoverTitle,m_ftCoverTitle,e.MarginBounds.Width,m_sfCenter).Height;
 			float fWidth  = e.Graphics.MeasureString(m_sCoverTitle,m_ftCoverTitle,e.MarginBounds.Width,m_sfCenter).Width;
 
 			// The y values are absolute page positions, not offsets from the top margin. With 102,
 			// the title is at 204 and the first field line at 918.
-			e.Graphics.DrawString(m_sCoverTitle,m_ftCoverTitle,Brushes.Black,e.MarginBounds.Left + (e.MarginBounds.Width - fWidth)/2, tst*2);
+			e.Graphics.DrawString(m_sCoverTitle,m_ftCoverTitle,Brushes.Black,e.MarginBounds.Left + (e.MarginBounds.Width - fWidth)/2, nTenthHeight*2);
 
 			DataTable dt = (DataTable)this.cboBiz.DataSource;
-			nTop = (float)((int)tst*9);
+			nTop = (float)((int)nTenthHeight*9);
 			
 
 			// Each selected field takes a 20-unit line, so unchecked fields leave no gap.

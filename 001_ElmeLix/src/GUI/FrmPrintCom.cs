@@ -296,7 +296,7 @@ namespace ElmeLix.GUI
 			m_pageSettings.Landscape = false;
 			for(int i = 0; i < m_printerSettings.PaperSizes.Count; i++)
 			{
-				if(m_printerSettings.PaperSizes[i].PaperName.ToString() == "A4")
+				if(m_printerSettings.PaperSizes[i].PaperName == "A4")
 				{
 					m_pageSettings.PaperSize = m_printerSettings.PaperSizes[i];
 					break;
@@ -629,7 +629,7 @@ namespace ElmeLix.GUI
 					// 이미지 타입 설정
 					string sImgType = cboImgType.SelectedItem.ToString();
 					// The percent value becomes a factor; the minimum of 25 gives 0.25.
-					float fImgScale = ConvertDB.ToSingle(nmImgScale.Value) / (float)100; //이미지 크기
+					float fImgScale = ConvertDB.ToSingle(nmImgScale.Value) / 100f; //이미지 크기
 					long lJpegQuality	= ConvertDB.ToInt64(nmJpegQuality.Value);		 // JPEG 화질
 					System.Drawing.Imaging.ImageFormat imgFormat = null;
 					foreach(PrintControllerFormat printControllerFormat in this.m_formats)
@@ -1443,7 +1443,7 @@ namespace ElmeLix.GUI
 				// Room left for pictures after the 20 top gap and one caption gap per row.
 				// Pictures sit two per row, so 6, 8 or 10 per page means 3, 4 or 5 rows. A grid of
 				// 600 at 6 per page gives 600 - 20 - 3*60 = 400, which is 133.3 per picture.
-				float nPicHeight	= nPicGridHeight - m_nPicTopGapHeight - (float)(nPicRowCnt*m_nPicGapHeight);
+				float nPicHeight	= nPicGridHeight - m_nPicTopGapHeight - nPicRowCnt*m_nPicGapHeight;
 				float nPicHeight2	= nPicHeight/nPicRowCnt;
 				// 1.4667 is 352/240 (nAviWidth/nAviHeight), so a picture keeps that aspect ratio.
 				// A height of 133.3 gives a width of about 195.6.
@@ -1811,7 +1811,7 @@ namespace ElmeLix.GUI
 			e.Graphics.DrawString(m_sCoverTitle,m_ftCoverTitle,Brushes.Black,e.MarginBounds.Left + (e.MarginBounds.Width - fWidth)/2, nTenthHeight*2);
 
 			DataTable dt = (DataTable)this.cboBiz.DataSource;
-			nTop = (float)((int)nTenthHeight*9);
+			nTop = nTenthHeight*9;
 			
 
 			// Each selected field takes a 20-unit line, so unchecked fields leave no gap.
@@ -1936,7 +1936,7 @@ namespace ElmeLix.GUI
 					// keeping its aspect ratio.
 					if(imgTmp.Width > pbxLogo.Width || imgTmp.Height > pbxLogo.Height)
 					{
-						pbxLogo.Image = (Image)imgTmp.GetThumbnailImage(pbxLogo.Width, pbxLogo.Height, null, new System.IntPtr());
+						pbxLogo.Image = imgTmp.GetThumbnailImage(pbxLogo.Width, pbxLogo.Height, null, new System.IntPtr());
 					}
 					else
 					{

@@ -1426,7 +1426,7 @@ namespace ElmeLix.GUI
 				// page. The cases must stay in step with the 6, 8 and 10 set in InitPrintPageVals.
 				if(m_nPicCntPerPage == 6)
 				{
-					m_nPicGapHeight = m_nLengthWidth;
+					m_nPicGapHeight = 60;
 					nPicRowCnt	= 3;
 				}
 				else if(m_nPicCntPerPage == 8)
@@ -1445,9 +1445,9 @@ namespace ElmeLix.GUI
 				// 600 at 6 per page gives 600 - 20 - 3*60 = 400, which is 133.3 per picture.
 				float nPicHeight	= nPicGridHeight - m_nPicTopGapHeight - nPicRowCnt*m_nPicGapHeight;
 				float nPicHeight2	= nPicHeight/nPicRowCnt;
-				// 1.4667 is 352/240 (nAviWidth/nAviHeight), so a picture keeps that aspect ratio.
+				// A picture keeps the 352/240 aspect ratio of nAviWidth/nAviHeight.
 				// A height of 133.3 gives a width of about 195.6.
-				float nPicWidth		= 1.46666666666667f*nPicHeight2;
+				float nPicWidth		= nAviWidth/nAviHeight*nPicHeight2;
 
 				// Same page count as m_nPageCntPerRpt.
 				int nPageCntForRpt = (int)Math.Ceiling((float)m_dtDefect.Rows.Count/(float)m_nPicCntPerPage);

@@ -33,7 +33,7 @@ namespace ElmeLix.GUI
 
         private void InitDgvBiz()
         {
-            m_dgvBiz = new XDataGrid("사업정보", DBHelper.dicColsString["사업정보"], " ORDER BY UID ASC", 0, "", false, false, false, XDataGrid.DataSourceType.OLE);
+            m_dgvBiz = new XDataGrid("사업정보", DBHelper.dicColsString["사업정보"], " ORDER BY UID ASC", DBHelper.PKColPosBiz, "", false, false, false, XDataGrid.DataSourceType.OLE);
             m_dgvBiz.AddUserControlColumns();
             m_dgvBiz.SetAllColReadOnly();
             m_dgvBiz.SetColVisible("UID", false);

@@ -60,13 +60,13 @@ namespace ElmeLix.GUI
 
         private void InitDgvRpt()
         {
-            m_dgvDefect = new XDataGrid("이상정보", DBHelper.dicColsString["이상정보"], " ORDER BY UID ASC", 1, "", false, false, false, XDataGrid.DataSourceType.OLE);
+            m_dgvDefect = new XDataGrid("이상정보", DBHelper.dicColsString["이상정보"], " ORDER BY UID ASC", DBHelper.PKColPosDefect, "", false, false, false, XDataGrid.DataSourceType.OLE);
             m_dgvDefect.AddUserControlColumns();
             m_dgvDefect.SetAllColReadOnly();
             m_dgvDefect.SetColVisible("UID", false);
             splitContainer1.Panel2.Controls.Add(m_dgvDefect);
 
-            m_dgvRpt = new XDataGrid("보고서정보", DBHelper.dicColsString["보고서정보"], " ORDER BY UID ASC", 1, m_FKCode, false, false, false, XDataGrid.DataSourceType.OLE);
+            m_dgvRpt = new XDataGrid("보고서정보", DBHelper.dicColsString["보고서정보"], " ORDER BY UID ASC", DBHelper.PKColPosRpt, m_FKCode, false, false, false, XDataGrid.DataSourceType.OLE);
             // The query tail takes no parameters, so the other projects' reports are dropped here;
             // Remove on an unchanged row leaves nothing behind for SaveData.
             foreach (DataRow row in DtRpt.Select("사업코드<>'" + EscapeSql(m_FKCode) + "'"))

@@ -18,12 +18,12 @@ namespace ElmeLix.Net
 
         private struct CallParam
         {
-            public RecvFileHandler d;
+            public RecvFileHandler handler;
             public string filePath;
 
-            public CallParam(RecvFileHandler _d, string _filePath)
+            public CallParam(RecvFileHandler _handler, string _filePath)
             {
-                d = _d;
+                handler = _handler;
                 filePath = _filePath;
             }
         }
@@ -39,13 +39,13 @@ namespace ElmeLix.Net
         {
             RecvFileHandler handler = new RecvFileHandler(RecvFileData);
             CallParam cp = new CallParam(handler, sFilePath);
-            IAsyncResult itfAR = handler.BeginInvoke(strClientIP, nFilePort, sFilePath, nOldDataSize,
+            handler.BeginInvoke(strClientIP, nFilePort, sFilePath, nOldDataSize,
                 new AsyncCallback(RecvFileCall), cp);
         }
 		
 		private void RecvFileData(string strClientIP, int nFilePort, string sFilePath, int nOldDataSize)
         {
-            FileStream stem = null;
+            FileStream fs = null;
             BinaryWriter binWriter = null;
             try
             {
@@ -64,13 +64,13 @@ namespace ElmeLix.Net
                     m_sockClient.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, TIMELIMIT);
 
                     // 파일데이터 수신
-                    byte[] intArr = new byte[4];
-                    m_sockClient.Receive(intArr, 0, 4, SocketFlags.None);
+                    byte[] bySize = new byte[4];
+                    m_sockClient.Receive(bySize, 0, 4, SocketFlags.None);
 
                     if ((DateTime.Now - dtStart).TotalMilliseconds > TIMELIMIT)
-                        throw new SocketException(10060);
+                        throw new SocketException((int)SocketError.TimedOut);
 
-                    int nFileSize = BitConverter.ToInt32(intArr, 0);
+                    int nFileSize = BitConverter.ToInt32(bySize, 0);
                     int ReceivedSize = 0;
                     int RetSize = 0;
                     int LeftSize = nFileSize;
@@ -84,19 +84,19 @@ namespace ElmeLix.Net
                     m_frmGroup.SetPrgWork(prgTotalValue);
 
                     // 새로 받을 때는 같은 이름의 기존 파일을 비운다
-                    stem = new FileStream(sFilePath, nOldDataSize > 0 ? FileMode.OpenOrCreate : FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    fs = new FileStream(sFilePath, nOldDataSize > 0 ? FileMode.OpenOrCreate : FileMode.Create, FileAccess.ReadWrite, FileShare.None);
                     // 기존 파일이 있을 때 이어서 쓰기
                     if (nOldDataSize > 0)
-                        stem.Seek(nOldDataSize, SeekOrigin.Begin);
+                        fs.Seek(nOldDataSize, SeekOrigin.Begin);
 
-                    binWriter = new BinaryWriter(stem);
+                    binWriter = new BinaryWriter(fs);
                     while (ReceivedSize < nFileSize)
                     {
                         // 수신 사이즈
                         RetSize = m_sockClient.Receive(byteArr, 0, LeftSize < BUFFERSIZE ? LeftSize : BUFFERSIZE, SocketFlags.None);
                         // 보내는 쪽이 다 보내기 전에 연결을 끊었다
                         if (RetSize == 0)
-                            throw new SocketException(10054);
+                            throw new SocketException((int)SocketError.ConnectionReset);
                         // 파일스트림에 기록
                         binWriter.Write(byteArr, 0, RetSize);
                         ReceivedSize += RetSize;
@@ -120,19 +120,19 @@ namespace ElmeLix.Net
             {
                 if (binWriter != null)
                     binWriter.Close();
-                if (stem != null)
-                    stem.Close();
+                if (fs != null)
+                    fs.Close();
             }
         }
 
         private void RecvFileCall(IAsyncResult ar)
         {
-            CallParam _cp = (CallParam)ar.AsyncState;
-            _cp.d.EndInvoke(ar);
+            CallParam cp = (CallParam)ar.AsyncState;
+            cp.handler.EndInvoke(ar);
             Dispose();
 
             m_frmGroup.SetPrgWork(m_frmGroup.prgWork.Maximum);
-            m_frmGroup.ResSysMsg(">>" + _cp.filePath);
+            m_frmGroup.ResSysMsg(">>" + cp.filePath);
 
             // Temp 갱신폴더를 탐색기로 오픈함
             Process.Start(Constant.AppPath + "\\Temp");
@@ -141,12 +141,12 @@ namespace ElmeLix.Net
         public void SendFile(string sServerIP, int nFilePort, string sFilePath, int nOldDataSize)
         {
             SendFileHandler handler = new SendFileHandler(SendFileData);
-            IAsyncResult itfAR = handler.BeginInvoke(sServerIP, nFilePort, sFilePath, nOldDataSize, new AsyncCallback(SendFileCall), handler);
+            handler.BeginInvoke(sServerIP, nFilePort, sFilePath, nOldDataSize, new AsyncCallback(SendFileCall), handler);
         }
         
         private void SendFileData(string sServerIP, int nFilePort, string sFilePath, int nOldDataSize)
         {
-            FileStream stem = null;
+            FileStream fs = null;
             BinaryReader binReader = null;
             try
             {
@@ -163,31 +163,30 @@ namespace ElmeLix.Net
                 {
                     int intTotalSize = (int)fileInfo.Length - nOldDataSize; // 전송해야할 전체 데이터양
                     int RetSize = 0, TotalSendSize = 0, LeftSize = intTotalSize;
-                    int incValue = intTotalSize / BUFFERSIZE;
 
                     // 파일스트림
-                    stem = new FileStream(fileInfo.FullName, FileMode.Open);
+                    fs = new FileStream(fileInfo.FullName, FileMode.Open);
                     if (nOldDataSize > 0)
-                        stem.Seek(nOldDataSize, SeekOrigin.Begin);
-                    binReader = new BinaryReader(stem);
+                        fs.Seek(nOldDataSize, SeekOrigin.Begin);
+                    binReader = new BinaryReader(fs);
 
                     // 파일데이터 전송
                     byte[] buffer = new byte[BUFFERSIZE];
-                    byte[] intArray = BitConverter.GetBytes(intTotalSize);
+                    byte[] bySize = BitConverter.GetBytes(intTotalSize);
 
                     // 진행 게이지를 위해
-                    int nFileSize = intTotalSize / BUFFERSIZE;
-                    if (nFileSize == 0) nFileSize = 1;
-                    int prgValue = m_frmGroup.prgWork.Maximum / nFileSize;
+                    int incValue = intTotalSize / BUFFERSIZE;
+                    if (incValue == 0) incValue = 1;
+                    int prgValue = m_frmGroup.prgWork.Maximum / incValue;
                     int prgTotalValue = 0;
                     m_frmGroup.SetPrgWork(prgTotalValue);
 
                     // 10초 이내에 전송되지 않을 시 타임아웃 예외
                     DateTime dtStart = DateTime.Now;
                     m_sockClient.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, TIMELIMIT);
-                    m_sockClient.Send(intArray, 0, 4, SocketFlags.None);
+                    m_sockClient.Send(bySize, 0, 4, SocketFlags.None);
                     if ((DateTime.Now - dtStart).TotalMilliseconds > TIMELIMIT)
-                        throw new SocketException(10060);
+                        throw new SocketException((int)SocketError.TimedOut);
 
                     while (TotalSendSize < intTotalSize)
                     {
@@ -212,8 +211,8 @@ namespace ElmeLix.Net
             {
                 if (binReader != null)
                     binReader.Close();
-                if (stem != null)
-                    stem.Close();
+                if (fs != null)
+                    fs.Close();
             }
         }
 

@@ -80,7 +80,7 @@ namespace ElmeLix.Data
             {
                 lock (m_lock)
                 {
-                    return (int)m_itemList.Count;
+                    return m_itemList.Count;
                 }
             }
         }

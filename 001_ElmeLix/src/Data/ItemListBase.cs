@@ -106,7 +106,7 @@ namespace ElmeLix.Data
             {
                 lock (m_lock)
                 {
-                    return (int)m_itemList.Count;
+                    return m_itemList.Count;
                 }
             }
         }

@@ -81,11 +81,11 @@ namespace ElmeLix.Data
 
         public DefectOut Get(string sTimePos) // 인덱스는 고유숫자인 TimePos 
         {
-            foreach (DefectOut sDefectOut in Instance.ItemList)
+            foreach (DefectOut item in Instance.ItemList)
             {
-                if (sTimePos.Equals(sDefectOut.szTimePos))
+                if (sTimePos.Equals(item.szTimePos))
                 {
-                    return sDefectOut;
+                    return item;
                 }
             }
             return null;
@@ -101,14 +101,14 @@ namespace ElmeLix.Data
 
             XmlElement root = doc.DocumentElement;
             XmlNodeList roots = root.ChildNodes;
-            XmlElement temp;
+            XmlElement itemNode;
             string sFolder = Utility.GetFolderFromPath(sFilePath);
             
             for (int i = 0; i < roots.Count; i++)
             {
-                temp = (XmlElement)roots[i];
-                DefectOut defectOut = new DefectOut(temp.ChildNodes[0].InnerText, temp.ChildNodes[1].InnerText, temp.ChildNodes[2].InnerText
-                    , temp.ChildNodes[3].InnerText, temp.ChildNodes[4].InnerText, temp.ChildNodes[5].InnerText);
+                itemNode = (XmlElement)roots[i];
+                DefectOut defectOut = new DefectOut(itemNode.ChildNodes[0].InnerText, itemNode.ChildNodes[1].InnerText, itemNode.ChildNodes[2].InnerText
+                    , itemNode.ChildNodes[3].InnerText, itemNode.ChildNodes[4].InnerText, itemNode.ChildNodes[5].InnerText);
                 this.m_itemList.Add(defectOut);
             }
         }

@@ -76,10 +76,10 @@ namespace ElmeLix.Data
         {
             doc = new XmlDocument();
             XmlDeclaration xmldecl = doc.CreateXmlDeclaration("1.0", "utf-8", "no");
-            XmlComment xmLmt = doc.CreateComment("report sub information");
+            XmlComment xmlComment = doc.CreateComment("report sub information");
             XmlElement root = doc.CreateElement("root");
             doc.AppendChild(xmldecl);
-            doc.AppendChild(xmLmt);
+            doc.AppendChild(xmlComment);
             doc.AppendChild(root);
 
             // Throws if the list was never loaded, since m_itemList starts null.

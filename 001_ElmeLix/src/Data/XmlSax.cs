@@ -58,7 +58,6 @@ namespace ElmeLix.Data
                 reader = new XmlTextReader(m_sFilePath);
                 reader.XmlResolver = null;
    
-                int i = 0;
                 string sKey = "";
 
                 // Each text node is stored under the last element name seen. An empty element adds
@@ -76,7 +75,6 @@ namespace ElmeLix.Data
 
                     }
                 }
-                i++;
             }
             catch (Exception)
             {

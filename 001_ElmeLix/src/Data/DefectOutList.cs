@@ -100,13 +100,13 @@ namespace ElmeLix.Data
             doc.Load(sFilePath);
 
             XmlElement root = doc.DocumentElement;
-            XmlNodeList roots = root.ChildNodes;
+            XmlNodeList nodeList = root.ChildNodes;
             XmlElement itemNode;
             string sFolder = Utility.GetFolderFromPath(sFilePath);
             
-            for (int i = 0; i < roots.Count; i++)
+            for (int i = 0; i < nodeList.Count; i++)
             {
-                itemNode = (XmlElement)roots[i];
+                itemNode = (XmlElement)nodeList[i];
                 DefectOut defectOut = new DefectOut(itemNode.ChildNodes[0].InnerText, itemNode.ChildNodes[1].InnerText, itemNode.ChildNodes[2].InnerText
                     , itemNode.ChildNodes[3].InnerText, itemNode.ChildNodes[4].InnerText, itemNode.ChildNodes[5].InnerText);
                 this.m_itemList.Add(defectOut);

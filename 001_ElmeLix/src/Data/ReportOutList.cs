@@ -74,12 +74,12 @@ namespace ElmeLix.Data
             doc.PreserveWhitespace = false;
             doc.Load(sFilePath);
             XmlElement root = doc.DocumentElement;
-            XmlNodeList nodeList1 = root.ChildNodes;
+            XmlNodeList nodeList = root.ChildNodes;
             // Remembers the source folder of the loaded file.
             FolderPath = Utility.GetFolderFromPath(sFilePath);
-            for (int i = 0; i < nodeList1.Count; i++)
+            for (int i = 0; i < nodeList.Count; i++)
             {
-                XmlElement itemNode = (XmlElement)nodeList1[i];
+                XmlElement itemNode = (XmlElement)nodeList[i];
                 // Fields are taken by position; each entry needs at least 23 children. The last
                 // one may be absent, and then depth is empty.
                 ReportOut ro = new ReportOut(itemNode.ChildNodes[0].InnerText,

@@ -156,12 +156,12 @@ namespace ElmeLix.Data
             }
             doc.Load(sFilePath);
             XmlElement root = doc.DocumentElement;
-            XmlNodeList nodeList1 = root.ChildNodes;
+            XmlNodeList nodeList = root.ChildNodes;
             // Every child of root must be an element; a comment or other node makes the cast
             // throw.
-            for (int i = 0; i < nodeList1.Count; i++)
+            for (int i = 0; i < nodeList.Count; i++)
             {
-                XmlElement reportinfoNode = (XmlElement)nodeList1[i];
+                XmlElement reportinfoNode = (XmlElement)nodeList[i];
 
                 // Fields are taken by position, not by name: each entry needs at least twelve
                 // element children in the order Save writes them, or the cast or index throws.

@@ -22,9 +22,9 @@ namespace ElmeLix.Apps
         {
             DateTime ThisMoment = DateTime.Now;
             TimeSpan afterWards = new TimeSpan(0, 0, 0, 0, MS);
-            DateTime ThisMoment1 = ThisMoment.Add(afterWards);
+            DateTime EndMoment = ThisMoment.Add(afterWards);
 
-            while (ThisMoment1 >= ThisMoment)
+            while (EndMoment >= ThisMoment)
             {
                 // Queued messages, including clicks, run inside this loop, so handlers can
                 // re-enter the caller during the wait.
@@ -216,8 +216,7 @@ namespace ElmeLix.Apps
 
         public static string DateFormat(object d)
         {
-            string strTemp = string.Format("{0:MM-dd hh:mm}", d);
-            return strTemp;
+            return string.Format("{0:MM-dd hh:mm}", d);
         }
 
         public static string TrimLeft(object o, int cnt)

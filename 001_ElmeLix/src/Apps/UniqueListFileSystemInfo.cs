@@ -110,7 +110,7 @@ namespace ElmeLix.Apps
                     }
                     return false;
                 });
-                subs.ForEach((it) => { bool t = Remove(it); });
+                subs.ForEach((it) => { Remove(it); });
 
 
                 Add(new DirectoryInfo(dir));

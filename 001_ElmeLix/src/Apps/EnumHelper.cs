@@ -52,10 +52,8 @@ namespace ElmeLix.Apps
             {
                 throw new ArgumentNullException("value");
             }
-            //值名
-            string valueStr = description;
             //描述集合
-            FieldInfo fieldInfo = value.GetType().GetField(valueStr);
+            FieldInfo fieldInfo = value.GetType().GetField(description);
 
             // Uses the DescriptionAttribute on the member when present. Otherwise, and for a
             // combined or undefined value that has no member, the text from ToString stays.

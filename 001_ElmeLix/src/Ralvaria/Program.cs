@@ -21,13 +21,13 @@ namespace Ralvaria
                 Constant.Is64BitOS = true;
             else
                 Constant.Is64BitOS = false;
-            bool flag;  //j判断程序运行的状态,多个程序运行下:flag:false,唯一一个程序:flag:true;
+            bool bCreatedNew;  //判断程序运行的状态,多个程序运行下:false,唯一一个程序:true;
             // The mutex is named after Constant.AppName, so every copy asks for the same one and
-            // only the first gets initial ownership with flag true. The using block holds it until
+            // only the first gets initial ownership with bCreatedNew true. The using block holds it until
             // the main window closes.
-            using (Mutex mutex = new Mutex(true, Constant.AppName, out flag))
+            using (Mutex mutex = new Mutex(true, Constant.AppName, out bCreatedNew))
             {
-                if (flag)
+                if (bCreatedNew)
                 {
                     if (args.Length > 0)
                     {
@@ -42,8 +42,8 @@ namespace Ralvaria
                         }
                         if (Str.Length == 2)
                         {
-                            Constant.strParam = (string)Str[0];
-                            Constant.strParam2 = (string)Str[1];
+                            Constant.strParam = Str[0];
+                            Constant.strParam2 = Str[1];
                         }
                     }
 

@@ -61,8 +61,8 @@ namespace ElmeLix.Common
         /// <summary>
         /// Labels for a survey that covered the full pipe length and one that did not.
         /// </summary>
-        public const string FullSuervey = "완주";
-        public const string NotFullSuervey = "미완주";
+        public const string FullSurvey = "완주";
+        public const string NotFullSurvey = "미완주";
                 
         public const string SelectMultiImgFile = "이미지파일을 선택하세요.(다중파일 선택 가능)";
         public const string PrgMsgExcel0 = "초기화중..";

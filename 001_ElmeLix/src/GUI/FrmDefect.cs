@@ -136,7 +136,7 @@ namespace ElmeLix.GUI
 		{
 			try
 			{
-				m_dgvDefect = new XDataGrid("이상정보",DBHelper.dicColsString["이상정보"],"",1,"",false,true,true,XDataGrid.DataSourceType.OLE);
+				m_dgvDefect = new XDataGrid("이상정보",DBHelper.dicColsString["이상정보"],"",DBHelper.PKColPosDefect,"",false,true,true,XDataGrid.DataSourceType.OLE);
 				m_dgvDefect.AddUserControlColumns();
 				m_dgvDefect.ChangeToLinkColumn(10, null);
 				m_dgvDefect.SetColVisible(1,false);

@@ -48,7 +48,7 @@ namespace ElmeLix.GUI
         private void FrmExcelSum_Load(object sender, EventArgs e)
         {
             string strWhere = " ORDER BY UID ASC";
-            m_dtBiz = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], strWhere, 0, "");
+            m_dtBiz = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], strWhere, DBHelper.PKColPosBiz, "");
             cboBiz.DataSource = m_dtBiz;
             cboBiz.DisplayMember = "사업코드";
             cboBiz.ValueMember = "사업코드";

@@ -159,7 +159,7 @@ namespace ElmeLix.GUI
 
             string strColQuery = " ORDER BY UID ASC";
 
-            m_dtBiz = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], strColQuery, 0, "");
+            m_dtBiz = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], strColQuery, DBHelper.PKColPosBiz, "");
 
             cboBiz.DataSource = m_dtBiz;
 
@@ -190,7 +190,7 @@ namespace ElmeLix.GUI
             // string literal. Rows with an empty CD number (나머지주소) are left out of the range lists.
             string strQry = "WHERE 사업코드='" + (FKCode ?? "").Replace("'", "''") + "' AND 나머지주소<>''";
 
-            m_dtRpt = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], strQry, 1, "");
+            m_dtRpt = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], strQry, DBHelper.PKColPosRpt, "");
 
             // With no reports both range combos stay empty and unselected. The preview button then
             // refuses to run.

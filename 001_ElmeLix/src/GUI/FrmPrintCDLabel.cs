@@ -165,7 +165,7 @@ namespace ElmeLix.GUI
         private void InitCboBiz()
         {
             string strWhere = " ORDER BY UID ASC";
-            m_dtBiz = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], strWhere, 0, "");
+            m_dtBiz = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("사업정보", DBHelper.dicColsString["사업정보"], strWhere, DBHelper.PKColPosBiz, "");
             cboBiz.DataSource = m_dtBiz;
             cboBiz.DisplayMember = "사업코드";
             cboBiz.ValueMember = "사업코드";
@@ -190,7 +190,7 @@ namespace ElmeLix.GUI
             string strCode = (FKCode ?? "").Replace("'", "''");
             // Only reports that have a 나머지주소 (the report form's CD number box) get a label.
             string strWhere = "WHERE 사업코드='" + strCode + "' AND 나머지주소<>''";
-            m_dtRpt = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], strWhere, 1, "");
+            m_dtRpt = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("보고서정보", DBHelper.dicColsString["보고서정보"], strWhere, DBHelper.PKColPosRpt, "");
             // With no matching reports both combos stay empty at index -1, which btnPreview_Click
             // rejects.
             if (m_dtRpt.Rows.Count < 1)

@@ -390,7 +390,7 @@ namespace ElmeLix.GUI
 			try
 			{
 				string strWhere = " ORDER BY UID ASC";
-				m_dtBiz = OleGate.Instance(Constant.Provider,Constant.DataSource).ExecuteQueryTable("사업정보",DBHelper.dicColsString["사업정보"],strWhere,0,"");
+				m_dtBiz = OleGate.Instance(Constant.Provider,Constant.DataSource).ExecuteQueryTable("사업정보",DBHelper.dicColsString["사업정보"],strWhere,DBHelper.PKColPosBiz,"");
 				cboBiz.DataSource = m_dtBiz;
 				cboBiz.DisplayMember = "사업코드";
 				cboBiz.ValueMember = "사업코드";
@@ -408,7 +408,7 @@ namespace ElmeLix.GUI
 		private void InitDgvRpt()
 		{
 			string strWhere = " ORDER BY UID ASC";
-			m_dgvRpt = new XDataGrid("보고서정보",DBHelper.dicColsString["보고서정보"],strWhere,1,"",false,true,false,XDataGrid.DataSourceType.OLE);
+			m_dgvRpt = new XDataGrid("보고서정보",DBHelper.dicColsString["보고서정보"],strWhere,DBHelper.PKColPosRpt,"",false,true,false,XDataGrid.DataSourceType.OLE);
 			m_dgvRpt.AddUserControlColumns();
 			m_dgvRpt.SetAllColReadOnly();
 			m_dgvRpt.SetColVisible("UID",false);
@@ -545,7 +545,7 @@ namespace ElmeLix.GUI
 			try
 			{
 				m_dgvRpt.DataSource = OleGate.Instance(Constant.Provider,Constant.DataSource).ExecuteQueryTable("보고서정보",
-					DBHelper.dicColsString["보고서정보"],strWhere,1,"").DefaultView;
+					DBHelper.dicColsString["보고서정보"],strWhere,DBHelper.PKColPosRpt,"").DefaultView;
 			}
 			catch(Exception ex)
 			{
@@ -791,7 +791,7 @@ namespace ElmeLix.GUI
 					// pages reuse the tables, distances and grades built here.
 					m_sDrainType = m_dtRpt.Rows[m_nCurRpt]["배수방식"].ToString();
 					string strWhere = "WHERE 보고서번호='" + m_dtRpt.Rows[m_nCurRpt]["보고서번호"].ToString().Replace("'", "''") + "' ORDER BY 주행방향 ASC, 거리 ASC, UID ASC";
-					DataTable dtDefect = OleGate.Instance(Constant.Provider,Constant.DataSource).ExecuteQueryTable("이상정보",DBHelper.dicColsString["이상정보"],strWhere,1,"");
+					DataTable dtDefect = OleGate.Instance(Constant.Provider,Constant.DataSource).ExecuteQueryTable("이상정보",DBHelper.dicColsString["이상정보"],strWhere,DBHelper.PKColPosDefect,"");
 					// Clone copies the columns only; rows are added below in the drawing order.
 					m_dtDefect = dtDefect.Clone();
 					m_dtDefect2 = dtDefect.Clone();

@@ -354,7 +354,7 @@ namespace ElmeLix.GUI
 		public void FillControls()
 		{
 			//사업정보
-			DataTable dt = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("사업정보", "*", "WHERE 사업코드='" + EscapeSql(m_FKCode) + "'", 0, "");
+			DataTable dt = OleGate.Instance(Constant.Provider, Constant.DataSource).ExecuteQueryTable("사업정보", "*", "WHERE 사업코드='" + EscapeSql(m_FKCode) + "'", DBHelper.PKColPosBiz, "");
 			txtPKColNameBiz.Text = dt.Rows[0]["사업코드"].ToString();
 			txt사업명.Text = dt.Rows[0]["사업명"].ToString();
 			txt발주처.Text = dt.Rows[0]["발주처"].ToString();
@@ -471,7 +471,7 @@ namespace ElmeLix.GUI
 					"이상정보"
 					, DBHelper.dicColsString["이상정보"]
 					, ""
-					, 1
+					, DBHelper.PKColPosDefect
 					, ""
 					, false
 					, true

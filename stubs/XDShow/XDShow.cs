@@ -1,5 +1,5 @@
 // Stand-in for the DirectShow interop declarations (namespace XDShow) that Core/DShow.cs and
-// Core/ElmeLix.Core.cs call. The interfaces are real COM declarations in DirectShow's vtable order,
+// Core/DShow24.cs call. The interfaces are real COM declarations in DirectShow's vtable order,
 // so on Windows they reach the real filter graph and filters. On Mono, where no DirectShow
 // exists, the static constructor of Clsid hands COM activation to the managed stand-ins in
 // Filters.cs and FilterGraph.cs through libole32.so (ole32.c).

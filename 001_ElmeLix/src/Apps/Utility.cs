@@ -187,7 +187,7 @@ namespace ElmeLix.Apps
             return r.IsMatch(strText);
         }
 
-        public static void NavagateURL(string strURL)
+        public static void NavigateURL(string strURL)
         {
             // Always starts Internet Explorer with the URL as its argument, whatever the default
             // browser is.

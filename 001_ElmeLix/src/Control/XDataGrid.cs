@@ -11,7 +11,7 @@ namespace ElmeLix.Control
 {
     // Grid events: the column and row index of the cell, in grid positions
     public delegate void CellValueChangedHandler(int nCol, int nRow);
-    public delegate void LinkClickedEventHandler2(int nCol, int nRow);
+    public delegate void LinkClickedHandler(int nCol, int nRow);
     public delegate void MouseUpEventHandler(int nCol, int nRow);
 
     /// <summary>
@@ -34,7 +34,7 @@ namespace ElmeLix.Control
         private bool m_bSelColumn;
 
         public event CellValueChangedHandler cellValueChangedEvent;
-        public event LinkClickedEventHandler2 linkClickedEvent;
+        public event LinkClickedHandler linkClickedEvent;
         public event MouseUpEventHandler mouseUpEvent;
 
         /// <param name="sTable">테이블명</param>

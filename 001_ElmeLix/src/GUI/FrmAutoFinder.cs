@@ -251,7 +251,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelper_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL(Helper.Defect);
+            Utility.NavigateURL(Helper.Defect);
         }
 
         private void tsbExit_Click(object sender, EventArgs e)

@@ -186,7 +186,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelper_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL(Helper.Biz);
+            Utility.NavigateURL(Helper.Biz);
         }
 
         private void tsbExit_Click(object sender, EventArgs e)

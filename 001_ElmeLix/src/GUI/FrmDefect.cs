@@ -156,7 +156,7 @@ namespace ElmeLix.GUI
 
 				m_dgvDefect.SelectionChanged += new EventHandler(m_dgvDefect_SelectionChanged);
 				m_dgvDefect.cellValueChangedEvent += new CellValueChangedHandler(m_dgvDefect_CellValueChanged);
-				m_dgvDefect.linkClickedEvent += new LinkClickedEventHandler2(m_dgvDefect_LinkClicked);
+				m_dgvDefect.linkClickedEvent += new LinkClickedHandler(m_dgvDefect_LinkClicked);
 				m_dgvDefect.mouseUpEvent += new MouseUpEventHandler(m_dgvDefect_MouseUp);
 
 				splitContainer2.Panel2.Controls.Add(m_dgvDefect);
@@ -961,7 +961,7 @@ namespace ElmeLix.GUI
 
 		private void tsbHelper_Click(object sender, System.EventArgs e)
 		{
-			Utility.NavagateURL("http://www.manual.example/help/Defect.html");
+			Utility.NavigateURL("http://www.manual.example/help/Defect.html");
 		}
 
 		private void tsbExit_Click(object sender, System.EventArgs e)

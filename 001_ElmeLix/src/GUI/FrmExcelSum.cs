@@ -291,7 +291,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL(Helper.PrintSumExcel);
+            Utility.NavigateURL(Helper.PrintSumExcel);
         }
 
         private void tsbExit_Click(object sender, EventArgs e)

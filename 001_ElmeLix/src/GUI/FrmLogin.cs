@@ -53,7 +53,7 @@ namespace ElmeLix.GUI
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL(Helper.Main);
+            Utility.NavigateURL(Helper.Main);
         }
     }
 }

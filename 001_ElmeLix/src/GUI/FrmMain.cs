@@ -708,7 +708,7 @@ namespace ElmeLix.GUI
         
         private void tsmiPrintEquipSpec_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.sewer-survey.example/download/장비사양서.doc");
+            Utility.NavigateURL("http://www.sewer-survey.example/download/장비사양서.doc");
         }
 
         private void tsmiPrintRptSumExcel_Click(object sender, EventArgs e)
@@ -797,7 +797,7 @@ namespace ElmeLix.GUI
 
         private void tsmiHelpSite_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.sewer-survey.example/help");            
+            Utility.NavigateURL("http://www.sewer-survey.example/help");            
         }
 
         private void tsmiHelpUpdate_Click(object sender, EventArgs e)
@@ -813,12 +813,12 @@ namespace ElmeLix.GUI
 
         private void tsmiSitePipedata_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.water-works.example/");
+            Utility.NavigateURL("http://www.water-works.example/");
         }
 
         private void tsmiSiteTap_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.sewer-survey.example/");
+            Utility.NavigateURL("http://www.sewer-survey.example/");
         }
         #endregion
 

@@ -119,7 +119,7 @@ namespace ElmeLix.GUI
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL(Helper.ManageRptNet);
+            Utility.NavigateURL(Helper.ManageRptNet);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

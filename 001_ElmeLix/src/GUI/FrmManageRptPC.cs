@@ -103,7 +103,7 @@ namespace ElmeLix.GUI
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL(Helper.ManageRptPC);
+            Utility.NavigateURL(Helper.ManageRptPC);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -20,7 +20,7 @@ namespace ElmeLix.GUI
 
         private void lnkNotice_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Utility.NavagateURL(Constant.NoticeURL);
+            Utility.NavigateURL(Constant.NoticeURL);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

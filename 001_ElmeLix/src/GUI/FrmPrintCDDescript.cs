@@ -675,7 +675,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.manual-site.example/help/PrintComm.html");
+            Utility.NavigateURL("http://www.manual-site.example/help/PrintComm.html");
         }
 
         private void btnSelFontFore_Click(object sender, EventArgs e)

@@ -1852,7 +1852,7 @@ namespace ElmeLix.GUI
 		/// </summary>
 		private void tsbHelp_Click(object sender, System.EventArgs e)
 		{
-			Utility.NavagateURL("http://www.manual-site.example/help/PrintComm.html");
+			Utility.NavigateURL("http://www.manual-site.example/help/PrintComm.html");
 		}
 		
 		/// <summary>

@@ -496,7 +496,7 @@ namespace ElmeLix.GUI
 
 				m_dgvDefect.SelectionChanged += new EventHandler(m_dgvDefect_SelectionChanged);
 				m_dgvDefect.cellValueChangedEvent += new CellValueChangedHandler(m_dgvDefect_CellValueChanged);
-				m_dgvDefect.linkClickedEvent += new LinkClickedEventHandler2(m_dgvDefect_LinkClicked);
+				m_dgvDefect.linkClickedEvent += new LinkClickedHandler(m_dgvDefect_LinkClicked);
 				m_dgvDefect.AllowDrop = true;
 				m_dgvDefect.DragEnter += new DragEventHandler(m_dgvDefect_DragEnter);
 				m_dgvDefect.DragOver += new DragEventHandler(m_dgvDefect_DragOver);
@@ -950,7 +950,7 @@ namespace ElmeLix.GUI
 		}
 		private void btnHelper_Click(object sender, System.EventArgs e)
 		{
-			Utility.NavagateURL(@"http://help.example/help/RptDetail.html");
+			Utility.NavigateURL(@"http://help.example/help/RptDetail.html");
 		}
 
 		private void btnViewSample_Click(object sender, EventArgs e)
@@ -1029,7 +1029,7 @@ namespace ElmeLix.GUI
 
 		private void tsbHelper_Click(object sender, EventArgs e)
 		{
-			Utility.NavagateURL(@"http://help.example/help/RptDetail.html");
+			Utility.NavigateURL(@"http://help.example/help/RptDetail.html");
 		}
 
 		private void tsbSample_Click(object sender, EventArgs e)

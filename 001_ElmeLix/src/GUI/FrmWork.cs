@@ -228,7 +228,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelper_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL(Helper.Rpt);
+            Utility.NavigateURL(Helper.Rpt);
         }
 
         private void tsbExit_Click(object sender, EventArgs e)

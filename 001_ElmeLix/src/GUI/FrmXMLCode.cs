@@ -62,7 +62,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL(Helper.XMLCode);
+            Utility.NavigateURL(Helper.XMLCode);
         }
 
         /// <summary>

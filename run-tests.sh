@@ -10,8 +10,8 @@ dotnet build tests/Ralvaria.Tests -nologo -v q
 dotnet build stubs/LoginServer -nologo -v q
 OUT="$ROOT/tests/Ralvaria.Tests/bin/Debug/net48"
 
-if [ -x 001_ElmeLix/DB/setup-mariadb.sh ]; then 001_ElmeLix/DB/setup-mariadb.sh; fi
-if [ -x 001_ElmeLix/setup-printer.sh ]; then 001_ElmeLix/setup-printer.sh; fi
+if [ -x ElmeLix/DB/setup-mariadb.sh ]; then ElmeLix/DB/setup-mariadb.sh; fi
+if [ -x ElmeLix/setup-printer.sh ]; then ElmeLix/setup-printer.sh; fi
 
 PIDS=""
 trap 'for p in $PIDS; do kill $p 2>/dev/null || true; done' EXIT

@@ -11,8 +11,8 @@ dotnet build Ralvaria.csproj -nologo -v q
 dotnet build stubs/LoginServer -nologo -v q
 OUT="$ROOT/bin/Debug/net48"
 
-001_ElmeLix/DB/setup-mariadb.sh
-001_ElmeLix/setup-printer.sh
+ElmeLix/DB/setup-mariadb.sh
+ElmeLix/setup-printer.sh
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/2010) 2>/dev/null; then
     nohup mono "$ROOT/stubs/LoginServer/bin/Debug/net48/LoginServer.exe" >"$OUT/LoginServer.log" 2>&1 &

@@ -25,7 +25,7 @@ namespace fenriza.daolib.core
             try
             {
                
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
                 OleDbCommand cmd = new OleDbCommand(sQuery, dbconn);
                 dbconn.Open();
                 
@@ -51,7 +51,7 @@ namespace fenriza.daolib.core
         {
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
                 OleDbCommand cmd = new OleDbCommand(sQuery, dbconn);
 
                 dbconn.Open();
@@ -67,7 +67,7 @@ namespace fenriza.daolib.core
         {
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
                 OleDbCommand cmd = new OleDbCommand(sQuery, dbconn);
 
                 dbconn.Open();
@@ -104,7 +104,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
                 OleDbCommand cmd = new OleDbCommand(sQuery, dbconn);
 
                 // Query execution and fill dataset
@@ -146,7 +146,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
                 cmd = new OleDbCommand(sQuery, dbconn);      // 그 쿼리를 이용한 커맨드 객체를 만든다.
 
                 OleDbDataAdapter objAdapter = new OleDbDataAdapter();
@@ -190,7 +190,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
                 OleDbCommand cmd = new OleDbCommand(sQuery, dbconn);
 
                 // Query execution and fill dataset

@@ -21,7 +21,7 @@ namespace fenriza.daolib.projectb
 
             System.Text.StringBuilder sbQuery = new System.Text.StringBuilder();
             string sTable;
-            int iBit = 0;
+            int nTableCnt = 0;
             string sSafePK = MySql.Data.MySqlClient.MySqlHelper.EscapeString(sPK ?? "");
 
             for(int i=0; i<ReportMgr.g_listUserDB.Count; i++)
@@ -29,10 +29,10 @@ namespace fenriza.daolib.projectb
                 sTable = ReportMgr.g_listUserDB[i]+".사업정보";
                 if (sTable.Length >= 7 && "userid".Equals(sTable.Remove(6)))
                 {
-                    if (iBit > 0) sbQuery.Append(" UNION ");
+                    if (nTableCnt > 0) sbQuery.Append(" UNION ");
 
                     sbQuery.Append("(SELECT  " + sTable + ".* FROM " + sTable + " WHERE " + sTable + ".사업코드 = '" + sSafePK + "')");
-                    iBit++;
+                    nTableCnt++;
                 }
             }
 

@@ -55,7 +55,7 @@ namespace fenriza.daolib.projectb
             //USER에 의한 질의의 경우 사업코드와 보고서번호가 문자가 아니여서 반드시 ''를 해줘야 한다.
             System.Text.StringBuilder sbQuery = new System.Text.StringBuilder();
             string sTable;
-            int iBit = 0;
+            int nTableCnt = 0;
             string sSafeFK = MySqlHelper.EscapeString(sFK ?? "");
             string sSafePK = MySqlHelper.EscapeString(sPK ?? "");
 
@@ -64,9 +64,9 @@ namespace fenriza.daolib.projectb
                 sTable = g_listUserDB[i] + ".보고서정보";
                 if (sTable.Length >= 7 && "userid".Equals(sTable.Remove(6)))
                 {
-                    if (iBit > 0) sbQuery.Append(" UNION ");
+                    if (nTableCnt > 0) sbQuery.Append(" UNION ");
                     sbQuery.Append("(SELECT  " + sTable + ".* FROM " + sTable + " WHERE " + sTable + ".사업코드 = '" + sSafeFK + "' AND " + sTable + ".보고서번호 = '" + sSafePK + "')");
-                    iBit++;
+                    nTableCnt++;
                 }
             }
 

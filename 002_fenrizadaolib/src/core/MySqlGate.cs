@@ -331,7 +331,7 @@ namespace fenriza.daolib.core
         /// <returns>Дараагийн дугаар</returns>
         public int GetNewUID(string sTable, string sColumn)
         {
-            int nCount = 0;
+            int nUID = 0;
             String query = "SELECT MAX("+sColumn+")+1 FROM "+sTable;
             try
             {
@@ -347,10 +347,10 @@ namespace fenriza.daolib.core
                 }
                 else
                 {
-                    nCount = System.Convert.ToInt32(oIndex);
+                    nUID = System.Convert.ToInt32(oIndex);
                 }
 
-                return nCount;
+                return nUID;
             }
             catch (Exception e)
             {                
@@ -429,10 +429,10 @@ namespace fenriza.daolib.core
 				
 			if(e.Status == UpdateStatus.ErrorsOccurred)
 			{		
-				DataRow[] rowV=new DataRow[e.RowCount];
-				e.CopyToRows(rowV);
+				DataRow[] rows=new DataRow[e.RowCount];
+				e.CopyToRows(rows);
 
-				foreach(DataRow row in rowV)
+				foreach(DataRow row in rows)
 				{
 					if(row.HasErrors)
 					{

@@ -360,7 +360,7 @@ namespace fenriza.daolib.core
         /// Non query method in SqlClient
         /// </summary>
         /// <param name="sQuery"></param>
-        public void ExcuteNonQuery(string sQuery)
+        public void ExecuteNonQuery(string sQuery)
         {
             try
             {

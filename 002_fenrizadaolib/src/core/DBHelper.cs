@@ -40,8 +40,8 @@ namespace fenriza.daolib.core
         /// </summary>
         public static Dictionary<string, Dictionary<string, Type>> dicTables = new Dictionary<string, Dictionary<string, Type>>();
         public static Dictionary<string, string> dicColsString = new Dictionary<string, string>();
-        public static Dictionary<string, string> dicColsString2 = new Dictionary<string, string>();
-        public static Dictionary<string, string> dicColsString3 = new Dictionary<string, string>();
+        public static Dictionary<string, string> dicParamsString = new Dictionary<string, string>();
+        public static Dictionary<string, string> dicSetString = new Dictionary<string, string>();
         public static Dictionary<string, string> dicCountQuery = new Dictionary<string, string>();
         public static Dictionary<string, string> dicSelectQuery = new Dictionary<string, string>();
         public static Dictionary<string, string> dicSelectQueryAll = new Dictionary<string, string>();
@@ -79,8 +79,8 @@ namespace fenriza.daolib.core
                     rs.Close();
                     dicTables.Add(sTable[i], dicCol);
                 }
-                // Must run before GenQueryString, which reads dicColsString, dicColsString2 and
-                // dicColsString3.
+                // Must run before GenQueryString, which reads dicColsString, dicParamsString and
+                // dicSetString.
                 GenColsString();
                 GenQueryString();
             }
@@ -168,8 +168,8 @@ namespace fenriza.daolib.core
                     count++;
                 }
                 dicColsString.Add(table, sb.ToString());
-                dicColsString2.Add(table, sb2.ToString());
-                dicColsString3.Add(table, sb3.ToString());
+                dicParamsString.Add(table, sb2.ToString());
+                dicSetString.Add(table, sb3.ToString());
             }
         }
 
@@ -218,7 +218,7 @@ namespace fenriza.daolib.core
                 sb4.Append("(");
                 sb4.Append(dicColsString[table]);
                 sb4.Append(") VALUES(");
-                sb4.Append(dicColsString2[table]);
+                sb4.Append(dicParamsString[table]);
                 sb4.Append(")");
 
                 // SET assigns every column, including the key, and the key parameter appears again
@@ -227,7 +227,7 @@ namespace fenriza.daolib.core
                 sb5.Append("UPDATE ");
                 sb5.Append(table);
                 sb5.Append(" SET ");
-                sb5.Append(dicColsString3[table]);
+                sb5.Append(dicSetString[table]);
                 sb5.Append(" WHERE ");
                 sb5.Append(PKColName[pkcolpos]);
                 sb5.Append("=@");

@@ -82,6 +82,13 @@ namespace Ralvaria.Tests
                 dgv.ClearSelection();
                 dgv.Rows[1].Selected = true;
                 Main.Call(frm, "tsbDelete_Click");
+
+                // A new row deleted while its cell is still in edit goes, and the grid goes on.
+                Main.Call(frm, "tsbAdd_Click");
+                dgv.EditingControl.Text = "Daejeon";
+                Main.Call(frm, "tsbDelete_Click");
+                dgv.CurrentCell = dgv[0, 1];
+                Assert.False(dgv.IsCurrentCellInEditMode);
                 Main.Call(frm, "tsbSave_Click");
 
                 // What is not saved is dropped when the window closes.

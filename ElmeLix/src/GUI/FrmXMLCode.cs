@@ -45,6 +45,7 @@ namespace ElmeLix.GUI
 
         private void tsbDelete_Click(object sender, EventArgs e)
         {
+            dgvCode.EndEdit();
             foreach (DataGridViewRow row in dgvCode.SelectedRows)
             {
                 ((DataRowView)row.DataBoundItem).Row.Delete();
